@@ -281,9 +281,9 @@ namespace PortalDemo
         {
             string s;
             PortalAPI.ProtocolVersion p = Common.Gate.Gate_Ctrb_GetModuleType(out s);
-            // ToString gives the enum member name; assigning it to a DropDownList combo selects
-            // the item with exactly that text when one exists.
-            cbProtocol.Text = p.ToString();
+            // Selects the item whose name parses to p (ToString may give an alias name, e.g.
+            // AsyncProtocol for CRP); no item is selected when none matches.
+            foreach (object item in cbProtocol.Items) if ((PortalAPI.ProtocolVersion)Enum.Parse(typeof(PortalAPI.ProtocolVersion), item.ToString()) == p) cbProtocol.SelectedItem = item;
         }
         //模块协议设置
         private void btnProtocolConfig_Click(object sender, EventArgs e)

@@ -752,7 +752,7 @@ namespace PortalDemo
                     // selection stays.
                     for (int index = 0; index < cbFreq.Items.Count; index++)
                     {
-                        if (cbFreq.Items[index].ToString().IndexOf(nFreqArea.ToString()) != -1)
+                        if (cbFreq.Items[index].ToString().IndexOf(nFreqArea == FrequencyArea.CUSTOM ? "CUSTOM" : nFreqArea.ToString()) != -1)
                         {
                             cbFreq.SelectedIndex = index;
                             break;
@@ -817,7 +817,7 @@ namespace PortalDemo
                     // the start/end lists before the rows below are selected.
                     for (int index = 0; index < cbFreq2.Items.Count; index++)
                     {
-                        if (cbFreq2.Items[index].ToString().IndexOf(nFreqArea.ToString()) != -1)
+                        if (cbFreq2.Items[index].ToString().IndexOf(nFreqArea == FrequencyArea.CUSTOM ? "CUSTOM" : nFreqArea.ToString()) != -1)
                         {
                             cbFreq2.SelectedIndex = index;
                             break;

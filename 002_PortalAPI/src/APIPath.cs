@@ -16,7 +16,7 @@ namespace PortalAPI
             if (p == PlatformID.WinCE)
                 return nowFolder;
             else
-                return nowFolder.Substring(6);
+                return System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         }
 
         public static readonly string folderName = getPath();

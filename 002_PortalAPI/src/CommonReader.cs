@@ -215,7 +215,7 @@ namespace PortalAPI
                 // ReaderFactory maps the enum name to a Reader type in the matching protocol
                 // namespace; an unknown name throws from there rather than making Connect return
                 // false.
-                reader = ReaderFactory.CreateReader(protocol.ToString(), readerName);
+                reader = ReaderFactory.CreateReader(ReaderFactory.ProtocolNames[(int)protocol], readerName);
                 reader.ProtocolVer= protocol;
                 // On failure nothing is subscribed and isConnected stays false, but the
                 // unconnected reader object remains assigned to reader.
@@ -228,14 +228,13 @@ namespace PortalAPI
             }
             else  //如果没有指定协议，则自动尝试连接
             {
-                // Enum.GetValues returns the values sorted by their underlying numbers, so the
-                // concrete protocols are tried in that order and the first one that connects is
-                // kept.
-                foreach (ProtocolVersion ver in Enum.GetValues(typeof(ProtocolVersion)))
+                // The concrete protocols are tried in the order of their numbers and the first one
+                // that connects is kept (each value once, though ProtocolVersion has alias names).
+                for (ProtocolVersion ver = ProtocolVersion.CRP; (int)ver < ReaderFactory.ProtocolNames.Length; ver++)
                 {
                     if (ver > ProtocolVersion.Auto)  //尝试使用各个协议连接
                     {                        
-                        this.reader = ReaderFactory.CreateReader(ver.ToString(), readerName);
+                        this.reader = ReaderFactory.CreateReader(ReaderFactory.ProtocolNames[(int)ver], readerName);
                         reader.ProtocolVer = ver;
                         if (this.reader.Connect(out errStr))
                         {

@@ -8,6 +8,9 @@ namespace PortalAPI
 {
     internal class ReaderFactory
     {
+        // Reader namespace per ProtocolVersion value: ToString() of a value with alias names may give an alias.
+        internal static readonly string[] ProtocolNames = { "Unknown", "CRP", "LRP", "RRP", "GXP", "YRP", "GRP" };
+
         /// <summary>
         /// 用于创建各种协议版本的阅读器
         /// </summary>

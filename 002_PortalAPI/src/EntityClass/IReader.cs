@@ -51,7 +51,8 @@ namespace PortalAPI.EntityClass
         /// <summary>
         /// TCP透传
         /// </summary>
-        Mode_TCP
+        Mode_TCP,
+        NoUse = Mode_NULL, NoOutside = Mode_NULL, Http = Mode_HTTP, HttpService = Mode_HTTP, Mqtt = Mode_MQTT, MqttService = Mode_MQTT
     }
 
     /// <summary>
@@ -224,7 +225,8 @@ namespace PortalAPI.EntityClass
         /// <summary>
         /// 用户区
         /// </summary>
-        UserMemory = 3
+        UserMemory = 3,
+        EpcMemory = EPCMemory, RESERVED = ReservedMemory
     }
 
     /// <summary>
@@ -276,7 +278,8 @@ namespace PortalAPI.EntityClass
         /// <summary>
         /// 测试频段【900ID、RUS测试专用】
         /// </summary>
-        TEST = 0xff
+        TEST = 0xff,
+        USER = CUSTOM
     }
 }
 
@@ -306,12 +309,19 @@ namespace PortalAPI
         /// 未知
         /// </summary>
         Unknown = 0,
+        Auto = 0,
         CRP = 1,
         LRP = 2,
         RRP = 3,
         GXP = 4,
         YRP = 5,
         GRP = 6,
+        // Alias names the tool reads; ToString() of an aliased value may give any of its names.
+        AsyncProtocol = CRP, AmericanVersion = CRP, SyncProtocol = LRP, AmericanVersion2 = LRP,
+        EFSyncProtocol = RRP, AmericanVersion3_IR = RRP, PostilSyncProtocol = GXP, AmericanVersion4_Speed = GXP,
+        EFAsyncProtocol = GRP, AmericanVersion6_VehicleOverHeight = GRP,
+        // Reader variants the library never reports (outside the module-type byte range).
+        V11 = 0x101, V20, V21, V22, V30, V265, V420, epcStd,
     }
 
     /// <summary>

@@ -27,8 +27,8 @@ namespace PortalAPI.Protocol.CRP
             msgClass.Add("MsgGpoConfig", 0x0109);//设置通用输出口电平
             msgClass.Add("MsgGpiQuery", 0x010A);//查询通用输入口电平
             msgClass.Add("MsgGpiTriggerConfig", 0x010B);//设置GPI口触发参数
-            msgClass.Add("MsgGpiTriggerStart", 0x1100);//开始询查
-            msgClass.Add("MsgGpiTriggerStop", 0x1101);//停止询查
+            msgClass.Add("MsgRxdGpiTriggerStart", 0x1100);//开始询查
+            msgClass.Add("MsgRxdGpiTriggerStop", 0x1101);//停止询查
             msgClass.Add("MsgGpiTriggerQuery", 0x010C);//查询GPI口触发参数
             msgClass.Add("MsgReaderReset", 0x010F);//读写器复位
             msgClass.Add("MsgKeepAlive", 0x0112);//保持连接

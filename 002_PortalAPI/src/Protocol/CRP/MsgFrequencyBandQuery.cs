@@ -91,8 +91,8 @@ namespace PortalAPI.Protocol.CRP
                                 {
                                     if (buff[1] == 1)
                                     {
-                                        ret.StartFreq = ((UInt32)buff[2] << 24) | ((UInt32)buff[3] << 16)
-                                            | ((UInt32)buff[4] << 8) | buff[5];
+                                        ret.StartFreq = (int)(((UInt32)buff[2] << 24) | ((UInt32)buff[3] << 16)
+                                            | ((UInt32)buff[4] << 8) | buff[5]);
                                         ret.FreqSpace = (ushort)((UInt16)(buff[6] << 8 | buff[7]) / 10);
                                         ret.FreqCount = buff[8];
                                         ret.Interval = buff[9];

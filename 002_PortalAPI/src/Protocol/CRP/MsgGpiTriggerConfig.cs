@@ -1,4 +1,5 @@
 using System;
+using PortalAPI.Protocol.GXP;
 
 namespace PortalAPI.Protocol.CRP
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PortalAPI.Protocol.CRP;
+using PortalAPI.EntityClass;
 
 namespace PortalAPI.Protocol.CRP
 {

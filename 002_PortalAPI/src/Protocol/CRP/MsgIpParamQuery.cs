@@ -1,3 +1,4 @@
+using PortalAPI.EntityClass;
 namespace PortalAPI.Protocol.CRP
 {
     public class MsgIpParamQuery : BaseMessage

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PortalAPI.Common;
 using PortalAPI.Core;
 using PortalAPI.EntityClass;
 

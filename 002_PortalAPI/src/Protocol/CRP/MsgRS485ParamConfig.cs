@@ -1,4 +1,3 @@
-using PortalAPI.Common;
 using PortalAPI.Core;
 using PortalAPI.EntityClass;
 

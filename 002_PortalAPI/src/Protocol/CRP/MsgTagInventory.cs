@@ -1,5 +1,4 @@
 using System;
-using PortalAPI.Common;
 using PortalAPI.Core;
 using PortalAPI.EntityClass;
 

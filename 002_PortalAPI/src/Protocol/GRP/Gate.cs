@@ -1421,8 +1421,8 @@ namespace PortalAPI.Protocol.GRP
                                 else
                                 {
                                     byte num2 = 1;
-                                    byte[] power = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power;
-                                    foreach (byte num5 in power)
+                                    byte[] powers = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power;
+                                    foreach (byte num5 in powers)
                                     {
                                         dictionary6.Add(num2, num5);
                                         num2 = (byte) (num2 + 1);
@@ -3387,7 +3387,7 @@ namespace PortalAPI.Protocol.GRP
             return flag;
         }
 
-        public bool KillTag(KillTagParameter param, byte mAddr, out string errStr)
+        public bool KillTag(PortalAPI.EntityClass.KillTagParameter param, byte mAddr, out string errStr)
         {
             bool flag = true;
             errStr = "";
@@ -3437,7 +3437,7 @@ namespace PortalAPI.Protocol.GRP
             return flag;
         }
 
-        public bool LockTag(LockTagParameter param, byte mAddr, out string errStr)
+        public bool LockTag(PortalAPI.EntityClass.LockTagParameter param, byte mAddr, out string errStr)
         {
             bool flag = true;
             errStr = "";

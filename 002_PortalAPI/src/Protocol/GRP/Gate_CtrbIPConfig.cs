@@ -24,7 +24,7 @@ namespace PortalAPI.Protocol.GRP
         {
             get
             {
-                byte[] buff = base.Decode.getRxMessageData(this.rxData);
+                byte[] buff = Decode.getRxMessageData(this.rxData);
                 if (buff == null) return null;
                 return new ReceivedInfo(buff);
             }

@@ -42,7 +42,7 @@ namespace PortalAPI.Protocol.GRP
 
         }
 
-        public Gate_PassingMessages(Core.ProtocolVersion mType, byte mAddr, byte[] mMsgFrame)
+        public Gate_PassingMessages(ProtocolVersion mType, byte mAddr, byte[] mMsgFrame)
         {
             int msgLen = 4;
             if (mMsgFrame != null)
@@ -52,16 +52,16 @@ namespace PortalAPI.Protocol.GRP
             this.msgBody = new byte[msgLen];
             switch (mType)
             {
-                case Core.ProtocolVersion.CRP:
+                case ProtocolVersion.CRP:
                     this.msgBody[0] = 0x01;
                     break;
-                case Core.ProtocolVersion.LRP:
+                case ProtocolVersion.LRP:
                     this.msgBody[0] = 0x02;
                     break;
-                case Core.ProtocolVersion.RRP:
+                case ProtocolVersion.RRP:
                     this.msgBody[0] = 0x03;
                     break;
-                case Core.ProtocolVersion.GXP:
+                case ProtocolVersion.GXP:
                     this.msgBody[0] = 0x04;
                     break;
             }
@@ -71,7 +71,7 @@ namespace PortalAPI.Protocol.GRP
 
         }
 
-        public Gate_PassingMessages(Core.ProtocolVersion mType, byte mAddr, IMessage subMsg)
+        public Gate_PassingMessages(ProtocolVersion mType, byte mAddr, IMessage subMsg)
         {
             this.msg = subMsg;
             int msgLen = 4;
@@ -84,16 +84,16 @@ namespace PortalAPI.Protocol.GRP
             this.msgBody = new byte[msgLen];
             switch (mType)
             {
-                case Core.ProtocolVersion.CRP:
+                case ProtocolVersion.CRP:
                     this.msgBody[0] = 0x01;
                     break;
-                case Core.ProtocolVersion.LRP:
+                case ProtocolVersion.LRP:
                     this.msgBody[0] = 0x02;
                     break;
-                case Core.ProtocolVersion.RRP:
+                case ProtocolVersion.RRP:
                     this.msgBody[0] = 0x03;
                     break;
-                case Core.ProtocolVersion.GXP:
+                case ProtocolVersion.GXP:
                     this.msgBody[0] = 0x04;
                     break;
             }
@@ -112,7 +112,7 @@ namespace PortalAPI.Protocol.GRP
                 Gate mSender = (Gate)sender;
                 byte ant = 0xFF;
                 LRP.WorkAntennaConfig antCfg = new LRP.WorkAntennaConfig(ant);
-                Gate_PassingMessages passmsg = new Gate_PassingMessages(Core.ProtocolVersion.LRP, 0x01, antCfg);
+                Gate_PassingMessages passmsg = new Gate_PassingMessages(ProtocolVersion.LRP, 0x01, antCfg);
                 mSender.Send(passmsg);
             }
             else if (this.msg is Protocol.LRP.ReadTag)
@@ -120,7 +120,7 @@ namespace PortalAPI.Protocol.GRP
                 Gate mSender = (Gate)sender;
                 byte ant = 0xFF;
                 LRP.WorkAntennaConfig antCfg = new LRP.WorkAntennaConfig(ant);
-                Gate_PassingMessages passmsg = new Gate_PassingMessages(Core.ProtocolVersion.LRP, 0x01, antCfg);
+                Gate_PassingMessages passmsg = new Gate_PassingMessages(ProtocolVersion.LRP, 0x01, antCfg);
                 mSender.Send(passmsg);
             }
         }
@@ -131,14 +131,14 @@ namespace PortalAPI.Protocol.GRP
             {
                 Gate mSender = (Gate)sender;
                 PortalAPI.Protocol.LRP.EpcMatchConfig epcCfg = new LRP.EpcMatchConfig(0x01, null);
-                Gate_PassingMessages passmsg = new Gate_PassingMessages(Core.ProtocolVersion.LRP, 0x01, epcCfg);
+                Gate_PassingMessages passmsg = new Gate_PassingMessages(ProtocolVersion.LRP, 0x01, epcCfg);
                 mSender.Send(passmsg);
             }
             else if (this.msg is Protocol.LRP.ReadTag)
             {
                 Gate mSender = (Gate)sender;
                 PortalAPI.Protocol.LRP.EpcMatchConfig epcCfg = new LRP.EpcMatchConfig(0x01, null);
-                Gate_PassingMessages passmsg = new Gate_PassingMessages(Core.ProtocolVersion.LRP, 0x01, epcCfg);
+                Gate_PassingMessages passmsg = new Gate_PassingMessages(ProtocolVersion.LRP, 0x01, epcCfg);
                 mSender.Send(passmsg);
             }
 
@@ -152,19 +152,19 @@ namespace PortalAPI.Protocol.GRP
             /// <summary>
             /// 类型
             /// </summary>
-            public Core.ProtocolVersion MType
+            public ProtocolVersion MType
             {
                 get
                 {
-                    Core.ProtocolVersion mType = Core.ProtocolVersion.Unknown;
+                    ProtocolVersion mType = ProtocolVersion.Unknown;
                     if (this.buff.Length >= 1)
                     {
                         switch (this.buff[0])
                         {
-                            case 0x01: mType = Core.ProtocolVersion.CRP; break;
-                            case 0x02: mType = Core.ProtocolVersion.LRP; break;
-                            case 0x03: mType = Core.ProtocolVersion.RRP; break;
-                            case 0x04: mType = Core.ProtocolVersion.GXP; break;
+                            case 0x01: mType = ProtocolVersion.CRP; break;
+                            case 0x02: mType = ProtocolVersion.LRP; break;
+                            case 0x03: mType = ProtocolVersion.RRP; break;
+                            case 0x04: mType = ProtocolVersion.GXP; break;
                         }
                     }
                     return mType;

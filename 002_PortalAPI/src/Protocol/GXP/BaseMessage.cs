@@ -1,0 +1,157 @@
+/*
+ * Base of the GXP requests. TransmitterData is MessageFrame.GetMsgBuff() each time it is read,
+ * unless it was set. MessageID is Common.GetMessageID of that frame, as Decode gives it for the reply.
+ * A received frame sets rxData, the body and the RS485 address.
+ */
+using System;
+using PortalAPI.Core;
+
+namespace PortalAPI.Protocol.GXP
+{
+    /// <summary>
+    /// GXP 指令消息基类
+    /// </summary>
+    public abstract class BaseMessage : MessageFrame, IMessage
+    {
+        protected byte[] rxData;
+        protected MsgStatusCode statusCode = MsgStatusCode.Success;
+        protected bool isReturn = true;
+        protected int timeout = 1000;
+        private byte[] txData;
+        private string errInfo;
+
+        public event EventHandler OnExecuting;
+        public event EventHandler OnExecuted;
+
+        protected BaseMessage()
+        {
+            uint type;
+            if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
+                msgType = type;
+        }
+
+        public virtual MsgStatusCode StatusCode
+        {
+            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
+            set { statusCode = value; }
+        }
+
+        /// <summary>
+        /// 收到的整帧；设置时取出消息体与RS485地址
+        /// </summary>
+        public byte[] ReceivedData
+        {
+            get { return rxData; }
+            set
+            {
+                rxData = value;
+                byte[] body = getRxMessageData(value);
+                if (body == null)
+                    return;
+                IsRS485 = Common.IsRS485(value);
+                if (IsRS485)
+                    address = value[5];
+                msgBody = body;
+            }
+        }
+
+        public uint MessageID
+        {
+            get { return Common.GetMessageID(TransmitterData); }
+        }
+
+        public string ErrInfo
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(errInfo))
+                    return errInfo;
+                switch (StatusCode)
+                {
+                    case MsgStatusCode.Timeout: return "Timeout";
+                    case MsgStatusCode.Failed: return "Failed";
+                    default: return "";
+                }
+            }
+        }
+
+        public bool IsReturn
+        {
+            get { return isReturn; }
+            set { isReturn = value; }
+        }
+
+        public int Timeout
+        {
+            get { return timeout; }
+            set { timeout = value; }
+        }
+
+        public byte[] TransmitterData
+        {
+            get { return txData ?? GetMsgBuff(); }
+            set { txData = value; }
+        }
+
+        public void TrigerOnExecuting(object obj)
+        {
+            OnExecuting?.Invoke(obj, EventArgs.Empty);
+        }
+
+        public void TrigerOnExecuted(object obj)
+        {
+            OnExecuted?.Invoke(obj, EventArgs.Empty);
+        }
+
+        public string GetMessageType()
+        {
+            return GetType().Name;
+        }
+
+        public IMessageNotification Clone()
+        {
+            return (IMessageNotification)MemberwiseClone();
+        }
+
+        public string ToXml()
+        {
+            throw new NotSupportedException();
+        }
+
+        public byte[] FromXml(string xmlStr)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// 按读写器返回的错误码(两位十六进制)设置ErrInfo
+        /// </summary>
+        public void getErrInfo(string errCode)
+        {
+            string text;
+            if (ErrInfoList.ErrDictionary != null && ErrInfoList.ErrDictionary.TryGetValue(errCode, out text))
+                errInfo = text;
+            else
+                errInfo = "error code 0x" + errCode;
+        }
+
+        /// <summary>
+        /// 取出消息体：5A 00 01 | 类型(2) | [地址] | 长度(2) | 消息体 | CRC16(2)，帧不完整时返回null
+        /// </summary>
+        internal static byte[] getRxMessageData(byte[] msg)
+        {
+            if (msg == null || msg.Length < MsgMinLen || msg[0] != MsgHeader)
+                return null;
+            int pos = Common.IsRS485(msg) ? 6 : 5;
+            if (msg.Length < pos + 2 + 2)
+                return null;
+            int len = (msg[pos] << 8) + msg[pos + 1];
+            pos += 2;
+            if (len > msg.Length - pos - 2)
+                len = msg.Length - pos - 2;
+            byte[] body = new byte[len];
+            Array.Copy(msg, pos, body, 0, len);
+            return body;
+        }
+    }
+}

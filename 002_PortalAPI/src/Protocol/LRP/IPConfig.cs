@@ -1,0 +1,77 @@
+/*
+ * CMD 0x5C: body IP(4) Subnet(4) Gateway(4) (IpParameter.getData); reply [result], 0x10 = success. Body layout assumed.
+ */
+using PortalAPI.Core;
+using PortalAPI.EntityClass;
+
+namespace PortalAPI.Protocol.LRP
+{
+    /// <summary>
+    /// 设置IP参数
+    /// </summary>
+    public class IPConfig : BaseMessage
+    {
+        /// <summary>
+        /// 响应状态
+        /// </summary>
+        public override MsgStatusCode StatusCode
+        {
+            get
+            {
+                if (rxData == null)
+                    return MsgStatusCode.Timeout;
+                if (ReceivedMessage.ConfigResult == 0x10)
+                    statusCode = MsgStatusCode.Success;
+                else
+                    statusCode = MsgStatusCode.Failed;
+                return statusCode;
+            }
+            set { statusCode = value; }
+        }
+
+        /// <summary>
+        /// 响应数据
+        /// </summary>
+        public ReceivedInfo ReceivedMessage
+        {
+            get
+            {
+                byte[] buff = Decode.getRxMessageData(rxData);
+                if (buff == null)
+                    return null;
+                return new ReceivedInfo(buff);
+            }
+        }
+
+        /// <summary>
+        /// 设置IP参数
+        /// </summary>
+        /// <param name="ipParam">IP参数</param>
+        public IPConfig(IpParameter ipParam)
+        {
+            msgBody = ipParam.getData();
+        }
+
+        /// <summary>
+        /// 设置IP参数收到的消息结构
+        /// </summary>
+        public class ReceivedInfo : PortalAPI.Core.ReceivedInfo
+        {
+            /// <summary>
+            /// 配置结果，16为成功
+            /// </summary>
+            public byte ConfigResult
+            {
+                get
+                {
+                    byte result = 0x00;
+                    if (buff.Length >= 1)
+                        result = buff[0];
+                    return result;
+                }
+            }
+
+            public ReceivedInfo(byte[] buff) : base(buff) { }
+        }
+    }
+}
