@@ -9,46 +9,35 @@ using PortalAPI.Core;
 namespace PortalAPI.Protocol.LRP
 {
     /// <summary>
-    /// LRP消息基类
+    /// LRP 指令消息基类
     /// </summary>
     public abstract class BaseMessage : MessageFrame, IMessage
     {
-        /// <summary>
-        /// 收到的原始报文，未收到时为null
-        /// </summary>
         protected byte[] rxData;
-
         protected MsgStatusCode statusCode = MsgStatusCode.Success;
-
         protected bool isReturn = true;
-
         protected int timeout = 1000;
-
         private byte[] txData;
 
-        private string errInfo;
-
         public event EventHandler OnExecuting;
-
         public event EventHandler OnExecuted;
 
         protected BaseMessage()
         {
-            if (MessageType.msgClass.ContainsKey(GetType().Name))
-                msgType = MessageType.msgClass[GetType().Name];
+            uint type;
+            if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
+                msgType = type;
         }
 
         public virtual MsgStatusCode StatusCode
         {
-            get
-            {
-                if (rxData == null)
-                    return MsgStatusCode.Timeout;
-                return statusCode;
-            }
+            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
             set { statusCode = value; }
         }
 
+        /// <summary>
+        /// 收到的整帧(子类用Decode.getRxMessageData取数据体)，设置时取出地址
+        /// </summary>
         public byte[] ReceivedData
         {
             get { return rxData; }
@@ -60,6 +49,9 @@ namespace PortalAPI.Protocol.LRP
             }
         }
 
+        /// <summary>
+        /// 命令码, 与应答帧的Decode.GetMessageID相同
+        /// </summary>
         public uint MessageID
         {
             get { return msgType; }
@@ -69,16 +61,11 @@ namespace PortalAPI.Protocol.LRP
         {
             get
             {
-                if (errInfo != null)
-                    return errInfo;
                 switch (StatusCode)
                 {
-                    case MsgStatusCode.Timeout:
-                        return "Timeout";
-                    case MsgStatusCode.Success:
-                        return "";
-                    default:
-                        return "Failed";
+                    case MsgStatusCode.Timeout: return "Timeout";
+                    case MsgStatusCode.Failed: return "Failed";
+                    default: return "";
                 }
             }
         }
@@ -95,38 +82,39 @@ namespace PortalAPI.Protocol.LRP
             set { timeout = value; }
         }
 
+        /// <summary>
+        /// 发送的整帧, 每次读取时按当前的命令码、地址和消息体生成(除非已设置)
+        /// </summary>
         public byte[] TransmitterData
         {
-            get
-            {
-                if (txData != null)
-                    return txData;
-                int n = (msgBody == null) ? 0 : msgBody.Length;
-                msgLength = (byte)(n + 3);
-                byte[] buff = new byte[n + 5];
-                buff[0] = head;
-                buff[1] = msgLength;
-                buff[2] = address;
-                buff[3] = (byte)msgType;
-                if (n > 0)
-                    Array.Copy(msgBody, 0, buff, 4, n);
-                crc = Decode.getCheckSum(buff, buff.Length - 1);
-                buff[buff.Length - 1] = crc;
-                return buff;
-            }
+            get { return txData ?? GetMsgBuff(); }
             set { txData = value; }
+        }
+
+        private byte[] GetMsgBuff()
+        {
+            int n = msgBody == null ? 0 : msgBody.Length;
+            msgLength = (byte)(n + 3);
+            byte[] buff = new byte[n + 5];
+            buff[0] = head;
+            buff[1] = msgLength;
+            buff[2] = address;
+            buff[3] = (byte)msgType;
+            if (n > 0)
+                Array.Copy(msgBody, 0, buff, 4, n);
+            crc = Decode.getCheckSum(buff, n + 4);
+            buff[n + 4] = crc;
+            return buff;
         }
 
         public void TrigerOnExecuting(object obj)
         {
-            if (OnExecuting != null)
-                OnExecuting(obj, EventArgs.Empty);
+            OnExecuting?.Invoke(obj, EventArgs.Empty);
         }
 
         public void TrigerOnExecuted(object obj)
         {
-            if (OnExecuted != null)
-                OnExecuted(obj, EventArgs.Empty);
+            OnExecuted?.Invoke(obj, EventArgs.Empty);
         }
 
         public string GetMessageType()
@@ -147,18 +135,6 @@ namespace PortalAPI.Protocol.LRP
         public byte[] FromXml(string xmlStr)
         {
             throw new NotSupportedException();
-        }
-
-        /// <summary>
-        /// 按设备返回的错误码设置错误描述
-        /// </summary>
-        public void getErrInfo(string errCode)
-        {
-            string text;
-            if (ErrInfoList.ErrDictionary != null && ErrInfoList.ErrDictionary.TryGetValue(errCode, out text))
-                errInfo = text;
-            else
-                errInfo = "error code 0x" + errCode;
         }
     }
 }

@@ -8,31 +8,29 @@ using PortalAPI.Core;
 namespace PortalAPI.Protocol.LRP
 {
     /// <summary>
-    /// LRP通知消息基类
+    /// LRP 通知消息基类(设备主动上传)
     /// </summary>
     public abstract class BaseMessageNotification : MessageFrame, IMessageNotification
     {
         protected byte[] rxData;
-
         protected MsgStatusCode statusCode = MsgStatusCode.Success;
 
         protected BaseMessageNotification()
         {
-            if (MessageType.msgClass.ContainsKey(GetType().Name))
-                msgType = MessageType.msgClass[GetType().Name];
+            uint type;
+            if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
+                msgType = type;
         }
 
         public virtual MsgStatusCode StatusCode
         {
-            get
-            {
-                if (rxData == null)
-                    return MsgStatusCode.Timeout;
-                return statusCode;
-            }
+            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
             set { statusCode = value; }
         }
 
+        /// <summary>
+        /// 收到的整帧(子类用Decode.getRxMessageData取数据体)，设置时取出地址
+        /// </summary>
         public byte[] ReceivedData
         {
             get { return rxData; }
@@ -46,23 +44,12 @@ namespace PortalAPI.Protocol.LRP
 
         public uint MessageID
         {
-            get { return (rxData == null) ? msgType : Decode.getRxMessageID(rxData); }
+            get { return rxData == null ? msgType : Decode.getRxMessageID(rxData); }
         }
 
         public string ErrInfo
         {
-            get
-            {
-                switch (StatusCode)
-                {
-                    case MsgStatusCode.Timeout:
-                        return "Timeout";
-                    case MsgStatusCode.Success:
-                        return "";
-                    default:
-                        return "Failed";
-                }
-            }
+            get { return StatusCode == MsgStatusCode.Timeout ? "Timeout" : ""; }
         }
 
         public string GetMessageType()
