@@ -879,6 +879,36 @@ namespace PortalDemo
         }
 
         /// <summary>
+        /// 按钮读USER数据
+        /// </summary>
+        private void btnReadUser_Click(object sender, EventArgs e)
+        {
+            // Reads numReadUserLen words of user memory from the word offset in numReadUserPtr.
+            // The antenna and select block are found as for the writes; txtReaduser shows the
+            // words, or the error text when nothing came back.
+            if (dataGridView1.CurrentRow == null)
+            {
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("MessageBox5"));
+                return;
+            }
+            ReadTagParameter rtp = new ReadTagParameter();
+            uint antenna = getWriteAntenna();
+            rtp.Antenna = (byte)(((antenna - 1) % 8) + 1);
+            rtp.MemoryBank = MemoryBank.UserMemory;
+            rtp.MemoryBankPtr = (UInt16)numReadUserPtr.Value;
+            rtp.MemoryBankLen = (byte)numReadUserLen.Value;
+            rtp.SelectTagParameter = getSelectTagParameter();
+            rtp.AccessPassword = Util.ConvertHexStringToByteArray(txtPwd.Text.Trim());
+            string errorMsg = "";
+            RxdTagData tagData = Common.Gate.ReadTag(rtp, out errorMsg);
+            if (tagData != null)
+            {
+                txtReaduser.Text = Util.ConvertByteArrayToHexWordString(tagData.UserData);
+            }
+            else txtReaduser.Text = errorMsg;
+        }
+
+        /// <summary>
         /// 按钮锁定标签
         /// </summary>
         private void btnLock_Click(object sender, EventArgs e)

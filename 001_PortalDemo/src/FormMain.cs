@@ -63,8 +63,8 @@ namespace PortalDemo
         /// under APIPath.folderName makes Image.FromFile throw and the form cannot be built. The
         /// file also stays open for as long as the Image exists.
         /// </summary>
-        private Image pRed = Image.FromFile(PortalAPI.APIPath.folderName + "\\pRed.png");
-        private Image pGray = Image.FromFile(PortalAPI.APIPath.folderName + "\\pGray.png");
+        private Image pRed = Image.FromFile(System.IO.Path.Combine(PortalAPI.APIPath.folderName, "pRed.png"));
+        private Image pGray = Image.FromFile(System.IO.Path.Combine(PortalAPI.APIPath.folderName, "pGray.png"));
         /// <summary>
         /// Per-box flag keyed like dicTimer, one entry for each of pic1..pic8; every entry starts
         /// false.
