@@ -90,7 +90,7 @@ namespace PortalAPI.Protocol.GRP
                 {//找SOH标志位
                     if (databuff[p] == 0xEA)
                     {
-                        if (p >= databuff.Length - 6)
+                        if (p > databuff.Length - 6)
                         {
                             recvbuff = new byte[databuff.Length - p];
                             Array.Copy(databuff, p, recvbuff, 0, recvbuff.Length);
