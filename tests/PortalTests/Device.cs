@@ -38,6 +38,7 @@ namespace PortalTests
                     + "<Terminals IsSingleReader=\"true\" CurrentReaderName=\"Client1\" IsBeep=\"False\">\n"
                     + Client("Client1", "CRP") + Client("CrpReader", "CRP") + Client("LrpReader", "LRP")
                     + "</Terminals>\n");
+                AppDomain.CurrentDomain.DomainUnload += (s, e) => { foreach (Process p in running.Values) Stop(p); };
                 AppDomain.CurrentDomain.ProcessExit += (s, e) => { foreach (Process p in running.Values) Stop(p); };
                 Run("Client1");
             }
