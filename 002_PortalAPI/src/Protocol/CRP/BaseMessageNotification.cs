@@ -2,7 +2,6 @@
  * Base of the CRP frames the reader sends on its own. A received frame sets rxData, the body and
  * the RS485 address; MessageID is taken from it through Decode.
  */
-using System;
 using PortalAPI.Core;
 
 namespace PortalAPI.Protocol.CRP
@@ -12,20 +11,11 @@ namespace PortalAPI.Protocol.CRP
     /// </summary>
     public abstract class BaseMessageNotification : MessageFrame, IMessageNotification
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-
         protected BaseMessageNotification()
         {
             ushort type;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
                 msgType = type;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -50,34 +40,6 @@ namespace PortalAPI.Protocol.CRP
         public uint MessageID
         {
             get { return rxData == null ? msgType : Decode.getMessageID(rxData); }
-        }
-
-        public string ErrInfo
-        {
-            get
-            {
-                switch (StatusCode)
-                {
-                    case MsgStatusCode.Timeout: return "Timeout";
-                    case MsgStatusCode.Failed: return "Failed";
-                    default: return "";
-                }
-            }
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
         }
     }
 }

@@ -6,7 +6,7 @@ using System;
 
 namespace PortalAPI.Protocol.CRP
 {
-    public abstract class MessageFrame
+    public abstract class MessageFrame : Core.MessageBase
     {
         #region protected data member
 

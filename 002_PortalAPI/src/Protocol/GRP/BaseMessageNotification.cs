@@ -1,4 +1,3 @@
-using System;
 using PortalAPI.Core;
 
 namespace PortalAPI.Protocol.GRP
@@ -8,20 +7,11 @@ namespace PortalAPI.Protocol.GRP
     /// </summary>
     public abstract class BaseMessageNotification : MessageFrame, IMessageNotification
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-
         protected BaseMessageNotification()
         {
             uint type;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
                 msgType = type;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -36,26 +26,6 @@ namespace PortalAPI.Protocol.GRP
         public uint MessageID
         {
             get { return Decode.getRxMessageID(rxData); }
-        }
-
-        public string ErrInfo
-        {
-            get { return StatusCode == MsgStatusCode.Timeout ? "Timeout" : ""; }
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Security;
 using System.Security.Cryptography;
 using PortalAPI.Core;
 namespace PortalAPI.Protocol.GRP {
-    public abstract class MessageFrame {
+    public abstract class MessageFrame : Core.MessageBase {
         #region Properties
         #region Protected
 

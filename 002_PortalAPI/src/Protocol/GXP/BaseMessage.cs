@@ -13,27 +13,13 @@ namespace PortalAPI.Protocol.GXP
     /// </summary>
     public abstract class BaseMessage : MessageFrame, IMessage
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-        protected bool isReturn = true;
-        protected int timeout = 1000;
         private byte[] txData;
-        private string errInfo;
-
-        public event EventHandler OnExecuting;
-        public event EventHandler OnExecuted;
 
         protected BaseMessage()
         {
             uint type;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
                 msgType = type;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -60,79 +46,10 @@ namespace PortalAPI.Protocol.GXP
             get { return Common.GetMessageID(TransmitterData); }
         }
 
-        public string ErrInfo
-        {
-            get
-            {
-                if (!string.IsNullOrEmpty(errInfo))
-                    return errInfo;
-                switch (StatusCode)
-                {
-                    case MsgStatusCode.Timeout: return "Timeout";
-                    case MsgStatusCode.Failed: return "Failed";
-                    default: return "";
-                }
-            }
-        }
-
-        public bool IsReturn
-        {
-            get { return isReturn; }
-            set { isReturn = value; }
-        }
-
-        public int Timeout
-        {
-            get { return timeout; }
-            set { timeout = value; }
-        }
-
         public byte[] TransmitterData
         {
             get { return txData ?? GetMsgBuff(); }
             set { txData = value; }
-        }
-
-        public void TrigerOnExecuting(object obj)
-        {
-            OnExecuting?.Invoke(obj, EventArgs.Empty);
-        }
-
-        public void TrigerOnExecuted(object obj)
-        {
-            OnExecuted?.Invoke(obj, EventArgs.Empty);
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
-        }
-
-        public byte[] FromXml(string xmlStr)
-        {
-            throw new NotSupportedException();
-        }
-
-        /// <summary>
-        /// 按读写器返回的错误码(两位十六进制)设置ErrInfo
-        /// </summary>
-        public void getErrInfo(string errCode)
-        {
-            string text;
-            if (ErrInfoList.ErrDictionary != null && ErrInfoList.ErrDictionary.TryGetValue(errCode, out text))
-                errInfo = text;
-            else
-                errInfo = "error code 0x" + errCode;
         }
 
         /// <summary>

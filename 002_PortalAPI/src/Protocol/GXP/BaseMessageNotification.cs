@@ -2,7 +2,6 @@
  * Base of the GXP frames the reader sends on its own. A received frame sets rxData, the body and
  * the RS485 address; MessageID is taken from it through Common.GetMessageID.
  */
-using System;
 using PortalAPI.Core;
 
 namespace PortalAPI.Protocol.GXP
@@ -12,20 +11,11 @@ namespace PortalAPI.Protocol.GXP
     /// </summary>
     public abstract class BaseMessageNotification : MessageFrame, IMessageNotification
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-
         protected BaseMessageNotification()
         {
             uint type;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
                 msgType = type;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -50,34 +40,6 @@ namespace PortalAPI.Protocol.GXP
         public uint MessageID
         {
             get { return rxData == null ? msgType : Common.GetMessageID(rxData); }
-        }
-
-        public string ErrInfo
-        {
-            get
-            {
-                switch (StatusCode)
-                {
-                    case MsgStatusCode.Timeout: return "Timeout";
-                    case MsgStatusCode.Failed: return "Failed";
-                    default: return "";
-                }
-            }
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
         }
     }
 }

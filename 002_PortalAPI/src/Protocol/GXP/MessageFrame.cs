@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace PortalAPI.Protocol.GXP
 {  
-    public abstract class MessageFrame
+    public abstract class MessageFrame : Core.MessageBase
     {
         #region protected data member
 

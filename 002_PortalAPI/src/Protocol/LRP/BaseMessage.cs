@@ -13,26 +13,13 @@ namespace PortalAPI.Protocol.LRP
     /// </summary>
     public abstract class BaseMessage : MessageFrame, IMessage
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-        protected bool isReturn = true;
-        protected int timeout = 1000;
         private byte[] txData;
-
-        public event EventHandler OnExecuting;
-        public event EventHandler OnExecuted;
 
         protected BaseMessage()
         {
             uint type;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
                 msgType = type;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -55,31 +42,6 @@ namespace PortalAPI.Protocol.LRP
         public uint MessageID
         {
             get { return msgType; }
-        }
-
-        public string ErrInfo
-        {
-            get
-            {
-                switch (StatusCode)
-                {
-                    case MsgStatusCode.Timeout: return "Timeout";
-                    case MsgStatusCode.Failed: return "Failed";
-                    default: return "";
-                }
-            }
-        }
-
-        public bool IsReturn
-        {
-            get { return isReturn; }
-            set { isReturn = value; }
-        }
-
-        public int Timeout
-        {
-            get { return timeout; }
-            set { timeout = value; }
         }
 
         /// <summary>
@@ -105,36 +67,6 @@ namespace PortalAPI.Protocol.LRP
             crc = Decode.getCheckSum(buff, n + 4);
             buff[n + 4] = crc;
             return buff;
-        }
-
-        public void TrigerOnExecuting(object obj)
-        {
-            OnExecuting?.Invoke(obj, EventArgs.Empty);
-        }
-
-        public void TrigerOnExecuted(object obj)
-        {
-            OnExecuted?.Invoke(obj, EventArgs.Empty);
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
-        }
-
-        public byte[] FromXml(string xmlStr)
-        {
-            throw new NotSupportedException();
         }
     }
 }

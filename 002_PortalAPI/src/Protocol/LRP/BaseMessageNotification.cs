@@ -2,7 +2,6 @@
  * Base of the LRP frames the reader sends on its own (RxdRealTimeInventory). MessageID is taken from
  * the received frame through Decode.
  */
-using System;
 using PortalAPI.Core;
 
 namespace PortalAPI.Protocol.LRP
@@ -12,20 +11,11 @@ namespace PortalAPI.Protocol.LRP
     /// </summary>
     public abstract class BaseMessageNotification : MessageFrame, IMessageNotification
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-
         protected BaseMessageNotification()
         {
             uint type;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out type))
                 msgType = type;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -45,26 +35,6 @@ namespace PortalAPI.Protocol.LRP
         public uint MessageID
         {
             get { return rxData == null ? msgType : Decode.getRxMessageID(rxData); }
-        }
-
-        public string ErrInfo
-        {
-            get { return StatusCode == MsgStatusCode.Timeout ? "Timeout" : ""; }
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
         }
     }
 }

@@ -3,7 +3,7 @@ namespace PortalAPI.Protocol.LRP
     /// <summary>
     /// 收发通信消息帧的抽象类
     /// </summary>
-    public abstract class MessageFrame
+    public abstract class MessageFrame : Core.MessageBase
     {
 
         /// <summary>

@@ -12,20 +12,11 @@ namespace PortalAPI.Protocol.RRP
     /// </summary>
     public abstract class BaseMessageNotification : MessageFrame, IMessageNotification
     {
-        protected byte[] rxData;
-        protected MsgStatusCode statusCode = MsgStatusCode.Success;
-
         protected BaseMessageNotification()
         {
             MessageType.MsgInfo info;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out info))
                 msgType = (byte)info.RequestID;
-        }
-
-        public virtual MsgStatusCode StatusCode
-        {
-            get { return rxData == null ? MsgStatusCode.Timeout : statusCode; }
-            set { statusCode = value; }
         }
 
         /// <summary>
@@ -47,34 +38,6 @@ namespace PortalAPI.Protocol.RRP
         public uint MessageID
         {
             get { return rxData == null ? msgType : new Decode().GetMessageID(rxData); }
-        }
-
-        public string ErrInfo
-        {
-            get
-            {
-                switch (StatusCode)
-                {
-                    case MsgStatusCode.Timeout: return "Timeout";
-                    case MsgStatusCode.Failed: return "Failed";
-                    default: return "";
-                }
-            }
-        }
-
-        public string GetMessageType()
-        {
-            return GetType().Name;
-        }
-
-        public IMessageNotification Clone()
-        {
-            return (IMessageNotification)MemberwiseClone();
-        }
-
-        public string ToXml()
-        {
-            throw new NotSupportedException();
         }
     }
 }

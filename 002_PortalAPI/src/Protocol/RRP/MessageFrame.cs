@@ -2,7 +2,7 @@ using System;
 
 namespace PortalAPI.Protocol.RRP
 {
-    public abstract class MessageFrame
+    public abstract class MessageFrame : Core.MessageBase
     {
         protected byte[] msgHeader = new byte[2] { 0xA5, 0x5A };
         protected ushort msgLength;
