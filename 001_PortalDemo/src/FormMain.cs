@@ -655,6 +655,7 @@ namespace PortalDemo
                 Common.Gate.OnRxdInOutState -= Gate_OnRxdInOutState;
                 Common.Gate.OnTriggerRxdDataState -= Gate_OnTriggerRxdDataState;
                 Common.Gate.OnRxdIrTriggerState -= Gate_OnRxdIrTriggerState;
+                Common.Gate.OnAlarmInfoReceived -= Gate_OnRxdAlarmInfo;
                 setText(lblMsg, ResourceManagerProvider.ResourceManager.GetString("lblMsg3"));
             }
             else
@@ -670,6 +671,7 @@ namespace PortalDemo
                         reader.OnRxdInOutState -= Gate_OnRxdInOutState;
                         reader.OnTriggerRxdDataState -= Gate_OnTriggerRxdDataState;
                         reader.OnRxdIrTriggerState -= Gate_OnRxdIrTriggerState;
+                        reader.OnAlarmInfoReceived -= Gate_OnRxdAlarmInfo;
                     }
                 }
             }

@@ -663,14 +663,14 @@ namespace GateDevice
                     d = a.Skip(1).Select(byte.Parse).ToArray();
                     Array.Resize(ref d, 8);
                     break;
-                case "inout":                   // counts a person in or out: [passes 4][in 4][out 4][state 1 in, 2 out]
+                case "inout":                   // counts a person in or out: [passes 4][in 4][out 4][state 0x10 in, 0x20 out]
                     bool isIn = a.Length < 2 || a[1] == "in";
                     d = Get("Gate_PeopleCount", None);
                     Array.Copy(BE(U(d, 0, 4) + 1, 4), 0, d, 0, 4);
                     Array.Copy(BE(U(d, isIn ? 4 : 8, 4) + 1, 4), 0, d, isIn ? 4 : 8, 4);
                     Put("Gate_PeopleCount", d);
                     name = "Gate_RxdInOutResult";
-                    d = Cat(Sub(d, 0, 12), new[] { (byte)(isIn ? 1 : 2) });
+                    d = Cat(Sub(d, 0, 12), new[] { (byte)(isIn ? 0x10 : 0x20) });
                     break;
                 case "trigger":                 // [channel][0 started, 1 stopped]; the gate reads while triggered
                     name = "Gate_TriggerRxdDataState";

@@ -175,6 +175,7 @@ namespace PortalAPI.Protocol.GRP
                 data4.RSSI = data3.ReceivedMessage.RSSI;
                 data4.Chanel = data3.ReceivedMessage.Chanel;
                 data4.PC = data3.ReceivedMessage.PC;
+                data4.TID = data3.ReceivedMessage.TID;
                 data4.Time = data3.ReceivedMessage.Time;
                 data4.InOutState = data3.ReceivedMessage.InOutState;
                 data4.TagNUM = data3.ReceivedMessage.TagNUM;
