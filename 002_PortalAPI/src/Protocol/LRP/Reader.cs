@@ -373,11 +373,12 @@ namespace PortalAPI.Protocol.LRP
             if ((param & 0x20) > 0) lst.Add(5);
             if ((param & 0x40) > 0) lst.Add(6);
             if ((param & 0x80) > 0) lst.Add(7);
+            bool once = isStop;     // a single round (isLoop false) starts with isStop set
             do
             {
                 foreach (byte antenna in lst)
                 {
-                    if (isStop)
+                    if (isStop && !once)
                         break;
                     WorkAntennaConfig workAntennaMsg = new WorkAntennaConfig(antenna);
                     if (Send(workAntennaMsg))
@@ -428,11 +429,12 @@ namespace PortalAPI.Protocol.LRP
             if ((param & 0x20) > 0) lst.Add(5);
             if ((param & 0x40) > 0) lst.Add(6);
             if ((param & 0x80) > 0) lst.Add(7);
+            bool once = isStop;     // a single round (isLoop false) starts with isStop set
             do
             {
                 foreach (byte antenna in lst)
                 {
-                    if (isStop)
+                    if (isStop && !once)
                         break;
                     WorkAntennaConfig workAntennaMsg = new WorkAntennaConfig(antenna);
                     if (Send(workAntennaMsg))
@@ -581,11 +583,12 @@ namespace PortalAPI.Protocol.LRP
             if ((param.Antenna & (uint)0x20) > 0) lst.Add(5);
             if ((param.Antenna & (uint)0x40) > 0) lst.Add(6);
             if ((param.Antenna & (uint)0x80) > 0) lst.Add(7);
+            bool once = isStop;     // a single round (isLoop false) starts with isStop set
             do
             {
                 foreach (byte antenna in lst)
                 {
-                    if (isStop)
+                    if (isStop && !once)
                         break;
                     WorkAntennaConfig workAntennaMsg = new WorkAntennaConfig(antenna);
                     if (Send(workAntennaMsg))
