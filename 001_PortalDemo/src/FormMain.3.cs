@@ -736,8 +736,8 @@ namespace PortalDemo
 
             WriteTagParameter wtp = new WriteTagParameter();
             uint antenna = getWriteAntenna();
-            // getWriteAntenna returns a one-bit mask. For example, a mask of 2 gives line
-            // ((2-1)/8)+1 = 1, and the antenna number below becomes ((2-1)%8)+1 = 2.
+            // getWriteAntenna returns the antenna column number 1..16. For example, ANT22 (10)
+            // gives line ((10-1)/8)+1 = 2, and the antenna number below becomes ((10-1)%8)+1 = 2.
             byte line = (byte)(((antenna - 1) / 8) + 1);
 
             wtp.Antenna = ((antenna - 1) % 8) + 1;
@@ -771,7 +771,7 @@ namespace PortalDemo
         /// </summary>
         private uint getWriteAntenna()
         {
-            // Returns a one-bit mask for the antenna column with the highest read count in the
+            // Returns the number (1..16) of the antenna column with the highest read count in the
             // current row. With no count above zero the result is the default of 1, and on a tie
             // the earlier column wins.
             uint antenna = 1;
@@ -794,9 +794,7 @@ namespace PortalDemo
                 if (tmpReadCount > maxReadCount)
                 {
                     maxReadCount = tmpReadCount;
-                    // Column cnt maps to bit cnt-1. For example, the third column gives 1 << 2 =
-                    // 4.
-                    antenna = (uint)(1 << (cnt - 1));
+                    antenna = (uint)cnt;
                 }
             }
             return antenna;
@@ -813,10 +811,10 @@ namespace PortalDemo
             byte[] epc;
             if (dataGridView1.CurrentRow.Cells["TID"].Value != null && dataGridView1.CurrentRow.Cells["TID"].Value.ToString() != "")
             {
-                // The TID is used only when the TID cell has text and the gate's Protocol is
+                // The TID is used only when the TID cell has text and the gate's ReaderProtocol is
                 // AmericanVersion or AmericanVersion4_Speed. Every other case falls through to the
                 // EPC below.
-                if (Common.Gate.Protocol == ProtocolVersion.AmericanVersion || Common.Gate.Protocol == ProtocolVersion.AmericanVersion4_Speed)
+                if (Common.Gate.ReaderProtocol == ProtocolVersion.AmericanVersion || Common.Gate.ReaderProtocol == ProtocolVersion.AmericanVersion4_Speed)
                 {
                     epc = Util.ConvertHexStringToByteArray(dataGridView1.CurrentRow.Cells["TID"].Value.ToString());
                     selectTagParameter = new byte[4 + epc.Length];
@@ -963,7 +961,7 @@ namespace PortalDemo
             KillTagParameter ktp = new KillTagParameter();
             uint antenna = getWriteAntenna();
             byte line = (byte)(((antenna - 1) / 8) + 1);
-            // The line and antenna come from the same one-bit mask arithmetic as the write and
+            // The line and antenna come from the same antenna-number arithmetic as the write and
             // lock handlers.
             ktp.Antenna = ((antenna - 1) % 8) + 1;
             ktp.KillPassword = Util.ConvertHexStringToByteArray(txtKillPwd.Text.Trim());
