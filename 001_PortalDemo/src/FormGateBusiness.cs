@@ -1040,6 +1040,7 @@ namespace PortalDemo
             }
             string err;
             GateInventoryModeParameter param = new GateInventoryModeParameter();
+            param.ParamType = 0x01;
             param.Address = (byte)(cbReader.SelectedIndex + 1);
             param.Mode = (byte)cbInventoryMode.SelectedIndex;
             param.Session = (byte)cbInventoryModeSession.SelectedIndex;
@@ -1383,7 +1384,7 @@ namespace PortalDemo
                     {
                         rbMqttModeClose.Checked = true;
                     }
-                    txtMqttServiceIP.Text = param.IP;
+                    txtMqttServiceIP.Text = param.Url;
                     numMqttServicePort.Value = param.Port;
                     txtMqttServiceUser.Text = param.UserName;
                     txtMqttServicePwd.Text = param.PassWord;
@@ -1406,7 +1407,7 @@ namespace PortalDemo
             if (rbMqttModeOpen.Checked)
             {
                 param.serverMode = ServerMode.MqttService;
-                param.IP = txtMqttServiceIP.Text;
+                param.Url = txtMqttServiceIP.Text;
                 param.Port = (ushort)numMqttServicePort.Value;
                 param.UserName = txtMqttServiceUser.Text;
                 param.PassWord = txtMqttServicePwd.Text;

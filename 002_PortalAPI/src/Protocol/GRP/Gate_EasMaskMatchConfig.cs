@@ -17,7 +17,7 @@ namespace PortalAPI.Protocol.GRP
             this.msgBody[1] = (byte)(param.Enabled ? 1 : 0);
             int off = 2;
             Array.Copy(param.EPC, 0, this.msgBody, off, param.EPC.Length);
-            off += param.EPC.Length;
+            off += 16;
             Array.Copy(param.Mask, 0, this.msgBody, off, param.Mask.Length);
             off += param.Mask.Length;
         }
