@@ -14,7 +14,20 @@ namespace PortalTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         public static readonly List<string> Messages = new List<string>();
-        public static string FilePath;
+        static string filePath;
+
+        // The file a dialog is answered with. Mono's file dialog makes thumbnails of the images in the
+        // folder it opens in and deadlocks when answered meanwhile: it is sent to an empty folder first.
+        public static string FilePath
+        {
+            get { return filePath; }
+            set
+            {
+                filePath = value;
+                string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "portaltests-dialogs")).FullName;
+                typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", dir });
+            }
+        }
         static System.Threading.Timer watcher;
 
         public static T Get<T>(object form, string field)
