@@ -898,6 +898,9 @@ namespace PortalDemo
             rtp.SelectTagParameter = getSelectTagParameter();
             rtp.AccessPassword = Util.ConvertHexStringToByteArray(txtPwd.Text.Trim());
             string errorMsg = "";
+            // The read goes through reader module 1, which the EPC match points at the row's tag; the
+            // pass-through cancels the match once the read is answered.
+            Common.Gate.EpcMatch(Util.ConvertHexStringToByteArray(dataGridView1.CurrentRow.Cells["EPC"].Value.ToString()), 1, out errorMsg);
             RxdTagData tagData = Common.Gate.ReadTag(rtp, out errorMsg);
             if (tagData != null)
             {

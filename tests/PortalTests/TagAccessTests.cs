@@ -108,7 +108,7 @@ namespace PortalTests
             try
             {
                 Scan(f, 3);
-                Select(f, Device.Epcs[0]);
+                Select(f, Device.Epcs[1]);
                 Ui.Get<NumericUpDown>(f, "numWriteUserPtr").Value = 1;
                 Ui.Get<TextBox>(f, "txtWriteUser").Text = "AABB";
                 Assert.Equal(R("MessageBox9"), Press(f, "btnWriteUser"));
@@ -117,14 +117,13 @@ namespace PortalTests
                 Ui.Click(f, "tBtnDisconn");
                 Ui.Click(f, "tBtnConn");
                 Assert.True(Ui.Pump(() => Common.Gate.IsConnected && Common.Gate.ReaderProtocol == ProtocolVersion.LRP));
-                Select(f, Device.Epcs[0]);
+                Select(f, Device.Epcs[1]);
                 Ui.Get<NumericUpDown>(f, "numReadUserPtr").Value = 0;
                 Ui.Get<NumericUpDown>(f, "numReadUserLen").Value = 2;
                 ShowPanel(f);
                 TextBox txt = Ui.Get<TextBox>(f, "txtReaduser");
-                // The library's LRP read applies no select block, so the gate answers the tags in turn.
-                for (int i = 0; i < 3 && txt.Text != "1122 AABB"; i++) Ui.Click(f, "btnReadUser");
-                Assert.Equal("1122 AABB", txt.Text);
+                Ui.Click(f, "btnReadUser");
+                Assert.Equal("0000 AABB", txt.Text);
             }
             finally { Done(f); }
         }
