@@ -1,6 +1,7 @@
 /*
  * Text helpers for the tool's forms: IPv4 address checking and conversion between bytes and hex
- * text. Hex input may hold spaces, as the grid's word-grouped text does; output is upper case.
+ * text (the plain hex conversions are the library's). Hex input may hold spaces, as the grid's
+ * word-grouped text does; output is upper case.
  */
 using System;
 using System.Text;
@@ -35,13 +36,7 @@ namespace PortalDemo
         /// </summary>
         public static byte[] ConvertHexStringToByteArray(string hex)
         {
-            hex = hex.Replace(" ", "");
-            byte[] data = new byte[hex.Length / 2];
-            for (int i = 0; i < data.Length; i++)
-            {
-                data[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
-            }
-            return data;
+            return PortalAPI.Util.ConvertHexStringToByteArray(hex);
         }
 
         /// <summary>
@@ -49,12 +44,7 @@ namespace PortalDemo
         /// </summary>
         public static string ConvertByteArrayToHexString(byte[] data)
         {
-            StringBuilder sb = new StringBuilder();
-            foreach (byte b in data)
-            {
-                sb.Append(b.ToString("X2"));
-            }
-            return sb.ToString();
+            return PortalAPI.Util.ConvertByteArrayToHexString(data);
         }
 
         /// <summary>
