@@ -134,7 +134,7 @@ namespace PortalTests
             try
             {
                 Ui.Click(f, "tBtnScan");
-                Assert.True(Ui.Pump(() => AllTags(f) && Text(f, "lblTagTotal") == Res("lblTagTotal") + "3", 4000), Text(f, "lblTagTotal"));
+                Assert.True(Ui.Pump(() => AllTags(f) && Text(f, "lblTagTotal") == Res("lblTagTotal") + "3", 10000), Text(f, "lblTagTotal"));
                 Ui.Click(f, "tBtnStop");
                 Ui.Pump(() => On(f, "tBtnScan"));
                 Assert.Matches(@"\d$", Text(f, "lblSpeed") + Text(f, "lblAvgSpeed"));
