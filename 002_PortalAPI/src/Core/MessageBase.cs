@@ -1,7 +1,8 @@
 /*
  * Members the BaseMessage/BaseMessageNotification of every protocol share; each protocol's
  * MessageFrame derives from it. IsReturn, Timeout, the events and FromXml serve the requests
- * (IMessage) only. The msgType lookup, ReceivedData, MessageID and TransmitterData stay in the
+ * (IMessage) only. Setting ReceivedData hands the frame to the protocol's MessageFrame, which takes
+ * out the body and address it needs. The msgType lookup, MessageID and TransmitterData stay in the
  * protocol's own base classes.
  */
 using System;
@@ -21,6 +22,26 @@ namespace PortalAPI.Core
 
         public event EventHandler OnExecuting;
         public event EventHandler OnExecuted;
+
+        /// <summary>
+        /// 收到的整帧
+        /// </summary>
+        public byte[] ReceivedData
+        {
+            get { return rxData; }
+            set
+            {
+                rxData = value;
+                receive(value);
+            }
+        }
+
+        /// <summary>
+        /// 按协议的帧格式从收到的整帧取出消息体、地址等
+        /// </summary>
+        protected virtual void receive(byte[] frame)
+        {
+        }
 
         public virtual MsgStatusCode StatusCode
         {

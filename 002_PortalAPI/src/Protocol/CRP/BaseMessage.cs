@@ -21,25 +21,6 @@ namespace PortalAPI.Protocol.CRP
                 msgType = type;
         }
 
-        /// <summary>
-        /// 收到的整帧；设置时取出消息体与RS485地址
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set
-            {
-                rxData = value;
-                byte[] body = Decode.getRxMessageData(value);
-                if (body == null)
-                    return;
-                IsRS485 = (value[1] & 0x20) > 0;
-                if (IsRS485)
-                    address = value[3];
-                msgBody = body;
-            }
-        }
-
         public uint MessageID
         {
             get { return Decode.getMessageID(TransmitterData); }

@@ -60,6 +60,20 @@ namespace PortalAPI.Protocol.CRP
         /// <summary>
         /// AA | 类型(2, RS485时高字节|0x20) | [地址] | 长度(2) | 消息体 | CRC16(2)
         /// </summary>
+        /// <summary>
+        /// 收到的整帧：取出消息体与RS485地址
+        /// </summary>
+        protected override void receive(byte[] frame)
+        {
+            byte[] body = Decode.getRxMessageData(frame);
+            if (body == null)
+                return;
+            IsRS485 = (frame[1] & 0x20) > 0;
+            if (IsRS485)
+                address = frame[3];
+            msgBody = body;
+        }
+
         public byte[] GetMsgBuff()
         {
             if (msgBody == null)

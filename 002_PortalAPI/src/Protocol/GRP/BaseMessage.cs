@@ -19,15 +19,6 @@ namespace PortalAPI.Protocol.GRP
         }
 
         /// <summary>
-        /// 收到的整帧(子类用Decode.getRxMessageData取数据体)
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set { rxData = value; }
-        }
-
-        /// <summary>
         /// 命令码, 与应答帧的Decode.getRxMessageID相同
         /// </summary>
         public uint MessageID

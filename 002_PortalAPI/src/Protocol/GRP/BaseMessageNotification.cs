@@ -14,15 +14,6 @@ namespace PortalAPI.Protocol.GRP
                 msgType = type;
         }
 
-        /// <summary>
-        /// 收到的整帧(子类用Decode.getRxMessageData取数据体)
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set { rxData = value; }
-        }
-
         public uint MessageID
         {
             get { return Decode.getRxMessageID(rxData); }

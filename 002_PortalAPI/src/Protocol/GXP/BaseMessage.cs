@@ -22,25 +22,6 @@ namespace PortalAPI.Protocol.GXP
                 msgType = type;
         }
 
-        /// <summary>
-        /// 收到的整帧；设置时取出消息体与RS485地址
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set
-            {
-                rxData = value;
-                byte[] body = getRxMessageData(value);
-                if (body == null)
-                    return;
-                IsRS485 = Common.IsRS485(value);
-                if (IsRS485)
-                    address = value[5];
-                msgBody = body;
-            }
-        }
-
         public uint MessageID
         {
             get { return Common.GetMessageID(TransmitterData); }

@@ -71,6 +71,20 @@ namespace PortalAPI.Protocol.GXP
             get { return msgMinLen; }
         }
 
+        /// <summary>
+        /// 收到的整帧：取出消息体与RS485地址
+        /// </summary>
+        protected override void receive(byte[] frame)
+        {
+            byte[] body = BaseMessage.getRxMessageData(frame);
+            if (body == null)
+                return;
+            IsRS485 = Common.IsRS485(frame);
+            if (IsRS485)
+                address = frame[5];
+            msgBody = body;
+        }
+
         public byte[] GetMsgBuff()
         {
             if (msgBody == null)

@@ -23,20 +23,6 @@ namespace PortalAPI.Protocol.LRP
         }
 
         /// <summary>
-        /// 收到的整帧(子类用Decode.getRxMessageData取数据体)，设置时取出地址
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set
-            {
-                rxData = value;
-                if (value != null && value.Length > 2)
-                    address = value[2];
-            }
-        }
-
-        /// <summary>
         /// 命令码, 与应答帧的Decode.GetMessageID相同
         /// </summary>
         public uint MessageID

@@ -18,20 +18,6 @@ namespace PortalAPI.Protocol.LRP
                 msgType = type;
         }
 
-        /// <summary>
-        /// 收到的整帧(子类用Decode.getRxMessageData取数据体)，设置时取出地址
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set
-            {
-                rxData = value;
-                if (value != null && value.Length > 2)
-                    address = value[2];
-            }
-        }
-
         public uint MessageID
         {
             get { return rxData == null ? msgType : Decode.getRxMessageID(rxData); }

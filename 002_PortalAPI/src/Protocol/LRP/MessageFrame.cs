@@ -42,6 +42,15 @@ namespace PortalAPI.Protocol.LRP
         protected MessageFrame()
         { }
 
+        /// <summary>
+        /// 收到的整帧：取出地址
+        /// </summary>
+        protected override void receive(byte[] frame)
+        {
+            if (frame != null && frame.Length > 2)
+                address = frame[2];
+        }
+
     }
 
 

@@ -3,7 +3,6 @@
  * unless it was set. MessageID is the request code, as Decode.GetMessageID gives it for the reply.
  * A received frame sets rxData and the body (frame[5 .. length-3)).
  */
-using System;
 using PortalAPI.Core;
 
 namespace PortalAPI.Protocol.RRP
@@ -20,22 +19,6 @@ namespace PortalAPI.Protocol.RRP
             MessageType.MsgInfo info;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out info))
                 msgType = (byte)info.RequestID;
-        }
-
-        /// <summary>
-        /// 收到的整帧；设置时取出消息体
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set
-            {
-                rxData = value;
-                if (value == null || value.Length < 8)
-                    return;
-                msgBody = new byte[value.Length - 8];
-                Array.Copy(value, 5, msgBody, 0, msgBody.Length);
-            }
         }
 
         public uint MessageID

@@ -2,7 +2,6 @@
  * Base of the RRP frames the reader sends on its own (RXDErrMsg). A received frame sets rxData and
  * the body; MessageID is taken from it through Decode.
  */
-using System;
 using PortalAPI.Core;
 
 namespace PortalAPI.Protocol.RRP
@@ -17,22 +16,6 @@ namespace PortalAPI.Protocol.RRP
             MessageType.MsgInfo info;
             if (MessageType.msgClass.TryGetValue(GetType().Name, out info))
                 msgType = (byte)info.RequestID;
-        }
-
-        /// <summary>
-        /// 收到的整帧；设置时取出消息体
-        /// </summary>
-        public byte[] ReceivedData
-        {
-            get { return rxData; }
-            set
-            {
-                rxData = value;
-                if (value == null || value.Length < 8)
-                    return;
-                msgBody = new byte[value.Length - 8];
-                Array.Copy(value, 5, msgBody, 0, msgBody.Length);
-            }
         }
 
         public uint MessageID

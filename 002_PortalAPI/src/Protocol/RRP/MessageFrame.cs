@@ -11,6 +11,17 @@ namespace PortalAPI.Protocol.RRP
         protected byte crc;
         protected byte[] msgEnd = new byte[2] { 0x0D, 0x0A };
 
+        /// <summary>
+        /// 收到的整帧：取出消息体
+        /// </summary>
+        protected override void receive(byte[] frame)
+        {
+            if (frame == null || frame.Length < 8)
+                return;
+            msgBody = new byte[frame.Length - 8];
+            Array.Copy(frame, 5, msgBody, 0, msgBody.Length);
+        }
+
         public byte[] GetMsgBuff()
         {
             msgLength = (ushort)(8 + msgBody.Length);
