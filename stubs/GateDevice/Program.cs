@@ -766,9 +766,9 @@ namespace GateDevice
             return v;
         }
 
-        static byte[] H(string hex) { return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray(); }
+        static byte[] H(string hex) { return PortalAPI.Util.ConvertHexStringToByteArray(hex); }
 
-        static string Hex(byte[] b) { return BitConverter.ToString(b).Replace("-", ""); }
+        static string Hex(byte[] b) { return PortalAPI.Util.ConvertByteArrayToHexString(b); }
 
         static byte[] Ascii(string s) { return Encoding.ASCII.GetBytes(s); }
     }

@@ -32,11 +32,6 @@ namespace PortalAPI.Communication
         {
         }
 
-        public bool Connected
-        {
-            get { return socket != null && socket.Connected && !closing; }
-        }
-
         /// <summary>
         /// 连接到"IP:port"; 失败时抛出异常
         /// </summary>
