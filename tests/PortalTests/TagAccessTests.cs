@@ -146,8 +146,8 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Jobs 22, 23 and a harmless mistake: a kill password that isn't 8 characters is refused
-        // before the gate; a changed kill password then kills the tag, which leaves the field.
+        // Jobs 22, 23 and two mistakes: a kill password that isn't 8 characters is refused before the
+        // gate, a wrong one is reported as failed; a changed kill password then kills the tag, which leaves the field.
         [Fact]
         public void ChangeKillPasswordThenKillTheTag()
         {
@@ -160,6 +160,8 @@ namespace PortalTests
                 Assert.Equal(R("MessageBox20"), Press(f, "btnChangePwd"));
                 Ui.Get<TextBox>(f, "txtKillPwd").Text = "1234";
                 Assert.Equal(R("MessageBox19"), Press(f, "btnKillTag"));
+                Ui.Get<TextBox>(f, "txtKillPwd").Text = "99999999";
+                Assert.StartsWith(R("MessageBox16"), Press(f, "btnKillTag"));
                 Ui.Get<TextBox>(f, "txtKillPwd").Text = "12345678";
                 Assert.Equal(R("MessageBox15"), Press(f, "btnKillTag"));
                 Ui.Click(f, "tBtnScan");

@@ -3401,6 +3401,11 @@ namespace PortalAPI.Protocol.GRP
                     errStr = messages.ErrInfo;
                     flag = false;
                 }
+                else if ((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.KillTag).ReceivedMessage.ConfigResult != 0x10)
+                {
+                    errStr = (messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.KillTag).ErrInfo;
+                    flag = false;
+                }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.CRP)
@@ -3410,6 +3415,11 @@ namespace PortalAPI.Protocol.GRP
                 if (!this.Send(messages2))
                 {
                     errStr = messages2.ErrInfo;
+                    flag = false;
+                }
+                else if ((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgKillTag).ReceivedMessage.KillResult != 0)
+                {
+                    errStr = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgKillTag).ErrInfo;
                     flag = false;
                 }
                 return flag;
@@ -3423,12 +3433,22 @@ namespace PortalAPI.Protocol.GRP
                     errStr = messages3.ErrInfo;
                     flag = false;
                 }
+                else if ((messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgKillTag).ReceivedMessage.KillResult != 0)
+                {
+                    errStr = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgKillTag).ErrInfo;
+                    flag = false;
+                }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
                 MsgKillTag tag5 = new MsgKillTag(param);
                 if (!this.Send(tag5))
+                {
+                    errStr = tag5.ErrInfo;
+                    flag = false;
+                }
+                else if (tag5.ReceivedMessage.KillResult != 0)
                 {
                     errStr = tag5.ErrInfo;
                     flag = false;
@@ -3451,6 +3471,11 @@ namespace PortalAPI.Protocol.GRP
                     errStr = messages.ErrInfo;
                     flag = false;
                 }
+                else if ((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.LockTag).ReceivedMessage.ConfigResult != 0x10)
+                {
+                    errStr = (messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.LockTag).ErrInfo;
+                    flag = false;
+                }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.CRP)
@@ -3460,6 +3485,11 @@ namespace PortalAPI.Protocol.GRP
                 if (!this.Send(messages2))
                 {
                     errStr = messages2.ErrInfo;
+                    flag = false;
+                }
+                else if ((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgLockTag).ReceivedMessage.WriteResult != 0)
+                {
+                    errStr = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgLockTag).ErrInfo;
                     flag = false;
                 }
                 return flag;
@@ -3473,12 +3503,22 @@ namespace PortalAPI.Protocol.GRP
                     errStr = messages3.ErrInfo;
                     flag = false;
                 }
+                else if ((messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgLockTag).ReceivedMessage.WriteResult != 0)
+                {
+                    errStr = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgLockTag).ErrInfo;
+                    flag = false;
+                }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
                 MsgLockTag tag5 = new MsgLockTag(param);
                 if (!this.Send(tag5))
+                {
+                    errStr = tag5.ErrInfo;
+                    flag = false;
+                }
+                else if (tag5.ReceivedMessage.LockResult != 0)
                 {
                     errStr = tag5.ErrInfo;
                     flag = false;
