@@ -158,17 +158,15 @@ namespace PortalTests
                 Assert.True(r.ScanEPC(1, false, out err));      // one round
                 Assert.True(Wait(() => { lock (tags) return tags.Select(t => H(t.EPC)).Distinct().Count() == 3; }));
                 Ok(r.Stop(out err), err);
-                // kill the first two tags (LRP kills the first live tag whatever the select says): one tag left,
-                // since LRP ReadTag mixes up the answers of several tags
-                for (int i = 0; i < 2; i++)
-                    Ok(r.KillTag(new KillTagParameter { SelectTagParameter = Sel(Device.Epcs[i]) }, out err), err);
-                WriteTagParameter w = new WriteTagParameter { MemoryBank = MemoryBank.UserMemory, WriteData = B("CAFE"), SelectTagParameter = Sel(Device.Epcs[2]) };
+                // kill the first tag, then work on the second: the select block picks it out of the two left
+                Ok(r.KillTag(new KillTagParameter { SelectTagParameter = Sel(Device.Epcs[0]) }, out err), err);
+                WriteTagParameter w = new WriteTagParameter { MemoryBank = MemoryBank.UserMemory, WriteData = B("CAFE"), SelectTagParameter = Sel(Device.Epcs[1]) };
                 Ok(r.WriteTag(w, out err), err);
                 Ok(r.LockTag(new LockTagParameter { LockMemory = LockMemory.User, LockType = LockType.Lock, SelectTagParameter = w.SelectTagParameter }, out err), err);
                 w.WriteData = B("BEEF");
                 Assert.False(r.WriteTag(w, out err));
                 RxdTagData rt = r.ReadTag(new ReadTagParameter { MemoryBank = MemoryBank.UserMemory, MemoryBankLen = 1, SelectTagParameter = w.SelectTagParameter }, out err);
-                Assert.Equal(Device.Epcs[2] + " CAFE", H(rt.EPC) + " " + H(rt.UserData));
+                Assert.Equal(Device.Epcs[1] + " CAFE", H(rt.EPC) + " " + H(rt.UserData));
                 Device.Stop(name);
                 Assert.True(Wait(() => broken == name));
             }

@@ -2,7 +2,9 @@
  * CMD 0x81: body MemBank(1) WordPtr(1) WordCnt(1) [AccessPassword(4) when given]. One reply frame per
  * tag read: TagCount(2 BE) DataLen(1) PC(2) EPC CRC(2) ReadData ReadLen(1) Ant(1, 0-based) ReadCount(1),
  * DataLen = PC + EPC + CRC + ReadData; a failure answers [error code]. ReadData becomes TagData.TID for
- * the TID bank, TagData.UserData otherwise; TagData.Antenna = Ant + 1. Layouts assumed.
+ * the TID bank, TagData.UserData otherwise; TagData.Antenna = Ant + 1. With a select block it selects
+ * the antenna and the EPC match before sending and cancels the match afterwards, as WriteTag does.
+ * Layouts assumed.
  */
 using System;
 using PortalAPI.Core;
@@ -78,6 +80,40 @@ namespace PortalAPI.Protocol.LRP
             msgBody[2] = readParam.MemoryBankLen;
             if (readParam.AccessPassword != null)
                 Array.Copy(readParam.AccessPassword, 0, msgBody, 3, readParam.AccessPassword.Length);
+            if (readParam.SelectTagParameter != null)
+            {
+                this.OnExecuting += new EventHandler(ReadTag_OnExecuting);
+                this.OnExecuted += new EventHandler(ReadTag_OnExecuted);
+            }
+        }
+
+        private void ReadTag_OnExecuting(object sender, EventArgs e)
+        {
+            Reader reader = (Reader)sender;
+            byte Antenna = 0x00;
+            for (int i = 0; i < 8; i++)
+            {
+                if ((readParam.Antenna & (1u << i)) != 0)
+                    Antenna = (byte)i;
+            }
+            if (reader.Send(new WorkAntennaConfig(Antenna)))
+            {
+                byte[] selectEpc = new byte[readParam.SelectTagParameter.Length - 4];
+
+                if (selectEpc.Length != 0)
+                {
+                    Array.Copy(readParam.SelectTagParameter, 4, selectEpc, 0, selectEpc.Length);
+                    EpcMatchConfig matchconfig = new EpcMatchConfig(0, selectEpc);
+                    reader.Send(matchconfig);
+                }
+            }
+        }
+
+        private void ReadTag_OnExecuted(object sender, EventArgs e)
+        {
+            Reader reader = (Reader)sender;
+            EpcMatchConfig matchconfig = new EpcMatchConfig(1, null);
+            reader.Send(matchconfig);
         }
 
         /// <summary>
