@@ -254,9 +254,9 @@ namespace PortalDemo
         private void btnImport_Click(object sender, EventArgs e)
         {
             DataTableInit();
-            // The imported table replaces the one DataTableInit just built and is rebound below. A
-            // null or empty result shows the import-fail message instead.
-            mDt = CSVHelper.ImportFromCsv();
+            // The imported table replaces the one DataTableInit just built and is rebound below; a
+            // null result keeps that one. A null or empty result shows the import-fail message instead.
+            mDt = CSVHelper.ImportFromCsv() ?? mDt;
             // The wait cursor set here is reset at the end of the method on every path.
             this.Cursor = Cursors.WaitCursor;
             if (mDt!=null && mDt.Rows.Count>0)

@@ -171,6 +171,12 @@ namespace PortalTests
                 Assert.Equal(Text("DeviceInfo_Whitelist"), Status(Device.Epcs[2]));
                 Assert.Equal(Text("DeviceInfo_Alarm"), Status(Device.Epcs[0]));
                 Assert.Null(Status(Device.Epcs[1]));
+                Ui.FilePath = null;             // a cancelled import fails and leaves a table to search
+                Ui.Click(f, "btnImport");
+                Assert.True(Ui.Pump(() => Ui.LastMessage == Text("DeviceInfo_ImportFail")));
+                Ui.Get<TextBox>(f, "txtEPC").Text = Device.Epcs[2];
+                Ui.Click(f, "btnSearch");
+                Assert.Equal("", Ui.Get<TextBox>(f, "txtStatus").Text);
             }
             finally { Close(f); File.Delete(file); }
         }

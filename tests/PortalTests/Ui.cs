@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace PortalTests
 {
     // Drives the forms as a user would: reaches their controls and handlers by name, pumps the
-    // message loop, answers message boxes (OK) and file dialogs (FilePath) as they open.
+    // message loop, answers message boxes (OK) and file dialogs (FilePath, Cancel when null) as they open.
     static class Ui
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -98,8 +98,9 @@ namespace PortalTests
             object owner = f.GetType().GetField("owner", Any) == null ? null : f.GetType().GetField("owner", Any).GetValue(f);
             if (owner is FileDialog)
             {
-                typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner).GetType().GetProperty("Text").SetValue(typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner), FilePath);
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
+                if (FilePath != null)
+                    typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner).GetType().GetProperty("Text").SetValue(typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner), FilePath);
+                ((Button)typeof(FileDialog).GetField(FilePath == null ? "cancelButton" : "openSaveButton", Any).GetValue(owner)).PerformClick();
                 return;
             }
             if (owner != null) return;
