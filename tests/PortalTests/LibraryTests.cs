@@ -178,7 +178,7 @@ namespace PortalTests
         }
 
         // Rules: with no protocol named, Connect tries CRP first, then LRP, and keeps the one that answered;
-        // a reader name missing from the config file makes Connect fail with FFF21
+        // a reader name missing from the config file makes Connect fail with FFF21 and its text
         [Fact]
         public void ReaderProbesProtocolsInOrderAndMissingNameFails()
         {
@@ -205,7 +205,7 @@ namespace PortalTests
                 Assert.Equal(ProtocolVersion.LRP, lrp.Protocol);
                 lrp.Disconnect(out err);
                 Assert.False(new PortalAPI.Protocol.CRP.Reader("t6-none").Connect(out err));
-                Assert.Equal("FFF21", missing.ErrCode);
+                Assert.Equal("FFF21 Connect failed", missing.ErrCode + " " + missing.ErrMsg.Split(':')[0]);
             }
             finally
             {
