@@ -16,7 +16,7 @@
  * The tags file is the field of tags, one a line: EPC hex [TID hex [user data hex]]. Inventories
  * report every live tag each 200 ms, writes change the tags in memory, a killed tag is gone.
  * A line on standard input sends a frame the gate sends on its own:
- *   ir <8 x 0|1> | inout in|out | trigger <channel> start|stop | gpi <port> <trigger> <level>
+ *   ir <0|1> x 8, space-separated (ir 1 0 1 0 0 0 0 0) | inout in|out | trigger <channel> start|stop | gpi <port> <trigger> <level>
  *   alarm <text> | buf | angleend | heartbeat
  */
 using System;
@@ -110,7 +110,7 @@ namespace GateDevice
             {"Gate_HWversion", "0100000000000000"}, {"Gate_WorkReader", "00010000FFFFFFFFFFFFFFFFFFFFFFFFFFFFFF"},
             {"Gate_Eas", "0005"}, {"Gate_EasMaskMatch", "0100" + new string('0', 64)}, {"Gate_Gpi", "0100"},
             {"Gate_GpiTrigger", "0100000000"}, {"Gate_BufMode", "0200"}, {"Gate_ReaderClient", "02000000000000"},
-            {"Gate_PeopleCount", new string('0', 26)}, {"Gate_TriggerInOut", "0000"}, {"Gate_InventoryMode", "0101000001"},
+            {"Gate_PeopleCount", new string('0', 26)}, {"Gate_TriggerInOut", new string('0', 16)}, {"Gate_InventoryMode", "0101000001"},
             {"Gate_PowerList", "01041E1E1E1E"}, {"Gate_Frequency", "010200000003"}, {"Gate_HeadcountEnable", "00"},
             {"Gate_InventoryPort", "0A01" + new string('0', 78)}, {"Gate_IrDelay", "00"}, {"Gate_IrEnable", "000000"},
             {"CMD_ActionDelay", "0000"}, {"CMD_AlarmInfo", new string('0', 36)}, {"CMD_Cascade", "00"},
@@ -695,7 +695,7 @@ namespace GateDevice
                     beats.Add(++beat);
                     d = BE(beat, 4);
                     break;
-                default: return "commands: ir <8 x 0|1>, inout in|out, trigger <channel> start|stop, gpi <port> <trigger> <level>, alarm <text>, buf, angleend, heartbeat";
+                default: return "commands: ir <0|1> x 8 (ir 1 0 1 0 0 0 0 0), inout in|out, trigger <channel> start|stop, gpi <port> <trigger> <level>, alarm <text>, buf, angleend, heartbeat";
             }
             foreach (Session s in sessions) s.Write(Grp(name, 1, d));
             if (a[0] == "trigger")
