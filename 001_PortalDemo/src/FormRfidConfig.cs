@@ -778,7 +778,8 @@ namespace PortalDemo
                                 // Accepts only positions below each band's row count, e.g. V21 FCC
                                 // 53, ETSI 7 and CN1 11, or V11/V20/V30 CN1/CN2 16, CN3 32 and FCC
                                 // 50. Index 5 accepts values below 197 under any protocol, which
-                                // matches the 197 CUSTOM rows.
+                                // matches the 197 CUSTOM rows. A module that is none of these
+                                // variants accepts each position below the list's row count.
                                 if (Common.Gate.ReaderProtocol == ProtocolVersion.V21 &&
                                     ((cbFreq.SelectedIndex == 0 && f < 53)
                                      || (cbFreq.SelectedIndex == 1 && f < 7)
@@ -787,6 +788,7 @@ namespace PortalDemo
                                     (Common.Gate.ReaderProtocol == ProtocolVersion.V11 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 4)) ||
                                     (Common.Gate.ReaderProtocol == ProtocolVersion.V20 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 4)) ||
                                     (cbFreq.SelectedIndex == 5 && f < 197) ||
+                                    (Array.IndexOf(new[] { ProtocolVersion.V11, ProtocolVersion.V20, ProtocolVersion.V21, ProtocolVersion.V30 }, Common.Gate.ReaderProtocol) < 0 && f < checkedListBox1.Items.Count) ||
                                     (Common.Gate.ReaderProtocol == ProtocolVersion.V30 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 4)) ||
                                     (cbFreq.SelectedIndex == 5 && f < 197)
                                     )

@@ -222,6 +222,7 @@ namespace PortalTests
                 Ui.Click(f, "btnQuery");
                 Assert.StartsWith("ETSI", (string)band.SelectedItem);
                 Assert.Equal(0, hop.SelectedIndex);
+                Assert.Equal(new[] { 1, 3 }, rows.CheckedIndices.Cast<int>());
                 hop.SelectedIndex = 1;  // auto hop sends no channel list
                 Says("str7", () => Ui.Click(f, "btnConfig"));
                 hop.SelectedIndex = 0;
