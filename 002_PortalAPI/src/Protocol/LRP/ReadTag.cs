@@ -82,38 +82,9 @@ namespace PortalAPI.Protocol.LRP
                 Array.Copy(readParam.AccessPassword, 0, msgBody, 3, readParam.AccessPassword.Length);
             if (readParam.SelectTagParameter != null)
             {
-                this.OnExecuting += new EventHandler(ReadTag_OnExecuting);
-                this.OnExecuted += new EventHandler(ReadTag_OnExecuted);
+                this.OnExecuting += (sender, e) => WriteTag.SelectTag((Reader)sender, readParam.Antenna, readParam.SelectTagParameter);
+                this.OnExecuted += new EventHandler(WriteTag.CancelSelect);
             }
-        }
-
-        private void ReadTag_OnExecuting(object sender, EventArgs e)
-        {
-            Reader reader = (Reader)sender;
-            byte Antenna = 0x00;
-            for (int i = 0; i < 8; i++)
-            {
-                if ((readParam.Antenna & (1u << i)) != 0)
-                    Antenna = (byte)i;
-            }
-            if (reader.Send(new WorkAntennaConfig(Antenna)))
-            {
-                byte[] selectEpc = new byte[readParam.SelectTagParameter.Length - 4];
-
-                if (selectEpc.Length != 0)
-                {
-                    Array.Copy(readParam.SelectTagParameter, 4, selectEpc, 0, selectEpc.Length);
-                    EpcMatchConfig matchconfig = new EpcMatchConfig(0, selectEpc);
-                    reader.Send(matchconfig);
-                }
-            }
-        }
-
-        private void ReadTag_OnExecuted(object sender, EventArgs e)
-        {
-            Reader reader = (Reader)sender;
-            EpcMatchConfig matchconfig = new EpcMatchConfig(1, null);
-            reader.Send(matchconfig);
         }
 
         /// <summary>

@@ -74,32 +74,42 @@ namespace PortalAPI.Protocol.LRP
                 Array.Copy(writeParam.WriteData, 0, msgBody, 7, dataLen);
 
             this.OnExecuting += new EventHandler(WriteTag_OnExecuting);
-            this.OnExecuted += new EventHandler(WriteTag_OnExecuted);
+            this.OnExecuted += new EventHandler(CancelSelect);
         }
 
         private void WriteTag_OnExecuting(object sender, EventArgs e)
         {
-            Reader reader = (Reader)sender;
+            SelectTag((Reader)sender, writeParam.Antenna, writeParam.SelectTagParameter);
+        }
+
+        /// <summary>
+        /// 选择天线(位掩码中最高的一位)和EPC匹配; ReadTag带选择块时也用
+        /// </summary>
+        internal static void SelectTag(Reader reader, uint antennaMask, byte[] selectTagParameter)
+        {
             byte Antenna = 0x00;
             for (int i = 0; i < 8; i++)
             {
-                if ((writeParam.Antenna & (1u << i)) != 0)
+                if ((antennaMask & (1u << i)) != 0)
                     Antenna = (byte)i;
             }
             if (reader.Send(new WorkAntennaConfig(Antenna)))
             {
-                byte[] selectEpc = new byte[writeParam.SelectTagParameter.Length - 4];
+                byte[] selectEpc = new byte[selectTagParameter.Length - 4];
 
                 if (selectEpc.Length != 0)
                 {
-                    Array.Copy(writeParam.SelectTagParameter, 4, selectEpc, 0, selectEpc.Length);
+                    Array.Copy(selectTagParameter, 4, selectEpc, 0, selectEpc.Length);
                     EpcMatchConfig matchconfig = new EpcMatchConfig(0, selectEpc);
                     reader.Send(matchconfig);
                 }
             }
         }
 
-        private void WriteTag_OnExecuted(object sender, EventArgs e)
+        /// <summary>
+        /// 取消EPC匹配
+        /// </summary>
+        internal static void CancelSelect(object sender, EventArgs e)
         {
             Reader reader = (Reader)sender;
             EpcMatchConfig matchconfig = new EpcMatchConfig(1, null);
