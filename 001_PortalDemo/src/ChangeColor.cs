@@ -22,10 +22,13 @@ namespace PortalDemo
         {
             // A row that is already fading keeps its running timer, so repeated calls never stack
             // timers; once it settles, a new call starts a fresh fade.
-            if (!dic.ContainsKey(dgvRow))
+            lock (dic)
             {
-                System.Threading.Timer threadTimer = new System.Threading.Timer(timer_Elapsed, dgvRow, 0, 100);
-                dic.Add(dgvRow, threadTimer);
+                if (!dic.ContainsKey(dgvRow))
+                {
+                    System.Threading.Timer threadTimer = new System.Threading.Timer(timer_Elapsed, dgvRow, 0, 100);
+                    dic.Add(dgvRow, threadTimer);
+                }
             }
         }
         static void timer_Elapsed(object obj)
@@ -36,14 +39,22 @@ namespace PortalDemo
             // of left running.
             if (before != after)
             {
-                ((DataGridViewRow)obj).DefaultCellStyle.BackColor = after;
+                DataGridViewRow row = (DataGridViewRow)obj;
+                DataGridView grid = row.DataGridView;
+                if (grid != null && grid.InvokeRequired)
+                    grid.BeginInvoke((MethodInvoker)delegate { row.DefaultCellStyle.BackColor = after; });
+                else
+                    row.DefaultCellStyle.BackColor = after;
             }
             else
             {
-                if (dic.ContainsKey((DataGridViewRow)obj))
+                lock (dic)
                 {
-                    dic[(DataGridViewRow)obj].Dispose();
-                    dic.Remove((DataGridViewRow)obj);
+                    if (dic.ContainsKey((DataGridViewRow)obj))
+                    {
+                        dic[(DataGridViewRow)obj].Dispose();
+                        dic.Remove((DataGridViewRow)obj);
+                    }
                 }
             }
         }
