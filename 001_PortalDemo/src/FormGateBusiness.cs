@@ -237,8 +237,7 @@ namespace PortalDemo
         /// Reads the EAS configuration into the controls. Device mode 1 selects combo index 0,
         /// modes 18, 19 and 20 select 1, 2 and 3, and mode 2 only clears the enable box; any other
         /// mode leaves the combo as it was. Every exception from the device calls or control
-        /// updates is swallowed, so a failed query can leave the controls half-filled without a
-        /// message.
+        /// updates is caught, and its text is shown after the query-failed message.
         /// </summary>
         private void btnEasQuery_Click(object sender, EventArgs e)
         {
@@ -316,9 +315,9 @@ namespace PortalDemo
                 }
               
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox8") + ex.Message);
             }
         }
 
@@ -330,9 +329,9 @@ namespace PortalDemo
         private void btnEasConfig_Click(object sender, EventArgs e)
         {
            
-            // A mode must be chosen unless the enable box is disabled; cbEasMode is an editable
+            // A mode must be chosen unless the enable box is unticked; cbEasMode is an editable
             // drop-down, so text typed without picking an item also gives -1 here.
-            if (cbEasMode.SelectedIndex == -1&&ckbEas.Enabled)
+            if (cbEasMode.SelectedIndex == -1&&ckbEas.Checked)
             {
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox11"));
                 return;
@@ -502,7 +501,7 @@ namespace PortalDemo
 
         /// <summary>
         /// ItemCheck fires before the check state changes, so e.NewValue carries the state being
-        /// applied. The handler reads and rewrites the group of the selected row, not of e.Index,
+        /// applied. The handler reads and rewrites the group of e.Index, the row being changed,
         /// changing only Enabled and sending the stored data and mask back unchanged. With no row
         /// selected nothing is written.
         /// </summary>
@@ -511,7 +510,7 @@ namespace PortalDemo
             if (this.lstEas.SelectedIndex != -1)
             {
                 string errInfo;
-                EasMatchParameter param = Common.Gate.Gate_GetEasMaskMatch((byte)this.lstEas.SelectedIndex, out errInfo);
+                EasMatchParameter param = Common.Gate.Gate_GetEasMaskMatch((byte)e.Index, out errInfo);
                 if (param != null)
                 {
                     param.Enabled = e.NewValue == CheckState.Checked;
@@ -993,7 +992,7 @@ namespace PortalDemo
         /// A reader must be chosen, and its index + 1 is the module address, so the first entry is
         /// address 1. Mode, session and repeat go straight into their controls. Target 3 is shown
         /// as the third flag entry, while 0 and 1 are used directly as indexes. Any exception, a
-        /// null reply included, is swallowed without a message.
+        /// null reply included, is caught and its text shown after the query-failed message.
         /// </summary>
         private void btnInventoryModeQuery_Click(object sender, EventArgs e)
         {
@@ -1012,9 +1011,9 @@ namespace PortalDemo
                 this.cbInventoryModeFlag.SelectedIndex = param.Target == 3 ? 2 : param.Target;
                 this.numInventoryModeRepeat.Value = param.Repeat;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox8") + ex.Message);
             }
 
         }
@@ -1022,8 +1021,8 @@ namespace PortalDemo
 
 
         /// <summary>
-        /// All three combo boxes need a selection; each index is then sent as the raw value, so
-        /// flag index 2 goes out as target 2. The address is the reader index + 1, and the repeat
+        /// All three combo boxes need a selection; each index is then sent as the raw value, except
+        /// that flag index 2 goes out as target 3. The address is the reader index + 1, and the repeat
         /// count fits a byte because numInventoryModeRepeat is capped at 255.
         /// </summary>
         private void btnInventoryModeConfig_Click(object sender, EventArgs e)
@@ -1044,7 +1043,7 @@ namespace PortalDemo
             param.Address = (byte)(cbReader.SelectedIndex + 1);
             param.Mode = (byte)cbInventoryMode.SelectedIndex;
             param.Session = (byte)cbInventoryModeSession.SelectedIndex;
-            param.Target = (byte)cbInventoryModeFlag.SelectedIndex;
+            param.Target = (byte)(cbInventoryModeFlag.SelectedIndex == 2 ? 3 : cbInventoryModeFlag.SelectedIndex);
             param.Repeat = (byte)this.numInventoryModeRepeat.Value;
             if (Common.Gate.Gate_SetInventoryMode(param, out err))
             {
@@ -1141,6 +1140,7 @@ namespace PortalDemo
                 txtEasData.Text = frm.HexData;
                 txtEasMask.Text = frm.HexMask;
             }
+            frm.Dispose();
         }
 
         private void txtEasData_TextChanged(object sender, EventArgs e)
@@ -1492,10 +1492,15 @@ namespace PortalDemo
         private void btnVolumeSet_Click(object sender, EventArgs e)
         {
             string err = "";
-            // int.Parse needs a whole number in the box and throws otherwise; the byte cast keeps
-            // the low 8 bits, so 300 is sent as 44.
-            int temp = int.Parse(txtVolume.Text);
-            if (Common.Gate.SetBeepLevel((byte)temp, out err))
+            // The box must hold a whole number from 0 to 255; anything else shows a message and
+            // sends nothing.
+            byte temp;
+            if (!byte.TryParse(txtVolume.Text, out temp))
+            {
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox9"));
+                return;
+            }
+            if (Common.Gate.SetBeepLevel(temp, out err))
             {
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox5"));
             }
