@@ -113,6 +113,18 @@ namespace PortalDemo
             cbReader.SelectedIndex = 0;
             btnBasebandUpBrow.Enabled = false;
             btnBasebandUp.Enabled = false;
+            this.FormClosing += FormGateCtrb_FormClosing;
+        }
+
+        /// <summary>
+        /// Keeps the form open while the firmware worker still reports through its controls.
+        /// </summary>
+        private void FormGateCtrb_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing && !btnFUp.Enabled)
+            {
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
@@ -348,6 +360,14 @@ namespace PortalDemo
             // Reads the whole file into memory before anything is sent, so the packet count and
             // sizes are fixed up front.
             byte[] fileContent = GetFileContent(filename);
+            if (fileContent == null)
+            {
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    btnFUp.Enabled = true;
+                }));
+                return;
+            }
             int fileLength = fileContent.Length;
             int startPos = 0;
             UInt32 sn = 0;
@@ -394,7 +414,10 @@ namespace PortalDemo
                 }
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    progressBar1.Value++;
+                    if (progressBar1.Value < progressBar1.Maximum)
+                    {
+                        progressBar1.Value++;
+                    }
                 }));
                 // startPos advances by the bytes just sent, so the loop ends exactly when all
                 // fileLength bytes have gone out.
@@ -496,6 +519,11 @@ namespace PortalDemo
             string filename = "";
             filename = txtBasebandUp.Text;
             byte[] fileContent = GetFileContent(filename);
+            if (fileContent == null)
+            {
+                btnBasebandUp.Enabled = true;
+                return;
+            }
             int fileLength = fileContent.Length;
             int startPos = 0;
             UInt32 sn = 0;
@@ -582,7 +610,10 @@ namespace PortalDemo
                     {
                         break;
                     }
-                    pbBasebandUp.Value++;
+                    if (pbBasebandUp.Value < pbBasebandUp.Maximum)
+                    {
+                        pbBasebandUp.Value++;
+                    }
                     // Subtracting the two prefix bytes advances startPos by file bytes only.
                     startPos = startPos + package.Length - 2;
                     sn++;
