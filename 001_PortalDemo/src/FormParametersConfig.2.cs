@@ -189,6 +189,7 @@ namespace PortalDemo
             cbGPO5.Items[0] = ResourceManagerProvider.ResourceManager.GetString("dididi");//低电平
             cbGPO6.Items[0] = ResourceManagerProvider.ResourceManager.GetString("dididi");//低电平
             cbGPO7.Items[0] = ResourceManagerProvider.ResourceManager.GetString("dididi");//低电平
+            cbGPO8.Items[0] = ResourceManagerProvider.ResourceManager.GetString("dididi");//低电平
 
             cbGPO1.Items[1] = ResourceManagerProvider.ResourceManager.GetString("gao");//高电平
             cbGPO2.Items[1] = ResourceManagerProvider.ResourceManager.GetString("gao");//高电平
