@@ -234,8 +234,9 @@ namespace PortalDemo
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox8") + ex.Message);
             }
         }
 
@@ -246,8 +247,8 @@ namespace PortalDemo
         /// <param name="e"></param>
         private void btnEasConfig_Click(object sender, EventArgs e)
         {
-            // A mode must be chosen whenever ckbEas is enabled, whether or not it is ticked.
-            if (cbEasMode.SelectedIndex == -1 && ckbEas.Enabled)
+            // A mode must be chosen only while ckbEas is ticked.
+            if (cbEasMode.SelectedIndex == -1 && ckbEas.Checked)
             {
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox9"));
                 return;
@@ -408,7 +409,7 @@ namespace PortalDemo
 
         /// <summary>
         /// ItemCheck fires before the check state changes, so the new state comes from e.NewValue.
-        /// The selected slot's stored pattern is read and written back with only Enabled changed,
+        /// The toggled slot's stored pattern is read and written back with only Enabled changed,
         /// and a failed write shows messagebox17.
         /// </summary>
         private void lstEas_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -416,8 +417,8 @@ namespace PortalDemo
             if (lstEas.SelectedIndex != -1)
             {
                 string strMsg;
-                // The slot read and written is lstEas.SelectedIndex.
-                EasMatchParameter paramObj = Common.Gate.Gate_GetEasMaskMatch((byte)lstEas.SelectedIndex, out strMsg);
+                // The slot read and written is e.Index.
+                EasMatchParameter paramObj = Common.Gate.Gate_GetEasMaskMatch((byte)e.Index, out strMsg);
                 if (paramObj != null)
                 {
                     paramObj.Enabled = e.NewValue == CheckState.Checked ? true : false;
@@ -444,6 +445,7 @@ namespace PortalDemo
                 txtEasData.Text = fb.HexData;
                 txtEasMask.Text = fb.HexMask;
             }
+            fb.Dispose();
         }
         /// <summary>
         /// 计算EAS比特长度
@@ -801,7 +803,7 @@ namespace PortalDemo
             string strMsg;
             // An IR state of 1 is switched off and inventory stopped, with a 300 ms wait, before
             // the reader is queried. The state is restored after the try block, which also runs
-            // after a swallowed exception.
+            // after a failed query.
             byte IRState = Common.Gate.Get_IR_Enable(out strMsg);
             if (IRState == 1)
             {
@@ -824,8 +826,9 @@ namespace PortalDemo
                 cbInventoryModeFlag.SelectedIndex = paramObj.Target == 0x03 ? 2 : paramObj.Target;
                 numInventoryModeRepeat.Value = paramObj.Repeat;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox8") + ex.Message);
             }
             if (IRState == 1)
             {
@@ -974,9 +977,14 @@ namespace PortalDemo
         private void btnVolumeSet_Click(object sender, EventArgs e)
         {
             string str = "";
-            // int.Parse throws on empty or non-numeric text. The byte cast below keeps only the
-            // low eight bits, so 300 is sent as 44.
-            int level = int.Parse(this.txtVolume.Text);
+            // Empty, non-numeric or text outside the byte range 0 to 255 is refused with
+            // messagebox9.
+            int level;
+            if (!int.TryParse(this.txtVolume.Text.Trim(), out level) || level < 0 || level > 255)
+            {
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox9"));
+                return;
+            }
 
             if (Common.Gate.SetBeepLevel((byte)level, out str))
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox5"));
