@@ -204,13 +204,13 @@ namespace PortalDemo
 		{
 			string err = "";
 			ActionParameter param = Common.Gate.GetActionParameter (out err);
-			if (param.ActionDelay >= 0)
+			if (param != null && param.ActionDelay >= 0)
 			{
 				// Both values are copied only when they pass these checks; the mode must also be a
 				// valid index in cmbActionMode.
 				numActionDelay.Value = param.ActionDelay;
 			}
-			if (param.ActionMode >= 0 && param.ActionMode < cmbActionMode.Items.Count)
+			if (param != null && param.ActionMode >= 0 && param.ActionMode < cmbActionMode.Items.Count)
 			{
 				cmbActionMode.SelectedIndex = (int)param.ActionMode;
 			}
@@ -370,6 +370,10 @@ namespace PortalDemo
 					// another and the handler waits for each result.
 					this.Invoke(new MethodInvoker(() => {
 					    SWRParameter swrPar = Common.Gate.GetSWRParameter(1, (byte)index, (byte)(freqindex+freqOffset), out errStr);
+						if (swrPar == null)
+						{
+							return;
+						}
 						Control[] ctrl1 = groupbChannel1.Controls.Find("txtRLoss1" + (index + 1).ToString(), true);
 						if (ctrl1.Length > 0)
 						{
@@ -395,6 +399,10 @@ namespace PortalDemo
 					int index = i;
 					this.Invoke(new MethodInvoker(() => {
 					    SWRParameter swrPar = Common.Gate.GetSWRParameter(2, (byte)(index), (byte)(freqindex), out errStr);
+						if (swrPar == null)
+						{
+							return;
+						}
 						Control[] ctrl2 = groupbChannel2.Controls.Find("txtRLoss2" + (index + 1).ToString(), true);
 						if (ctrl2.Length > 0)
 						{
@@ -493,7 +501,7 @@ namespace PortalDemo
 			// including disabled boxes and boxes left empty.
 			param2.ParamType = 2;
 			param2.Address = (byte)(cbReader2.SelectedIndex + 1);
-			param2.BandRate = (byte)cbEpcParamSpeed.SelectedIndex;
+			param2.BandRate = (byte)(cbEpcParamSpeed.SelectedIndex == 4 ? 255 : cbEpcParamSpeed.SelectedIndex);
 			param2.Session = (byte)cbEpcParamSession.SelectedIndex;
 			param2.Q = (byte)cbEpcParamQ.SelectedIndex;
 			param2.Target = (byte)cbEpcParamFlag.SelectedIndex;
