@@ -126,8 +126,7 @@ namespace PortalDemo
             if (Common.Gate.SmartContainer_SetInventoryPorts(tmpPara, out readMsg))
             {
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("设置成功"));
-                Common.inventoryParam.Time = tmpPara.Time;
-                Common.inventoryParam.Ports = tmpPara.Ports;
+                Common.inventoryParam = tmpPara;
             }
             else
             {
@@ -180,15 +179,16 @@ namespace PortalDemo
         /// <summary>
         /// Unpacks the 32 row bytes in the same layout getCheckPorts writes: the even byte fills
         /// items 0 to 7 and the odd byte fills items 8 to 15. Common.inventoryParam is replaced by
-        /// the result even when it is null. On null the controls are left untouched and the device
+        /// the result only when it is not null. On null the controls are left untouched and the device
         /// message is shown.
         /// </summary>
         private void query()
         {
             string readMsg;
-            Common.inventoryParam = Common.Gate.SmartContainer_GetInventoryPorts(out readMsg);
-            if (Common.inventoryParam != null)
+            var result = Common.Gate.SmartContainer_GetInventoryPorts(out readMsg);
+            if (result != null)
             {
+                Common.inventoryParam = result;
                 numInventoryTime.Value = Common.inventoryParam.Time;
                 CheckedListBox cb = null;
                 for (int i = 0; i < 32; i++)
