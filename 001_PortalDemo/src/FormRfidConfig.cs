@@ -32,7 +32,7 @@ namespace PortalDemo
         /// clears it on entry so that SetItemChecked calls made inside the handler do not re-enter
         /// its range logic.
         /// </summary>
-        private volatile bool isItemCheck = false;
+        private volatile bool isItemCheck = true;
 
         public FormRfidConfig()
         {
@@ -370,7 +370,7 @@ namespace PortalDemo
                 strFreqArea = strFreqArea.Substring(0, strFreqArea.IndexOf('('));
 
                 // Enum.Parse throws for a prefix that is not a FrequencyArea member. Every
-                // exception in this block lands in the empty catch, so no message appears, while
+                // exception in this block lands in the catch, which shows its message, while
                 // the IR restore after the try still runs.
                 FrequencyArea nFrequencyArea = (FrequencyArea)Enum.Parse(typeof(FrequencyArea), strFreqArea);
                 FrequencyParameter frequencyParameter = new FrequencyParameter();
@@ -415,8 +415,9 @@ namespace PortalDemo
                 }
                 MessageBox.Show(strMsg);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("str8") + ex.Message);
             }
 
             // Restored outside the try so that sensing comes back even when the command or parsing
@@ -438,10 +439,12 @@ namespace PortalDemo
         /// </summary>
         private void ckbAll_Click(object sender, EventArgs e)
         {
+            isItemCheck = false;
             for (int index = 0; index < checkedListBox1.Items.Count; index++)
             {
                 checkedListBox1.SetItemChecked(index, ckbAll.Checked);
             }
+            isItemCheck = true;
         }
 
         /// <summary>
@@ -545,6 +548,7 @@ namespace PortalDemo
                     }
                 }
             }
+            isItemCheck = true;
         }
 
         private void checkedListBox1_Click(object sender, EventArgs e)
@@ -785,11 +789,11 @@ namespace PortalDemo
                                      || (cbFreq.SelectedIndex == 1 && f < 7)
                                      || (cbFreq.SelectedIndex == 2 && f < 11)
                                      || (cbFreq.SelectedIndex == 3 && f < 60)) ||
-                                    (Common.Gate.ReaderProtocol == ProtocolVersion.V11 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 4)) ||
-                                    (Common.Gate.ReaderProtocol == ProtocolVersion.V20 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 4)) ||
+                                    (Common.Gate.ReaderProtocol == ProtocolVersion.V11 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 5)) ||
+                                    (Common.Gate.ReaderProtocol == ProtocolVersion.V20 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 5)) ||
                                     (cbFreq.SelectedIndex == 5 && f < 197) ||
                                     (Array.IndexOf(new[] { ProtocolVersion.V11, ProtocolVersion.V20, ProtocolVersion.V21, ProtocolVersion.V30 }, Common.Gate.ReaderProtocol) < 0 && f < checkedListBox1.Items.Count) ||
-                                    (Common.Gate.ReaderProtocol == ProtocolVersion.V30 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 4)) ||
+                                    (Common.Gate.ReaderProtocol == ProtocolVersion.V30 && ((cbFreq.SelectedIndex == 0 || cbFreq.SelectedIndex == 1) && f < 16 || cbFreq.SelectedIndex == 2 && f < 32 || cbFreq.SelectedIndex == 3 && f < 50 || cbFreq.SelectedIndex == 4 && f < 5)) ||
                                     (cbFreq.SelectedIndex == 5 && f < 197)
                                     )
                                 {
