@@ -149,7 +149,7 @@ namespace PortalAPI
         public bool Connect()
         {
             string errStr = "";
-            if (isConnected)
+            if (gate != null)
                 Disconnect();
             if (commPort != null)
                 gate = new Protocol.GRP.Gate(gateName, commPort);
@@ -247,14 +247,18 @@ namespace PortalAPI
         /// </summary>
         public void Disconnect()
         {
-            if (gate != null && isConnected)
+            if (gate != null)
             {
                 isConnected = false;
                 gate.OnTagDataReceived -= new TagDataReceivedHandle(Reader_OnMsgTagDataReceived);
                 gate.OnRxdGpiTriggerState -= new RxdGpiTriggerStateHandle(Gate_OnRxdGpiTriggerState);
                 gate.OnRxdInOutState -= new RxdInOutStateHandle(Gate_OnRxdInOutState);
                 gate.OnRxdIrTriggerState -= new RxdIrTriggerStateHandle(Gate_OnRxdIrTriggerState);
+                gate.OnGateBuffTagDataReceived -= new GateRxdBuffDataReceivedHandle(Gate_OnGateBuffTagDataReceived);
+                gate.OnTriggerRxdDataState -= new TriggerRxdDataStateHandle(Gate_OnTriggerRxdDataState);
+                gate.OnCallBackEvent -= new CallBackEventHandle(Gate_OnCallBackEvent);
                 gate.OnDeviceTagInfoReceived -= new DeviceTagInfoReceivedHandle(Gate_OnDeviceTagInfoReceived);
+                gate.OnAlarmInfoReceived -= new AlarmInfoReceivedHandle(Gate_OnAlarmInfoReceived);
                 gate.Disconnect();
                 gate = null;
             }
@@ -496,7 +500,8 @@ namespace PortalAPI
                         return false;
                     break;
                 case ProtocolVersion.RRP:
-                    RrpTagInventory(param, readerAddress, out errStr);
+                    if (!RrpTagInventory(param, readerAddress, out errStr))
+                        return false;
                     break;
             }
 
@@ -545,7 +550,7 @@ namespace PortalAPI
                 {
                     Protocol.RRP.MsgTagInventory_Single msgTagInventorySingle = new Protocol.RRP.MsgTagInventory_Single();
                     res = gate.Gate_PassingMessages(ProtocolVersion.RRP, readerAddress, msgTagInventorySingle, out errStr);
-                    if (OnTagDataReceived != null)
+                    if (res && OnTagDataReceived != null)
                     {
                         EntityClass.RxdTagData tagData = new EntityClass.RxdTagData();
                         tagData.Antenna = msgTagInventorySingle.ReceivedMessage.Antenna;
@@ -651,8 +656,10 @@ namespace PortalAPI
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                errStr = ex.Message;
+                res = false;
             }
             return res;
         }
@@ -888,7 +895,7 @@ namespace PortalAPI
                     if (param.ScanParam.TidParameter != null && param.ScanParam.TidParameter[1] > 0)
                     {
                         Protocol.LRP.FastTidSaveAndConfig fastTidConfig = new Protocol.LRP.FastTidSaveAndConfig(false);
-                        ret = gate.Gate_PassingMessages(ProtocolVersion.LRP, v2, fastTidConfig, out errStr);
+                        ret = gate.Gate_PassingMessages(ProtocolVersion.LRP, param.Address, fastTidConfig, out errStr);
                         if (!ret)
                             return ret;
                    }
@@ -899,7 +906,7 @@ namespace PortalAPI
                         v3 = 6;
                     gateParam.Protocol = v3;
                     Protocol.RRP.MsgAntennaConfig msgAnntennaConfig = new Protocol.RRP.MsgAntennaConfig((ushort)param.ScanParam.Antenna, false);
-                    ret = gate.Gate_PassingMessages(ProtocolVersion.RRP, v3, msgAnntennaConfig, out errStr);
+                    ret = gate.Gate_PassingMessages(ProtocolVersion.RRP, param.Address, msgAnntennaConfig, out errStr);
                     if (!ret)
                         return ret;
 
@@ -907,7 +914,7 @@ namespace PortalAPI
                     if (param.ScanParam.TidParameter != null && param.ScanParam.TidParameter[1] > 0)
                         isTidMode = true;
                     Protocol.RRP.MsgEpcTidInventoryConfig msgEpcTidInventoryConfig = new Protocol.RRP.MsgEpcTidInventoryConfig(isTidMode, false);
-                    ret = gate.Gate_PassingMessages(ProtocolVersion.RRP, v3, msgEpcTidInventoryConfig, out errStr);
+                    ret = gate.Gate_PassingMessages(ProtocolVersion.RRP, param.Address, msgEpcTidInventoryConfig, out errStr);
                     if (!ret)
                         return ret;
 
@@ -967,7 +974,10 @@ namespace PortalAPI
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         byte[] allData;
                         if (gateParam.ConfigData == null)
+                        {
                             Log.Info("p.ConfigData=null");
+                            break;
+                        }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
                         allData = new byte[gateParam.ConfigData.Length - 7];
@@ -1014,7 +1024,10 @@ namespace PortalAPI
                         getFrame.Address = 2;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         if (gateParam.ConfigData == null)
+                        {
                             Log.Info("p.ConfigData=null");
+                            break;
+                        }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
                         byte[] allData1 = new byte[gateParam.ConfigData.Length - 7];
@@ -1217,7 +1230,10 @@ namespace PortalAPI
                         getFrame.Address = 1;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         if (gateParam.ConfigData == null)
+                        {
                             Log.Info("p.ConfigData=null");
+                            break;
+                        }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
                         byte[] allData2 = new byte[gateParam.ConfigData.Length - 9];
@@ -1264,7 +1280,10 @@ namespace PortalAPI
                         getFrame.Address = 2;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         if (gateParam.ConfigData == null)
+                        {
                             Log.Info("p.ConfigData=null");
+                            break;
+                        }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
                         byte[] allData3 = new byte[gateParam.ConfigData.Length - 9];
@@ -1310,7 +1329,10 @@ namespace PortalAPI
                         getFrame.Address = 1;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         if (gateParam.ConfigData == null)
+                        {
                             Log.Info("p.ConfigData=null");
+                            break;
+                        }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
                         byte[] allData5 = new byte[gateParam.ConfigData.Length - 6];
@@ -1361,7 +1383,10 @@ namespace PortalAPI
                         getFrame.Address = 2;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         if (gateParam.ConfigData == null)
+                        {
                             Log.Info("p.ConfigData=null");
+                            break;
+                        }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
                         byte[] allData4 = new byte[gateParam.ConfigData.Length - 6];
