@@ -252,8 +252,10 @@ namespace PortalAPI
                         {
                             // Each failed candidate is disconnected and dropped before the next
                             // one is tried, so a search in which every protocol fails ends with
-                            // reader null, and errStr holds the text left by the last call made.
-                            this.reader.Disconnect(out errStr);
+                            // reader null, and errStr holds the text left by the last failed
+                            // Connect call.
+                            string disconnectErr;
+                            this.reader.Disconnect(out disconnectErr);
                             reader = null;
                         }                        
                     }
@@ -298,6 +300,7 @@ namespace PortalAPI
                 // Removing with a new delegate instance works because delegate equality compares
                 // target and method.
                 this.reader.OnTagDataReceived -= new PortalAPI.TagDataReceivedHandle(this.Reader_OnMsgTagDataReceived);
+                this.reader.OnBrokenNetwork -= new PortalAPI.BrokenNetworkHandle(this.Reader_OnBrokenNetwork);
                 this.reader.Disconnect(out errStr);
                 this.reader = null;
             }
