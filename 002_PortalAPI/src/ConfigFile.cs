@@ -69,10 +69,11 @@ namespace PortalAPI
         /// </summary>
         private void Create()
         {
+            XmlTextWriter writer = null;
             try
             {
                 // Creates or overwrites the file at fn with UTF-8 encoding.
-                XmlTextWriter writer = new XmlTextWriter(fn, Encoding.UTF8);
+                writer = new XmlTextWriter(fn, Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 writer.WriteStartDocument();
                 writer.WriteStartElement("Terminals");
@@ -102,6 +103,11 @@ namespace PortalAPI
             {
                 // Errors are logged under code FFF13 rather than rethrown.
                 Util.logAndTriggerApiErr(@"PortalConfigFile.xml", "FFF13", ex.Message, LogType.Fatal);
+            }
+            finally
+            {
+                if (writer != null)
+                    writer.Close();
             }
         }
 
