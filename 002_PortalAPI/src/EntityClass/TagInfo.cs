@@ -84,7 +84,7 @@ namespace PortalAPI.EntityClass
             else
             {
                 portReadCount.Add(port, 1);
-                portRssi.Add(port, rssi);
+                portRssi[port] = rssi;
             }
 
             // At each step the scan compares the new port's own count and rssi, so for any port
