@@ -61,6 +61,8 @@ namespace PortalAPI.Protocol.CRP
             index += (target.Length - 3);
             msgBody[index] = (byte)triggerParam.StopCondition;
             ++index;
+            msgBody[index] = (byte)(triggerParam.StopTime >> 8);
+            ++index;
             msgBody[index] = (byte)triggerParam.StopTime;
 
 
