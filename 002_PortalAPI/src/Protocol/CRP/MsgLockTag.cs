@@ -14,7 +14,7 @@ namespace PortalAPI.Protocol.CRP
                     return MsgStatusCode.Timeout;
                 else
                 {
-                    if (ReceivedMessage.WriteResult == 0)
+                    if (new ReceivedInfo(msgBody).LockResult == 0)
                         statusCode = MsgStatusCode.Success;
                     else
                         statusCode = MsgStatusCode.Failed;
