@@ -54,7 +54,7 @@ namespace PortalAPI.Protocol.CRP
 
                     Int64 timeTicks = (long)s * 10000000 + (long)m * 10;
 
-                    result = new DateTime(timeTicks, DateTimeKind.Utc);
+                    result = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(timeTicks);
                     return result;
                 }
             }
