@@ -61,6 +61,8 @@ namespace PortalAPI.Protocol.CRP
             {
                 get
                 {
+                    if (rssi == null || rssi.Length == 0)
+                        return double.NaN;
                     int m = rssi[0] & 0x07;
                     int e = rssi[0] >> 3;
                     return 20 * Math.Log10(Math.Pow(2, e) * (1 + (m / Math.Pow(2, 3)))) - 110;
