@@ -188,6 +188,9 @@ namespace PortalAPI.Protocol.CRP
         }
         public Reader()
         {
+            Reader.OnApiException += new ApiExceptionHandle(this.Reader_OnApiException);
+
+            OnMessageNotificationReceived += new MessageNotificationReceivedHandle(this.Reader_OnMessageNotificationReceived);
         }
         private void Reader_OnMessageNotificationReceived(BaseReader reader, IMessageNotification msg)
         {
@@ -217,12 +220,14 @@ namespace PortalAPI.Protocol.CRP
                 tagData.TID = rx.ReceivedMessage.TID;
                 tagData.UserData = rx.ReceivedMessage.UserData;
 
-                if (stInventory != null)
+                SingleTagInventoryInfo st = stInventory;
+                if (st != null)
                 {
-                    if (stInventory.ev != null)
+                    AutoResetEvent ev = st.ev;
+                    if (ev != null)
                     {
-                        stInventory.TagData = tagData;
-                        stInventory.ev.Set();
+                        st.TagData = tagData;
+                        ev.Set();
                     }
                 }
                 else 
@@ -270,7 +275,7 @@ namespace PortalAPI.Protocol.CRP
         }
         private void Reader_OnApiException(string senderName, ErrInfo e)
         {
-            if (e.ErrCode == "FFF22")
+            if (e.ErrCode == "FFF22" && senderName == this.ReaderName)
             {
                 if (this.brokenNetwork != null)
                     this.brokenNetwork(senderName, e.ErrMsg);
@@ -908,6 +913,11 @@ namespace PortalAPI.Protocol.CRP
             PortalAPI.EntityClass.FrequencyArea fb = PortalAPI.EntityClass.FrequencyArea.FCC;
             MsgFrequencyBandQuery msgFrequencyBandQuery = new MsgFrequencyBandQuery();
             if (Send(msgFrequencyBandQuery)) fb = msgFrequencyBandQuery.ReceivedMessage.FrequencyBand;
+            else
+            {
+                errStr = msgFrequencyBandQuery.ErrInfo;
+                return null;
+            }
 
             PortalAPI.EntityClass.FrequencyParameter param = null;
             MsgFrequencyQuery msgFrequencyQuery = new MsgFrequencyQuery();
