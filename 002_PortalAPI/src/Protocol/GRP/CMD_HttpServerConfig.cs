@@ -8,7 +8,7 @@ namespace PortalAPI.Protocol.GRP {
     /// </summary>
     public class CMD_HttpServerConfig : BaseMessage {
         public CMD_HttpServerConfig(RemoteServerParameter serverparam) {
-            if (serverparam.serverMode == ServerMode.Mode_HTTP && serverparam.Url.Length < 0 && serverparam.Url.Length > 99) throw new ArgumentException("Invalid argument");
+            if (serverparam.serverMode == ServerMode.Mode_HTTP && (serverparam.Url.Length < 0 || serverparam.Url.Length > 99)) throw new ArgumentException("Invalid argument");
             msgBody = new byte[serverparam.Url.Length + 3];
             msgBody[0] = (Byte)serverparam.serverMode;
             msgBody[1] = (Byte)serverparam.Interval;
