@@ -27,7 +27,7 @@ namespace PortalAPI.Protocol.GRP {
             /// </summary>
             public ServerMode serverMode {
                 get {
-                    if (buff != null && buff.Length > 1 && buff.Length < 100) {
+                    if (buff != null && buff.Length > 1) {
                         return (ServerMode)buff[1];
                     }
                     return ServerMode.Mode_NULL;
@@ -36,7 +36,7 @@ namespace PortalAPI.Protocol.GRP {
 
             public Int32 Interval {
                 get {
-                    if (buff != null && buff.Length > 2 && buff.Length < 100) {
+                    if (buff != null && buff.Length > 2) {
                         return buff[2];
                     }
                     return 0;
@@ -45,7 +45,7 @@ namespace PortalAPI.Protocol.GRP {
 
             public String UrlAddress {
                 get {
-                    if (buff != null && buff.Length > 3 && buff.Length < 100) {
+                    if (buff != null && buff.Length > 3) {
                         int urllen = buff[3];
                         if (buff.Length - 4 < urllen) return null;
                         byte[] urltemp = new byte[urllen];
