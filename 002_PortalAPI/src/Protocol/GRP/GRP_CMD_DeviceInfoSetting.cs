@@ -46,80 +46,80 @@ namespace PortalAPI.Protocol.GRP
             {
                 pos += param.WarehouseCode.Length + 2;
                 list.Add(0x01);
-                list.Add((byte)param.WarehouseCode.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.WarehouseCode);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.WarehouseType != null && param.WarehouseType.Length > 0)//仓库类型
             {
                 pos += param.WarehouseType.Length + 2;
                 list.Add(0x02);
-                list.Add((byte)param.WarehouseType.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.WarehouseType);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.DeviceType != null && param.DeviceType.Length > 0)//设备类型
             {
                 pos += param.DeviceType.Length + 2;
                 list.Add(0x03);
-                list.Add((byte)param.DeviceType.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.DeviceType);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.DeviceModel != null && param.DeviceModel.Length > 0)//设备型号
             {
                 pos += param.DeviceModel.Length + 2;
                 list.Add(0x04);
-                list.Add((byte)param.DeviceModel.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.DeviceModel);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.DeviceBrand != null && param.DeviceBrand.Length > 0)//设备商标
             {
                 pos += param.DeviceBrand.Length + 2;
                 list.Add(0x05);
-                list.Add((byte)param.DeviceBrand.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.DeviceBrand);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.SoftName != null && param.SoftName.Length > 0)//软件名称
             {
                 pos += param.SoftName.Length + 2;
                 list.Add(0x06);
-                list.Add((byte)param.SoftName.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.SoftName);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.EmpCode != null && param.EmpCode.Length > 0)//员工编码
             {
                 pos += param.EmpCode.Length + 2;
                 list.Add(0x07);
-                list.Add((byte)param.EmpCode.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.EmpCode);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.Longintude != null && param.Longintude.Length > 0)//经度
             {
                 pos += param.Longintude.Length + 2;
                 list.Add(0x08);
-                list.Add((byte)param.Longintude.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.Longintude);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.Latitude != null && param.Latitude.Length > 0)//纬度
             {
                 pos += param.Latitude.Length + 2;
                 list.Add(0x09);
-                list.Add((byte)param.Latitude.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.Latitude);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             if (param.DeviceID != null && param.DeviceID.Length > 0)//设备ID
             {
                 pos += param.DeviceID.Length + 2;
                 list.Add(0x0A);
-                list.Add((byte)param.DeviceID.Length);
                 byte[] strBytes = System.Text.Encoding.UTF8.GetBytes(param.DeviceID);
+                list.Add((byte)strBytes.Length);
                 list.AddRange(strBytes);
             }
             msgBody = list.ToArray();
@@ -175,80 +175,90 @@ namespace PortalAPI.Protocol.GRP
                 int pos = 1;
                 if (len > 1)
                 {
-                    if (buff[pos++] == 0x01)//仓库编码
+                    if (HasField(pos, 0x01))//仓库编码
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.WarehouseCode = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x02)//仓库类型
+                    if (HasField(pos, 0x02))//仓库类型
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.WarehouseType = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x03)//设备类型
+                    if (HasField(pos, 0x03))//设备类型
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.DeviceType = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x04)//设备型号
+                    if (HasField(pos, 0x04))//设备型号
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.DeviceModel = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x05)//设备商标
+                    if (HasField(pos, 0x05))//设备商标
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.DeviceBrand = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x06)//软件名称
+                    if (HasField(pos, 0x06))//软件名称
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.SoftName = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x07)//员工编码
+                    if (HasField(pos, 0x07))//员工编码
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.EmpCode = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x08)//经度
+                    if (HasField(pos, 0x08))//经度
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.Longintude = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x09)//纬度
+                    if (HasField(pos, 0x09))//纬度
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
                         param.Latitude = System.Text.Encoding.UTF8.GetString(tempbuff);
                         pos += templen;
                     }
-                    if (buff[pos++] == 0x0A)//设备ID
+                    if (HasField(pos, 0x0A))//设备ID
                     {
+                        pos++;
                         int templen = buff[pos++];
                         byte[] tempbuff = new byte[templen];
                         System.Array.Copy(buff, pos, tempbuff, 0, templen);
@@ -258,6 +268,11 @@ namespace PortalAPI.Protocol.GRP
 
                 }
                 return param;
+            }
+
+            private bool HasField(int pos, byte tag)
+            {
+                return pos + 1 < buff.Length && buff[pos] == tag && pos + 2 + buff[pos + 1] <= buff.Length;
             }
 
 
