@@ -253,7 +253,7 @@ namespace PortalAPI.Protocol.GRP
             {
                 get
                 {
-                    if (buff != null && buff.Length > 1 && buff.Length < 100)
+                    if (buff != null && buff.Length > 1)
                         return (PortalAPI.EntityClass.FilterMode)(buff[1]);
                     else
                         return PortalAPI.EntityClass.FilterMode.Mode_NULL;
@@ -269,7 +269,7 @@ namespace PortalAPI.Protocol.GRP
                 {
                     try
                     {
-                        if (buff != null && buff.Length > 2 && buff.Length < 100)
+                        if (buff != null && buff.Length > 2)
                         {
                             int epcLen = buff[2];
                             byte[] tempbuff = new byte[epcLen];
@@ -1146,7 +1146,7 @@ namespace PortalAPI.Protocol.GRP
             {
                 if (rxData == null)
                     return MsgStatusCode.Timeout;
-                else if (ReceivedMessage.ConfigResult == 0)
+                else if (ReceivedMessage != null && ReceivedMessage.ConfigResult == 0)
                     statusCode = MsgStatusCode.Success;
                 else
                     statusCode = MsgStatusCode.Failed;
