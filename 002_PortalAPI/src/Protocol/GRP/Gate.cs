@@ -21,6 +21,7 @@ namespace PortalAPI.Protocol.GRP
         private bool scanTag;
         private bool isLrp8;
         private PortalAPI.EntityClass.FrequencyParameter freqParam;
+        private byte maxTidLength;
         public event TagDataReceivedHandle OnTagDataReceived;
         public event GateRxdBuffDataReceivedHandle OnGateBuffTagDataReceived;
         public event TriggerRxdDataStateHandle OnTriggerRxdDataState;
@@ -681,6 +682,7 @@ namespace PortalAPI.Protocol.GRP
             if (this.readerProtocolVer == ProtocolVersion.LRP)
             {
                 this.scanTag = true;
+                this.maxTidLength = maxLenght;
                 try
                 {
                     new Thread(new ParameterizedThreadStart(this.scanTid)).Start(antenna);
@@ -721,7 +723,7 @@ namespace PortalAPI.Protocol.GRP
                         parameter.Antenna = (byte) antenna;
                         parameter.IsLoop = isLoop;
                         parameter.TidParameter = new byte[2];
-                        parameter.TidParameter[1] = 6;
+                        parameter.TidParameter[1] = maxLenght;
                         PortalAPI.Protocol.CRP.MsgTagInventory message = new PortalAPI.Protocol.CRP.MsgTagInventory(parameter);
                         Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, (byte) 1, (IMessage) message);
                         if (!this.Send(messages2))
@@ -736,6 +738,7 @@ namespace PortalAPI.Protocol.GRP
                             }
                             catch (Exception)
                             {
+                                errStr = messages2.ErrInfo;
                             }
                             flag = false;
                         }
@@ -766,7 +769,7 @@ namespace PortalAPI.Protocol.GRP
                         parameter2.Antenna = (byte) antenna;
                         parameter2.IsLoop = isLoop;
                         parameter2.TidParameter = new byte[2];
-                        parameter2.TidParameter[1] = 6;
+                        parameter2.TidParameter[1] = maxLenght;
                         PortalAPI.Protocol.GXP.MsgTagInventory inventory2 = new PortalAPI.Protocol.GXP.MsgTagInventory(parameter2);
                         Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, (byte) 1, (IMessage) inventory2);
                         if (!this.Send(messages3))
@@ -781,6 +784,7 @@ namespace PortalAPI.Protocol.GRP
                             }
                             catch (Exception)
                             {
+                                errStr = messages3.ErrInfo;
                             }
                             flag = false;
                         }
@@ -841,7 +845,7 @@ namespace PortalAPI.Protocol.GRP
                         ReadTagParameter param = new ReadTagParameter();
                         param.MemoryBank = MemoryBank.TIDMemory;
                         param.MemoryBankPtr = 0;
-                        param.MemoryBankLen = 6;
+                        param.MemoryBankLen = this.maxTidLength;
                         if (this.readerProtocolVer == ProtocolVersion.LRP)
                         {
                             PortalAPI.Protocol.LRP.ReadTag tag = new PortalAPI.Protocol.LRP.ReadTag(param);
@@ -1750,7 +1754,7 @@ namespace PortalAPI.Protocol.GRP
                     foreach (byte num7 in powerList[num6].Keys)
                     {
                         PortalAPI.Protocol.RRP.MsgPowerConfig config4 = new PortalAPI.Protocol.RRP.MsgPowerConfig(true, true, num7, (ushort) (powerList[num6][num7] * 100), (ushort) (powerList[num6][num7] * 100));
-                        Gate_PassingMessages messages4 = new Gate_PassingMessages(ProtocolVersion.CRP, num6, config4);
+                        Gate_PassingMessages messages4 = new Gate_PassingMessages(ProtocolVersion.RRP, num6, config4);
                         if (this.Send(messages4))
                         {
                             if (messages4.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
@@ -1780,7 +1784,6 @@ namespace PortalAPI.Protocol.GRP
                     Gate_PowerListConfig message = new Gate_PowerListConfig(num8, buffer2);
                     if (this.Send(message))
                     {
-                        flag = true;
                         continue;
                     }
                     flag = false;
@@ -2206,7 +2209,7 @@ namespace PortalAPI.Protocol.GRP
                 }
                 else
                 {
-                    errStr = messages.ReceivedMessage.SubMessage.ErrInfo;
+                    errStr = messages.ErrInfo;
                     return flag;
                 }
             }
@@ -2230,7 +2233,7 @@ namespace PortalAPI.Protocol.GRP
                         Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.CRP, address, config);
                         if (!this.Send(messages3))
                         {
-                            errStr = messages3.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = messages3.ErrInfo;
                             return flag;
                         }
                         return true;
@@ -2238,7 +2241,7 @@ namespace PortalAPI.Protocol.GRP
                 }
                 else
                 {
-                    errStr = messages2.ReceivedMessage.SubMessage.ErrInfo;
+                    errStr = messages2.ErrInfo;
                     return flag;
                 }
             }
@@ -2254,7 +2257,7 @@ namespace PortalAPI.Protocol.GRP
                         Gate_PassingMessages messages5 = new Gate_PassingMessages(ProtocolVersion.GXP, address, config2);
                         if (!this.Send(messages5))
                         {
-                            errStr = messages5.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = messages5.ErrInfo;
                             return flag;
                         }
                         return true;
@@ -2262,7 +2265,7 @@ namespace PortalAPI.Protocol.GRP
                 }
                 else
                 {
-                    errStr = messages4.ReceivedMessage.SubMessage.ErrInfo;
+                    errStr = messages4.ErrInfo;
                     return flag;
                 }
             }
@@ -2501,6 +2504,7 @@ namespace PortalAPI.Protocol.GRP
             {
                 return message.ReceivedMessage.Version;
             }
+            errStr = message.ErrInfo;
             return null;
         }
 
