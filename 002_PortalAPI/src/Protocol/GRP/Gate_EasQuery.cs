@@ -59,6 +59,12 @@ namespace PortalAPI.Protocol.GRP
                                 }
                             }
                         }
+                        else
+                        {
+                            easParam.Mode = buff[1];
+                            if (this.buff.Length >= 3)
+                                easParam.Time = buff[2];
+                        }
                     }
                     return easParam;
                 }
