@@ -146,7 +146,7 @@ namespace PortalAPI.Protocol.GRP
 				if (rxData == null)
 					return MsgStatusCode.Timeout;
 
-				if (ReceivedMessage.ConfigResult == 0x00)
+				if (ReceivedMessage != null && ReceivedMessage.ConfigResult == 0x00)
 					statusCode = MsgStatusCode.Success;
 				else
 					statusCode = MsgStatusCode.Failed;
