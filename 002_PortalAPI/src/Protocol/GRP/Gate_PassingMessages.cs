@@ -200,6 +200,7 @@ namespace PortalAPI.Protocol.GRP
             {
                 get 
                 {
+                    if (this.msg != null)
                         this.msg.ReceivedData = this.MessageFrame;
                     return this.msg;
                 }
