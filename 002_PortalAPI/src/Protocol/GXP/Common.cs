@@ -11,9 +11,9 @@ namespace PortalAPI.Protocol.GXP
                 msgid = (((uint)recvMsg[3] & 0x1F) << 8) + recvMsg[4];
             }
 
-            if (IsRS485(recvMsg))
+            if (IsRS485(recvMsg) && recvMsg.Length >= 5 + 1)
             {
-                msgid = (msgid << 8) + recvMsg[6];
+                msgid = (msgid << 8) + recvMsg[5];
             }
             
             return msgid;
