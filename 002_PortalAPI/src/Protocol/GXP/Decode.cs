@@ -47,19 +47,20 @@ namespace PortalAPI.Protocol.GXP
 
                 if (buffList[0] == MessageFrame.MsgHeader)
                 {
-                    int i = 3 + 2;
+                    int rs485 = (buffList[3] & 0x20) != 0 ? 1 : 0;
+                    int i = 3 + 2 + rs485;
                     if (0 > buffList.Count - MessageFrame.MsgMinLen)
                     {
                         return;
                     }
                     int len = Convert.ToInt32(buffList[i]) * 256 + Convert.ToInt32(buffList[i + 1]);
 
-                    if (len + MessageFrame.MsgMinLen > buffList.Count)
+                    if (len + MessageFrame.MsgMinLen + rs485 > buffList.Count)
                     {
                         return;
                     }
 
-                    byte[] buffMsg = new byte[len + MessageFrame.MsgMinLen];
+                    byte[] buffMsg = new byte[len + MessageFrame.MsgMinLen + rs485];
 
                     Array.Copy(buffList.ToArray(), 0, buffMsg, 0, buffMsg.Length);
 
