@@ -255,8 +255,8 @@ namespace PortalAPI.Protocol.GXP
                 DateTime utc = DateTime.MinValue;
                 if (msgBody.Length >= 10)
                 {
-                    int utcSecond = (msgBody[0] << 24) + (msgBody[1] << 16) + (msgBody[2] << 8) + msgBody[3];
-                    int utcMicroSecond = (msgBody[4] << 24) + (msgBody[5] << 16) + (msgBody[6] << 8) + msgBody[7];
+                    int utcSecond = (msgBody[2] << 24) + (msgBody[3] << 16) + (msgBody[4] << 8) + msgBody[5];
+                    int utcMicroSecond = (msgBody[6] << 24) + (msgBody[7] << 16) + (msgBody[8] << 8) + msgBody[9];
 
                     long utc100ns = ((long)utcSecond * 10000000) + ((long)utcMicroSecond * 10);
                     utc = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(utc100ns);
@@ -318,8 +318,8 @@ namespace PortalAPI.Protocol.GXP
                 DateTime utc = DateTime.MinValue;
                 if (msgBody.Length >= 10)
                 {
-                    int utcSecond = (msgBody[0] << 24) + (msgBody[1] << 16) + (msgBody[2] << 8) + msgBody[3];
-                    int utcMicroSecond = (msgBody[4] << 24) + (msgBody[5] << 16) + (msgBody[6] << 8) + msgBody[7];
+                    int utcSecond = (msgBody[2] << 24) + (msgBody[3] << 16) + (msgBody[4] << 8) + msgBody[5];
+                    int utcMicroSecond = (msgBody[6] << 24) + (msgBody[7] << 16) + (msgBody[8] << 8) + msgBody[9];
 
                     long utc100ns = ((long)utcSecond * 10000000) + ((long)utcMicroSecond * 10);
                     utc = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(utc100ns);
