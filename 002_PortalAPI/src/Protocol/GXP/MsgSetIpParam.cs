@@ -45,6 +45,8 @@ namespace PortalAPI.Protocol.GXP
             {
                 int i = 0;
                 string[] ip = IP.Split('.');
+                if (ip.Length != 4)
+                    throw new FormatException("IP");
                 foreach (string sIP in ip)
                 {
                     data[i] = byte.Parse(sIP);
@@ -52,6 +54,8 @@ namespace PortalAPI.Protocol.GXP
                 }
 
                 string[] subnet = Subnet.Split('.');
+                if (subnet.Length != 4)
+                    throw new FormatException("Subnet");
                 foreach (string sSub in subnet)
                 {
                     data[i] = byte.Parse(sSub);
@@ -59,13 +63,18 @@ namespace PortalAPI.Protocol.GXP
                 }
 
                 string[] gateway = Gateway.Split('.');
+                if (gateway.Length != 4)
+                    throw new FormatException("Gateway");
                 foreach (string sGW in gateway)
                 {
                     data[i] = byte.Parse(sGW);
                     i++;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                throw new FormatException("IP参数格式错误", ex);
+            }
             return data;
         }
     }
