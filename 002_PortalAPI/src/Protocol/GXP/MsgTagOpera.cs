@@ -39,14 +39,14 @@ namespace PortalAPI.Protocol.GXP
                     msgBody[pos++] = (byte)(memPtrNc >> 8);//低16位指针
                     msgBody[pos++] = (byte)(memPtrNc);
                     fieldLen += 2;
-                    msgBody[pos++] = (byte)(fieldLen << 8);//写入内容Word数
+                    msgBody[pos++] = (byte)(fieldLen >> 8);//写入内容Word数
                     msgBody[pos++] = (byte)(fieldLen);
                     msgBody[pos++] = (byte)((param.WriteData.Length / 2) << 3);//StoredPC
                     pos++;
                 }
                 else
                 {
-                    msgBody[pos++] = (byte)(param.WriteData.Length << 8);//写入内容Word数
+                    msgBody[pos++] = (byte)(param.WriteData.Length >> 8);//写入内容Word数
                     msgBody[pos++] = (byte)(param.WriteData.Length);
                 }
                 Array.Copy(param.WriteData, 0, msgBody, pos, param.WriteData.Length);
@@ -88,14 +88,14 @@ namespace PortalAPI.Protocol.GXP
                 if (param.MemoryBank == MemoryBank.EPCMemory)
                 {//EPC区从PC以后开始写
                     int memPtrNc = param.MemoryBankPtr + 1;//PC偏移2字节，注意加号优先级高于移位（位运算）
-                    msgBody[2] = (byte)(memPtrNc >> 8);//低16位指针
-                    msgBody[3] = (byte)(memPtrNc);
-                    msgBody[6] = (byte)((param.WriteData.Length / 2) << 3);//StoredPC
+                    msgBody[5] = (byte)(memPtrNc >> 8);//低16位指针
+                    msgBody[6] = (byte)(memPtrNc);
+                    msgBody[9] = (byte)((param.WriteData.Length / 2) << 3);//StoredPC
                     pos += 2;
                     fieldLen += 2;
                 }
-                msgBody[4] = (byte)(fieldLen << 8);pos++;//写入内容Word数
-                msgBody[5] = (byte)(fieldLen);pos++;
+                msgBody[7] = (byte)(fieldLen >> 8);pos++;//写入内容Word数
+                msgBody[8] = (byte)(fieldLen);pos++;
                 Array.Copy(param.WriteData, 0, msgBody, pos, param.WriteData.Length);
                 pos += param.WriteData.Length;
             }
