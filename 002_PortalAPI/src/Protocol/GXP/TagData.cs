@@ -139,6 +139,8 @@ namespace PortalAPI.Protocol.GXP
             {
                 get
                 {
+                    if (rssi == null)
+                        return double.NaN;
                     int a = rssi[0] & 7;
                     int b = (int)rssi[0] >> 3;
                     //RSSI=20*Log((2^b)*(1+a/(2^3)))-110
