@@ -29,7 +29,7 @@ namespace PortalAPI.Protocol.LRP
             get
             {
                 if (rxData == null) return MsgStatusCode.Timeout;
-                if (ReceivedMessage.ReturnLoss >= 0)
+                if (ReceivedMessage != null && ReceivedMessage.ReturnLoss >= 0)
                     statusCode = MsgStatusCode.Success;
                 else
                     statusCode = MsgStatusCode.Failed;
