@@ -25,7 +25,8 @@ namespace PortalAPI.Protocol.LRP
             {
                 if (rxData == null)
                     return MsgStatusCode.Timeout;
-                if (ReceivedMessage.ConfigResult == 0x10)
+                ReceivedInfo info = ReceivedMessage;
+                if (info != null && info.ConfigResult == 0x10)
                     statusCode = MsgStatusCode.Success;
                 else
                     statusCode = MsgStatusCode.Failed;
