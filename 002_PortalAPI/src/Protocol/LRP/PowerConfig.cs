@@ -16,7 +16,8 @@ namespace PortalAPI.Protocol.LRP
             {
                 if (rxData == null)
                     return MsgStatusCode.Timeout;
-                if (ReceivedMessage.ConfigResult == 0x10)
+                ReceivedInfo received = ReceivedMessage;
+                if (received != null && received.ConfigResult == 0x10)
                     statusCode = MsgStatusCode.Success;
                 else
                     statusCode = MsgStatusCode.Failed;
