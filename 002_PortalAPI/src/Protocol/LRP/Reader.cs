@@ -73,7 +73,11 @@ namespace PortalAPI.Protocol.LRP
         }
         #endregion
         #region 方法
-        public Reader() { }
+        public Reader()
+        {
+            OnApiException += new ApiExceptionHandle(Reader_OnApiException);
+            OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
+        }
         public Reader(string readerName) : base(readerName)
         {
             OnApiException += new ApiExceptionHandle(Reader_OnApiException);
@@ -160,17 +164,20 @@ namespace PortalAPI.Protocol.LRP
             }
             if (msg is ReadTag)
             {
-                if (info != null)
+                lock (lockinfo)
                 {
-                    ReadTag readTagMsg = (ReadTag)msg;
-                    readTagMsg.readParam = info.msg.readParam;
-                    if (info.msg.IsReturn)
-                        info.msg.ReceivedMessage.SetTagData(readTagMsg.ReceivedMessage.TagData);//签该接收的Tag数据信息设置到发出的msg中
-                    else if (tagDataReceived != null)//单次请求方式（而非循环发送指令），收到ReadTag返回的TagData数据
-                        tagDataReceived(reader.ReaderName, readTagMsg.ReceivedMessage.TagData);
-                    info.readCount++;
-                    if (info.readCount == readTagMsg.ReceivedMessage.TagCount)
-                        info.ev.Set();
+                    if (info != null)
+                    {
+                        ReadTag readTagMsg = (ReadTag)msg;
+                        readTagMsg.readParam = info.msg.readParam;
+                        if (info.msg.IsReturn)
+                            info.msg.ReceivedMessage.SetTagData(readTagMsg.ReceivedMessage.TagData);//签该接收的Tag数据信息设置到发出的msg中
+                        else if (tagDataReceived != null)//单次请求方式（而非循环发送指令），收到ReadTag返回的TagData数据
+                            tagDataReceived(reader.ReaderName, readTagMsg.ReceivedMessage.TagData);
+                        info.readCount++;
+                        if (info.readCount == readTagMsg.ReceivedMessage.TagCount)
+                            info.ev.Set();
+                    }
                 }
             }
         }
@@ -406,7 +413,7 @@ namespace PortalAPI.Protocol.LRP
             try
             {
                 Thread thread = new Thread(new ParameterizedThreadStart(scanTid));
-                thread.Start(antenna);
+                thread.Start(new object[] { antenna, maxLenght });
                 ret = true;
             }
             catch (Exception ex)
@@ -419,7 +426,9 @@ namespace PortalAPI.Protocol.LRP
         }
         void scanTid(object obj)
         {
-            byte param = (byte)obj;
+            object[] args = (object[])obj;
+            byte param = (byte)args[0];
+            byte maxLenght = (byte)args[1];
             List<byte> lst = new List<byte>();
             if ((param & 0x01) > 0) lst.Add(0);
             if ((param & 0x02) > 0) lst.Add(1);
@@ -439,7 +448,7 @@ namespace PortalAPI.Protocol.LRP
                     WorkAntennaConfig workAntennaMsg = new WorkAntennaConfig(antenna);
                     if (Send(workAntennaMsg))
                     {
-                        ReadTag readTagMsg = new ReadTag(new ReadTagParameter() { MemoryBank = MemoryBank.TIDMemory, MemoryBankPtr = 0, MemoryBankLen = 6 });
+                        ReadTag readTagMsg = new ReadTag(new ReadTagParameter() { MemoryBank = MemoryBank.TIDMemory, MemoryBankPtr = 0, MemoryBankLen = maxLenght });
                         readTagMsg.IsReturn = false;
                         this.Send(readTagMsg);
                     }
@@ -506,6 +515,8 @@ namespace PortalAPI.Protocol.LRP
             if (powerList.Count != 8)
             {
                 list = GetPowerList(out errStr);
+                if (errStr != "")
+                    return false;
                 foreach (byte antenna in powerList.Keys)
                     list[antenna] = powerList[antenna];
             }
