@@ -16,7 +16,8 @@ namespace PortalAPI.Protocol.LRP
                     return MsgStatusCode.Timeout;
                 else
                 {
-                    if (ReceivedMessage.ConfigResult == 0x10)
+                    ReceivedInfo info = ReceivedMessage;
+                    if (info != null && info.ConfigResult == 0x10)
                         statusCode = MsgStatusCode.Success;
                     else
                         statusCode = MsgStatusCode.Failed;
