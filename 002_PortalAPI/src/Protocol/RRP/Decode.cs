@@ -42,9 +42,9 @@ namespace PortalAPI.Protocol.RRP
                     recvbuff = null;
                     int head_index = 0;
                     int old_head_index = 0;
-                    while (head_index < allBuf.Length - 1)
+                    while (head_index < allBuf.Length)
                     {
-                        if (allBuf[head_index] == 0xA5 && allBuf[head_index + 1] == 0x5A)
+                        if (head_index < allBuf.Length - 1 && allBuf[head_index] == 0xA5 && allBuf[head_index + 1] == 0x5A)
                         {
                             if (head_index >= allBuf.Length - 8)
                             {
@@ -117,7 +117,7 @@ namespace PortalAPI.Protocol.RRP
                                     {
                                         bool fb = false;
                                         for (int index = head_index + 1; index < len + head_index; index++)
-                                            if (allBuf[index] == 0xA5 && allBuf[index + 1] == 0x5A)
+                                            if (index + 1 < allBuf.Length && allBuf[index] == 0xA5 && allBuf[index + 1] == 0x5A)
                                             {
                                                 fb = true;
                                                 byte[] lostBuffer = new byte[index - old_head_index];
@@ -144,7 +144,10 @@ namespace PortalAPI.Protocol.RRP
                         {
                             if (head_index == allBuf.Length - 1)
                             {
-                                byte[] lostBuffer = new byte[allBuf.Length - old_head_index];
+                                int keep = allBuf[head_index] == 0xA5 ? 1 : 0;
+                                if (keep == 1)
+                                    recvbuff = new byte[] { 0xA5 };
+                                byte[] lostBuffer = new byte[allBuf.Length - keep - old_head_index];
                                 Array.Copy(allBuf, old_head_index, lostBuffer, 0, lostBuffer.Length);
                                 Log.Debug("丢失的数据1：" + Util.ConvertByteArrayToHexString(lostBuffer));
                             }
