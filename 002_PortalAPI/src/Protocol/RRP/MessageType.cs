@@ -38,7 +38,7 @@ namespace PortalAPI.Protocol.RRP
             msgClass.Add("MsgWriteTag", new MsgInfo("MsgWriteTag", 0x86, 0x87));
             msgClass.Add("MsgLockTag", new MsgInfo("MsgLockTag", 0x88, 0x89));
             msgClass.Add("MsgKillTag", new MsgInfo("MsgKillTag", 0x8A, 0x8B));
-            msgClass.Add("RXDErrMsg", new MsgInfo("MsgKillTag", 0xFE, 0xFF));
+            msgClass.Add("RXDErrMsg", new MsgInfo("RXDErrMsg", 0xFE, 0xFF));
 
             msgType = new Dictionary<byte, MsgInfo>();
             foreach (string key in msgClass.Keys)
