@@ -180,6 +180,7 @@ namespace PortalAPI.Protocol.RRP
         /// </summary>
         public Reader()
         {
+            this.OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
 
         }
         /// <summary>
@@ -190,7 +191,6 @@ namespace PortalAPI.Protocol.RRP
         public Reader(string readerName, IPort commPort)
             : base(readerName, commPort)
         {
-            BaseReader.OnApiException+=new ApiExceptionHandle(Reader_OnApiException);
             this.OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
 
         }       
@@ -202,7 +202,6 @@ namespace PortalAPI.Protocol.RRP
         public Reader(string readerName)
             : base(readerName)
         {
-            BaseReader.OnApiException += new ApiExceptionHandle(Reader_OnApiException);
             this.OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
             
         }
@@ -236,6 +235,8 @@ namespace PortalAPI.Protocol.RRP
         /// <returns>成功/失败</returns>
         public bool Connect(out string errStr)
         {
+            BaseReader.OnApiException -= Reader_OnApiException;
+            BaseReader.OnApiException += new ApiExceptionHandle(Reader_OnApiException);
             errStr = string.Empty;
             
             try
@@ -252,7 +253,7 @@ namespace PortalAPI.Protocol.RRP
 
         private void Reader_OnApiException(string senderName, ErrInfo e)
         {
-            if (e.ErrCode == "FFF22")
+            if (e.ErrCode == "FFF22" && senderName == this.ReaderName)
             {
                 if (this.brokenNetwork != null)
                     this.brokenNetwork(senderName, e.ErrMsg);
@@ -265,6 +266,7 @@ namespace PortalAPI.Protocol.RRP
         /// <param name="errStr">操作失败时，输出出错信息</param>
         public void Disconnect(out string errStr)
         {
+            BaseReader.OnApiException -= Reader_OnApiException;
             errStr = string.Empty;
 
             try
@@ -484,7 +486,7 @@ namespace PortalAPI.Protocol.RRP
                     op = Send(msgSingle);
                     if (!op)
                         errStr = msgSingle.ErrInfo;
-                    if (this.tagDataReceived != null)
+                    if (op && this.tagDataReceived != null)
                     {
                         RxdTagData tagData = new RxdTagData();
                         tagData.Antenna = msgSingle.ReceivedMessage.Antenna;
@@ -536,7 +538,7 @@ namespace PortalAPI.Protocol.RRP
                     op = Send(msgSingle);
                     if (!op)
                         errStr = msgSingle.ErrInfo;
-                    if (this.tagDataReceived != null)
+                    if (op && this.tagDataReceived != null)
                     {
                         RxdTagData tagData = new RxdTagData();
                         tagData.Antenna = msgSingle.ReceivedMessage.Antenna;
@@ -685,6 +687,8 @@ namespace PortalAPI.Protocol.RRP
                     //启动循环标签盘存
                     MsgTagInventory msg = new MsgTagInventory(0);
                     op = Send(msg);
+                    if (!op)
+                        errStr = msg.ErrInfo;
                 }
                 else
                 {   //启动单步标签
@@ -692,7 +696,7 @@ namespace PortalAPI.Protocol.RRP
                     op = Send(msgSingle);
                     if (!op)
                         errStr = msgSingle.ErrInfo;
-                    if (this.tagDataReceived != null)
+                    if (op && this.tagDataReceived != null)
                     {
                         RxdTagData tagData = new RxdTagData();
                         tagData.Antenna = msgSingle.ReceivedMessage.Antenna;
