@@ -46,7 +46,7 @@ namespace PortalAPI.Protocol.GRP
 				if (rxData == null)
 					return MsgStatusCode.Timeout;
 
-				if (ReceivedMessage.KillResult == 0x00)
+				if (ReceivedMessage != null && ReceivedMessage.KillResult == 0x00)
 					statusCode = MsgStatusCode.Success;
 				else
 					statusCode = MsgStatusCode.Failed;

@@ -55,7 +55,7 @@ namespace PortalAPI.Protocol.GRP
 				if (rxData == null)
 					return MsgStatusCode.Timeout;
 
-				if (ReceivedMessage.LockResult == 0x00)
+				if (ReceivedMessage != null && ReceivedMessage.LockResult == 0x00)
 					statusCode = MsgStatusCode.Success;
 				else
 					statusCode = MsgStatusCode.Failed;

@@ -158,7 +158,7 @@ namespace PortalAPI.Protocol.GRP
 				if (rxData == null)
 					return MsgStatusCode.Timeout;
 
-				if (ReceivedMessage.WriteResult == 0x00)
+				if (ReceivedMessage != null && ReceivedMessage.WriteResult == 0x00)
 					statusCode = MsgStatusCode.Success;
 				else
 					statusCode = MsgStatusCode.Failed;
