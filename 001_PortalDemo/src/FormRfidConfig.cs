@@ -697,6 +697,10 @@ namespace PortalDemo
             }
             else
             {
+                if (irEn == 1)
+                {
+                    Common.Gate.Set_IR_Enable(true, out error);
+                }
                 return;
             }
 
