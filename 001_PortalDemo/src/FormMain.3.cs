@@ -529,6 +529,7 @@ namespace PortalDemo
         {
             FormRfidConfig frm = new FormRfidConfig();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -538,6 +539,7 @@ namespace PortalDemo
         {
             FormParametersConfig frm = new FormParametersConfig();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -547,6 +549,7 @@ namespace PortalDemo
         {
             FormAlarmInfoConfig frm = new FormAlarmInfoConfig(this);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -595,6 +598,7 @@ namespace PortalDemo
         {
             FormDeviceTagInfo frm = new FormDeviceTagInfo();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
