@@ -170,8 +170,6 @@ namespace PortalAPI.Protocol.CRP
         public Reader(string readerName, IPort commPort)
             : base(readerName, commPort)
         {
-            Reader.OnApiException += new ApiExceptionHandle(this.Reader_OnApiException);
-
             OnMessageNotificationReceived += new MessageNotificationReceivedHandle(this.Reader_OnMessageNotificationReceived);
         }
 
@@ -182,14 +180,10 @@ namespace PortalAPI.Protocol.CRP
         public Reader(string readerName)
             : base(readerName)
         {
-            Reader.OnApiException += new ApiExceptionHandle(this.Reader_OnApiException);
-
             OnMessageNotificationReceived += new MessageNotificationReceivedHandle(this.Reader_OnMessageNotificationReceived);
         }
         public Reader()
         {
-            Reader.OnApiException += new ApiExceptionHandle(this.Reader_OnApiException);
-
             OnMessageNotificationReceived += new MessageNotificationReceivedHandle(this.Reader_OnMessageNotificationReceived);
         }
         private void Reader_OnMessageNotificationReceived(BaseReader reader, IMessageNotification msg)
@@ -260,6 +254,8 @@ namespace PortalAPI.Protocol.CRP
 
         public bool Connect(out string errStr)
         {
+            Reader.OnApiException -= this.Reader_OnApiException;
+            Reader.OnApiException += new ApiExceptionHandle(this.Reader_OnApiException);
             errStr = "";
 
             try
@@ -284,6 +280,7 @@ namespace PortalAPI.Protocol.CRP
         }
         public void Disconnect(out string errStr)
         {
+            Reader.OnApiException -= this.Reader_OnApiException;
             errStr = "";
             try
             {

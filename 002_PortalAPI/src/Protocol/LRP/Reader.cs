@@ -75,17 +75,14 @@ namespace PortalAPI.Protocol.LRP
         #region 方法
         public Reader()
         {
-            OnApiException += new ApiExceptionHandle(Reader_OnApiException);
             OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
         }
         public Reader(string readerName) : base(readerName)
         {
-            OnApiException += new ApiExceptionHandle(Reader_OnApiException);
             OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
         }
         public Reader(string connStr, IPort commPort) : base(connStr, commPort)
         {
-            OnApiException += new ApiExceptionHandle(Reader_OnApiException);
             OnMessageNotificationReceived += new MessageNotificationReceivedHandle(Reader_OnMessageNotificationReceived);
         }
         /// <summary>
@@ -95,6 +92,8 @@ namespace PortalAPI.Protocol.LRP
         /// <returns></returns>
         public bool Connect(out string errStr)
         {
+            OnApiException -= Reader_OnApiException;
+            OnApiException += new ApiExceptionHandle(Reader_OnApiException);
             errStr = "";
             try
             {
@@ -120,7 +119,7 @@ namespace PortalAPI.Protocol.LRP
         }
         void Reader_OnApiException(string senderName, ErrInfo e)
         {
-            if (e.ErrCode == "FFF22")//心跳故障不能主动断开连接 SDK的Detector靠该机制来探测网络连接情况
+            if (e.ErrCode == "FFF22" && senderName == ReaderName)//心跳故障不能主动断开连接 SDK的Detector靠该机制来探测网络连接情况
             {
                 if (brokenNetwork != null)
                     brokenNetwork(senderName, e.ErrMsg);
@@ -133,6 +132,7 @@ namespace PortalAPI.Protocol.LRP
         /// <returns></returns>
         public void Disconnect(out string errStr)
         {
+            OnApiException -= Reader_OnApiException;
             errStr = "";
             try { Disconnect(); }
             catch (Exception ex) { errStr = ex.Message; }
@@ -826,7 +826,10 @@ namespace PortalAPI.Protocol.LRP
                 }
             }
             else
+            {
                 errStr = frequencyQueryMsg.ErrInfo;
+                ret = null;
+            }
             return ret;
         }
         /// <summary>
