@@ -86,7 +86,7 @@ namespace PortalAPI.Protocol.GRP
                 byte[] databuff = recvbuff;
                 recvbuff = null;
                 int p = 0, pos = 0;
-                while (p < databuff.Length - 1)
+                while (p < databuff.Length)
                 {//找SOH标志位
                     if (databuff[p] == 0xEA)
                     {
