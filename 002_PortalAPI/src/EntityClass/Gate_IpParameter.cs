@@ -49,24 +49,30 @@ namespace PortalAPI.EntityClass
         internal byte[] getData()
         {
             byte[] data = new byte[14];
-            // A null field or a part that is not a number from 0 to 255 stops filling; the rest of
-            // the buffer, including the port, stays zero.
+            // On a null field or a part that is not a number from 0 to 255, the exception is passed
+            // to the caller and no frame is returned.
             try
             {
                 int j = 0;
                 string[] a = IP.Split('.');
+                if (a.Length != 4)
+                    throw new FormatException("IP");
                 foreach (string str in a)
                 {
                     data[j] = byte.Parse(str);
                     j++;
                 }
                 a = Subnet.Split('.');
+                if (a.Length != 4)
+                    throw new FormatException("Subnet");
                 foreach (string str in a)
                 {
                     data[j] = byte.Parse(str);
                     j++;
                 }
                 a = Gateway.Split('.');
+                if (a.Length != 4)
+                    throw new FormatException("Gateway");
                 foreach (string str in a)
                 {
                     data[j] = byte.Parse(str);
@@ -78,7 +84,8 @@ namespace PortalAPI.EntityClass
                 j++;
             }
             catch
-            { 
+            {
+                throw;
             }
             return data;
         }
