@@ -155,6 +155,10 @@ namespace PortalTests
                 Assert.Equal(3, Ui.Get<ProgressBar>(f, "progressBar1").Value);
                 Ui.Click(f, "btnVerQuery");
                 Assert.Equal("GateDevice 1." + (int.Parse(before.Substring(13)) + 1), Txt(f, "txtVer"));
+                Ui.FilePath = File(0);              // an empty file: no data packets, the button comes back
+                Ui.Click(f, "btnOpen");
+                Says("messagebox25", () => Ui.Click(f, "btnFUp"));
+                Assert.True(Ui.Pump(() => Ui.Get<Button>(f, "btnFUp").Enabled));
             });
         }
 
@@ -253,6 +257,7 @@ namespace PortalTests
                 l12.SetItemChecked(8, true);
                 l23.SetItemChecked(15, true);
                 time.Value = 25;
+                Common.inventoryParam = null;       // as a failed query leaves it
                 Says("设置成功", () => Ui.Click(f, "btnConfig"));
                 byte[] ports = Common.Gate.SmartContainer_GetInventoryPorts(out err).Ports;
                 Assert.Equal(new byte[] { 1, 1, 1, 0, 0x80 }, new[] { ports[0], ports[2], ports[3], ports[20], ports[21] });

@@ -140,6 +140,24 @@ namespace PortalTests
             Check(NewDecode("GRP"), Frame("Gate_RxdIrTriggerState", 1, 0, 0, 0, 0, 0, 0, 1), Frame("Gate_IrDelayQuery"));
             Check(NewDecode("CRP"), new PortalAPI.Protocol.CRP.MsgKeepAlive(0x01020304).TransmitterData,
                 new PortalAPI.Protocol.CRP.MsgReaderInfoQuery().TransmitterData);
+            // a GXP frame with an RS485 address byte is framed and identified by its type and address
+            IProcess gxp = NewDecode("GXP");
+            byte[] rs485 = new PortalAPI.Protocol.GXP.MsgReaderInfoQuery { IsRS485 = true, address = 7 }.TransmitterData;
+            Check(gxp, rs485, new PortalAPI.Protocol.GXP.MsgReaderInfoQuery().TransmitterData);
+            Assert.Equal(0x010007u, gxp.GetMessageID(rs485));
+            // a read that ends on the head byte of the next frame keeps it for the next read
+            Head(NewDecode("GRP"), Frame("Gate_RxdIrTriggerState", 1, 0, 0, 0, 0, 0, 0, 1), Frame("Gate_IrDelayQuery"));
+            Head(NewDecode("RRP"), new PortalAPI.Protocol.RRP.MsgAntennaConfig(1, false).TransmitterData,
+                new PortalAPI.Protocol.RRP.MsgEpcTidInventoryConfig(true, false).TransmitterData);
+        }
+
+        static void Head(IProcess decode, byte[] a, byte[] b)
+        {
+            List<byte[]> frames;
+            decode.Parse(a.Concat(b.Take(1)).ToArray(), out frames);
+            Assert.Equal(new[] { a }, frames);
+            decode.Parse(b.Skip(1).ToArray(), out frames);
+            Assert.Equal(new[] { b }, frames);
         }
 
         // a arrives in three reads (cut in its header, then before its end), the last carrying b whole

@@ -100,9 +100,9 @@ namespace PortalTests
                 Assert.Equal("4 500 True", ai.ReadCount + " " + ai.AlarmHoldTime + " " + ai.MidAlarm);
                 Ok(g.SetDeviceID(B("00000007"), out err), err);
                 Assert.Equal("00000007", H(g.GetDeviceID(out err)));
-                Ok(g.SetDeviceInfo(new DeviceInfoParameter { DeviceModel = "GD-2", EmpCode = "E7" }, out err), err);
+                Ok(g.SetDeviceInfo(new DeviceInfoParameter { WarehouseCode = "仓库A", DeviceModel = "GD-2", EmpCode = "E7" }, out err), err);
                 DeviceInfoParameter di = g.GetDeviceInfo(out err);
-                Assert.Equal("GD-2 E7", di.DeviceModel + " " + di.EmpCode);
+                Assert.Equal("仓库A GD-2 E7", di.WarehouseCode + " " + di.DeviceModel + " " + di.EmpCode);
                 Ok(g.SetFilterParameter(new FilterParameter { filterMode = FilterMode.Mode_NULL + 1, rssi = -60, filterStr = "E200" }, out err), err);
                 FilterParameter fp = g.GetFilterParameter(out err);
                 Assert.Equal((FilterMode.Mode_NULL + 1) + " -60 E200", fp.filterMode + " " + fp.rssi + " " + fp.filterStr);
@@ -120,6 +120,13 @@ namespace PortalTests
                 Assert.Equal("", err);
                 Ok(g.Gate_Ctrb_SetModuleType(ProtocolVersion.LRP, out err), err);
                 Assert.True(g.Connect());       // ReadTag and EpcMatch go to an LRP module
+                var tids = new List<byte[]>();
+                g.OnTagDataReceived += (n, t) => { if (t.TID != null) lock (tids) tids.Add(t.TID); };
+                Ok(g.ScanTID(1, true, 4, out err), err);    // 4 words of TID, as asked
+                Assert.True(Wait(() => { lock (tids) return tids.Count > 0; }));
+                Ok(g.Gate_StopInventory(out err), err);
+                Thread.Sleep(300);
+                lock (tids) Assert.All(tids, t => Assert.Equal(8, t.Length));
                 Ok(g.EpcMatch(B(Device.Epcs[0]), 1, out err), err);
                 RxdTagData rt = g.ReadTag(new ReadTagParameter { MemoryBank = MemoryBank.TIDMemory, MemoryBankLen = 6 }, out err);
                 Assert.Equal(Device.Tid, H(rt.TID ?? rt.UserData));
@@ -158,6 +165,9 @@ namespace PortalTests
                 Assert.True(r.ScanEPC(1, false, out err));      // one round
                 Assert.True(Wait(() => { lock (tags) return tags.Select(t => H(t.EPC)).Distinct().Count() == 3; }));
                 Ok(r.Stop(out err), err);
+                lock (tags) tags.Clear();
+                Assert.True(r.ScanTID(1, false, 4, out err));   // 4 words of TID, as asked
+                Assert.True(Wait(() => { lock (tags) return tags.Any(t => t.TID != null && H(t.TID) == Device.Tid.Substring(0, 16)); }));
                 // kill the first tag, then work on the second: the select block picks it out of the two left
                 Ok(r.KillTag(new KillTagParameter { SelectTagParameter = Sel(Device.Epcs[0]) }, out err), err);
                 WriteTagParameter w = new WriteTagParameter { MemoryBank = MemoryBank.UserMemory, WriteData = B("CAFE"), SelectTagParameter = Sel(Device.Epcs[1]) };

@@ -125,6 +125,12 @@ namespace PortalTests
         {
             Business(g =>
             {
+                // unticked EAS needs no mode: mode 2 goes out with its time, which the query shows again
+                Set(g, "ckbEas", false, "cbEasMode", null, "numEasTime", 7);
+                Ok(g, "btnEasConfig");
+                Set(g, "numEasTime", null);
+                Press(g, "btnEasQuery");
+                Assert.Equal(7, Value(g, "numEasTime"));
                 Trip(g, "btnEasConfig", "btnEasQuery", "ckbEas", true, "cbEasMode", 2, "numEasTime", 9);
                 Assert.Equal(0x13, Common.easMode);
                 Set(g, "cbEasMode", 0, "txtEasData", "E2G0");
@@ -146,6 +152,11 @@ namespace PortalTests
                 l.SetItemChecked(3, false);
                 Press(g, "btnEasQuery");
                 Assert.True(l.GetItemChecked(3));
+                // ticking row 5 while row 3 is selected enables group 5, not group 3
+                l.SelectedIndex = 3;
+                l.SetItemChecked(5, true);
+                Press(g, "btnEasQuery");
+                Assert.Equal(new[] { 3, 5 }, l.CheckedIndices.Cast<int>());
             });
         }
 
@@ -219,6 +230,9 @@ namespace PortalTests
             {
                 Set(g, "cbReader", 1);
                 Trip(g, "btnInventoryModeConfig", "btnInventoryModeQuery", "cbInventoryMode", 1, "cbInventoryModeSession", 2, "cbInventoryModeFlag", 1, "numInventoryModeRepeat", 7);
+                Set(g, "cbInventoryModeFlag", 2);
+                Ok(g, "btnInventoryModeConfig");
+                Assert.Equal(3, Common.Gate.Gate_GetInventoryMode(2, out string err).Target);  // AB, as the query shows it
                 Trip(g, "btnSetRFLink", "btnGetRFLink", "cmbRFLinkProfile", 1);
             }, ProtocolVersion.LRP);
         }
@@ -238,6 +252,9 @@ namespace PortalTests
                 Ui.Call(p, "btnEpcParamQuery_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { 3, 2, 4, 1, -1 }, new[] { "cbEpcParamSpeed", "cbEpcParamSession", "cbEpcParamQ", "cbEpcParamFlag", "cmbInventoryMode" }.Select(n => Idx(p, n)));
                 Assert.False(C<ComboBox>(p, "cmbInventoryMode").Enabled);
+                Set(p, "cbEpcParamSpeed", 4);
+                Ui.Call(p, "btnEpcParamConfig_Click", null, EventArgs.Empty);
+                Assert.Equal(255, Common.Gate.Gate_GetInventoryMode(1, out err).BandRate);  // AUTO
             }, ProtocolVersion.LRP);
         }
 
@@ -307,16 +324,28 @@ namespace PortalTests
         [Fact]
         public void HttpUrl()
         {
-            Business(g => Trip(g, "btnHttpServiceConfig", "btnHttpServiceQuery", "rbHttpModeOpen", true, "txtHttpModeUrl", "http://127.0.0.1/up"));
+            Business(g =>
+            {
+                Trip(g, "btnHttpServiceConfig", "btnHttpServiceQuery", "rbHttpModeOpen", true, "txtHttpModeUrl", "http://127.0.0.1/up");
+                Trip(g, "btnHttpServiceConfig", "btnHttpServiceQuery", "txtHttpModeUrl", "http://127.0.0.1/" + new string('u', 80));
+            });
         }
 
         // Job 51: beep volume (gate settings screen); light mode, action delay and mode, cascade mode (device parameters).
         [Fact]
         public void VolumeLightActionDelayAndCascade()
         {
-            Business(g => Trip(g, "btnVolumeSet", "btnVolumeQuery", "txtVolume", "3"));
+            Action<Form> volume = f =>
+            {
+                Trip(f, "btnVolumeSet", "btnVolumeQuery", "txtVolume", "3");
+                Set(f, "txtVolume", "300");
+                Assert.Equal(Res("messagebox9"), Press(f, "btnVolumeSet"));
+                Assert.Equal(3, Common.Gate.GetBeepLevel(out string err));
+            };
+            Business(g => volume(g));
             Params(p =>
             {
+                volume(p);
                 Trip(p, "btnLightModeConfig", "btnLightModeQuery", "cmbStartLight", 1, "cmbFlashMode", 1);
                 Trip(p, "btnActionDelayConfig", "btnActionDelayQuery", "numActionDelay", 6, "cmbActionMode", 2);
                 Trip(p, "btnCascadeConfig", "btnCascadeQuery", "cmbCascadeMode", 2);
