@@ -1,5 +1,5 @@
 /*
- * Keeps namespace PortalDemo.Asynchronous in existence: FormMain.2.cs imports it but uses nothing
+ * Keeps namespace PortalDemo.Asynchronous in existence: FormMain.Scanning.cs imports it but uses nothing
  * from it.
  */
 namespace PortalDemo.Asynchronous

@@ -1,5 +1,5 @@
 /*
- * The form's designer code: InitializeComponent, moved unchanged out of FormParametersConfig.5.cs,
+ * The form's designer code: InitializeComponent, moved unchanged out of FormParametersConfig.CtrlUtilVariant.cs,
  * which stays out of the build.
  */
 using System;

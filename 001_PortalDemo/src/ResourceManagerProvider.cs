@@ -47,7 +47,7 @@ namespace PortalDemo
 namespace Demo.Common
 {
     /// <summary>
-    /// The same texts under the name FormParametersConfig.4.cs uses.
+    /// The same texts under the name FormParametersConfig.ReaderSettings.cs uses.
     /// </summary>
     public static class ResourceManagerProvider
     {
