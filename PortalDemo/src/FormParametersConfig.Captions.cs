@@ -76,7 +76,7 @@ namespace PortalDemo
             btnMqttServiceQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
             btnHttpServiceQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
             btnInventoryModeQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
-            btnSystemModeConfig.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
+            btnSystemModeQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
             btnGetRFLink.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
             btnDeviceidQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
             btnBufModeQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnFilterQuery");
@@ -97,7 +97,7 @@ namespace PortalDemo
             btnMqttServiceSet.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
             btnHttpServiceConfig.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
             btnInventoryModeConfig.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
-            btnSystemModeQuery.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
+            btnSystemModeConfig.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
             btnSetRFLink.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
             btnDeviceidSet.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");
             btnVolumeSet.Text = ResourceManagerProvider.ResourceManager.GetString("btnVolumeSet");

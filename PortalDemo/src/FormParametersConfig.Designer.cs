@@ -169,8 +169,8 @@ namespace PortalDemo
             labelWorkMode = new Label();
             cbSystemMode = new ComboBox();
             labelSysMode = new Label();
-            btnSystemModeQuery = new Button();
             btnSystemModeConfig = new Button();
+            btnSystemModeQuery = new Button();
             groupInventoryMode = new GroupBox();
             btnInventoryModeConfig = new Button();
             numInventoryModeRepeat = new NumericUpDown();
@@ -1679,8 +1679,8 @@ namespace PortalDemo
             groupSystemMode.Controls.Add(labelWorkMode);
             groupSystemMode.Controls.Add(cbSystemMode);
             groupSystemMode.Controls.Add(labelSysMode);
-            groupSystemMode.Controls.Add(btnSystemModeQuery);
             groupSystemMode.Controls.Add(btnSystemModeConfig);
+            groupSystemMode.Controls.Add(btnSystemModeQuery);
             groupSystemMode.Location = new Point(230, 3);
             groupSystemMode.Name = "groupSystemMode";
             groupSystemMode.Size = new Size(214, 161);
@@ -1738,22 +1738,22 @@ namespace PortalDemo
             labelSysMode.Size = new Size(65, 12);
             labelSysMode.TabIndex = 23;
             labelSysMode.Text = "系统模式：";
-            // btnSystemModeQuery
-            btnSystemModeQuery.Location = new Point(123, 117);
-            btnSystemModeQuery.Name = "btnSystemModeQuery";
-            btnSystemModeQuery.Size = new Size(76, 23);
-            btnSystemModeQuery.TabIndex = 21;
-            btnSystemModeQuery.Text = "设置";
-            btnSystemModeQuery.UseVisualStyleBackColor = true;
-            btnSystemModeQuery.Click += new EventHandler(btnSystemModeQuery_Click);
             // btnSystemModeConfig
-            btnSystemModeConfig.Location = new Point(13, 117);
+            btnSystemModeConfig.Location = new Point(123, 117);
             btnSystemModeConfig.Name = "btnSystemModeConfig";
-            btnSystemModeConfig.Size = new Size(75, 23);
-            btnSystemModeConfig.TabIndex = 22;
-            btnSystemModeConfig.Text = "查询";
+            btnSystemModeConfig.Size = new Size(76, 23);
+            btnSystemModeConfig.TabIndex = 21;
+            btnSystemModeConfig.Text = "设置";
             btnSystemModeConfig.UseVisualStyleBackColor = true;
             btnSystemModeConfig.Click += new EventHandler(btnSystemModeConfig_Click);
+            // btnSystemModeQuery
+            btnSystemModeQuery.Location = new Point(13, 117);
+            btnSystemModeQuery.Name = "btnSystemModeQuery";
+            btnSystemModeQuery.Size = new Size(75, 23);
+            btnSystemModeQuery.TabIndex = 22;
+            btnSystemModeQuery.Text = "查询";
+            btnSystemModeQuery.UseVisualStyleBackColor = true;
+            btnSystemModeQuery.Click += new EventHandler(btnSystemModeQuery_Click);
             // groupInventoryMode
             groupInventoryMode.Controls.Add(btnInventoryModeConfig);
             groupInventoryMode.Controls.Add(numInventoryModeRepeat);

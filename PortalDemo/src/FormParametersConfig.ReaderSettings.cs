@@ -234,7 +234,7 @@ namespace PortalDemo
 			}
 		}
 
-		private void btnSystemModeConfig_Click(object sender, System.EventArgs e)
+		private void btnSystemModeQuery_Click(object sender, System.EventArgs e)
 		{
 			string err = "";
 			// Reads the system mode from the device and fills the three combo boxes; UseDB true
@@ -254,7 +254,7 @@ namespace PortalDemo
 			}
 		}
 
-		private void btnSystemModeQuery_Click(object sender, System.EventArgs e)
+		private void btnSystemModeConfig_Click(object sender, System.EventArgs e)
 		{
 			string err = "";
 			// Writes the three combo box values to the device; an empty box leaves that field of

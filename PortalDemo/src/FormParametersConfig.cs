@@ -295,8 +295,8 @@ namespace PortalDemo
         private Label labelWorkMode;
         private ComboBox cbSystemMode;
         private Label labelSysMode;
-        private Button btnSystemModeQuery;
         private Button btnSystemModeConfig;
+        private Button btnSystemModeQuery;
         private ComboBox cbIRAlarmDirect;
         private Label labelIrAlarmDir;
         /// <summary>

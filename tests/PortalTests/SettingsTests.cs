@@ -352,16 +352,16 @@ namespace PortalTests
             });
         }
 
-        // Job 54: system mode (the button captioned Set is btnSystemModeQuery, the one captioned Query is
-        // btnSystemModeConfig), angle direction, and the module port count (V420 group, through its handler).
+        // Job 54: system mode (the button captioned Set is btnSystemModeConfig, the one captioned Query is
+        // btnSystemModeQuery), angle direction, and the module port count (V420 group, through its handler).
         [Fact]
         public void SystemModeAngleDirectionAndPortCount()
         {
             Params(p =>
             {
-                Assert.Equal(Res("btnVolumeSet"), C<Button>(p, "btnSystemModeQuery").Text);
-                Assert.Equal(Res("btnFilterQuery"), C<Button>(p, "btnSystemModeConfig").Text);
-                Trip(p, "btnSystemModeQuery", "btnSystemModeConfig", "cbSystemMode", 2, "cbWorkMode", 1, "cbUseDB", 1);
+                Assert.Equal(Res("btnVolumeSet"), C<Button>(p, "btnSystemModeConfig").Text);
+                Assert.Equal(Res("btnFilterQuery"), C<Button>(p, "btnSystemModeQuery").Text);
+                Trip(p, "btnSystemModeConfig", "btnSystemModeQuery", "cbSystemMode", 2, "cbWorkMode", 1, "cbUseDB", 1);
                 Set(p, "cmbAngleDirection", 1);
                 Press(p, "btnAngleDirectionConfig");
                 Trip(p, null, "btnAngleDirectionQurey", "cmbAngleDirection", 1);
