@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // Gate controller jobs 34-40 (FormGateCtrb), 53 (FormRfidConfig) and 56 (FormPortConfig1) of shared/jobs.md,
+    // The gate controller screens (FormGateCtrb, FormRfidConfig and FormPortConfig1),
     // each screen driven against the gate stand-in while Common.Gate is connected as the tool's connect does.
     public class ControllerTests
     {
@@ -45,7 +45,7 @@ namespace PortalTests
             Assert.True(Ui.Pump(() => Ui.Messages.Count > n && Ui.LastMessage == Res(key)), Ui.LastMessage);
         }
 
-        // Job 34: the clock query shows the device clock; sync writes the PC's UTC time.
+        // The clock query shows the device clock; sync writes the PC's UTC time.
         [Fact]
         public void ClockQueryShowsDeviceTimeAndSyncSetsUtcNow()
         {
@@ -62,7 +62,7 @@ namespace PortalTests
             });
         }
 
-        // Job 35 (and 36): MAC query; IP/subnet/gateway/port set then query; an invalid address is refused
+        // And 36: MAC query; IP/subnet/gateway/port set then query; an invalid address is refused
         // without a call; factory reset brings back the default address.
         [Fact]
         public void NetworkSettingsSetQueryRefuseBadIpAndFactoryReset()
@@ -87,7 +87,7 @@ namespace PortalTests
                 Ui.Click(f, "btnIpQuery");
                 Assert.Equal(new[] { "127.0.0.2", "255.255.0.0", "127.0.0.254" }, new[] { Txt(f, "txtIp"), Txt(f, "txtSubnet"), Txt(f, "txtGateway") });
                 Assert.Equal(4001, (int)Ui.Get<NumericUpDown>(f, "numPort").Value);
-                // Job 36: factory reset (also restores the stand-in's address)
+                // Factory reset (also restores the stand-in's address)
                 Says("messagebox5", () => Ui.Click(f, "btnDefaultParam"));
                 Ui.Click(f, "btnIpQuery");
                 Assert.Equal("127.0.0.1", Txt(f, "txtIp"));
@@ -95,7 +95,7 @@ namespace PortalTests
             });
         }
 
-        // Job 37: the combo text names the module protocol sent (GRP -> 6); query selects it back;
+        // The combo text names the module protocol sent (GRP -> 6); query selects it back;
         // nothing selected is refused.
         [Fact]
         public void ModuleProtocolSetAndQueryByComboText()
@@ -136,7 +136,7 @@ namespace PortalTests
             return path;
         }
 
-        // Job 38: firmware version query; upgrade from a chosen file (200-byte packets, then the closing one)
+        // Firmware version query; upgrade from a chosen file (200-byte packets, then the closing one)
         // completes on the device, whose version count goes up.
         [Fact]
         public void FirmwareVersionAndUpgradeFromFile()
@@ -162,7 +162,7 @@ namespace PortalTests
             });
         }
 
-        // Job 39: baseband version of the chosen module (combo index 1 -> module 2), upgrade from a file and
+        // Baseband version of the chosen module (combo index 1 -> module 2), upgrade from a file and
         // module reset. The first commit keeps the browse/upgrade buttons disabled, so their handlers are called.
         [Fact]
         public void BasebandVersionUpgradeAndModuleReset()
@@ -184,7 +184,7 @@ namespace PortalTests
             });
         }
 
-        // Job 40: hardware version query shows the device's ASCII model.
+        // Hardware version query shows the device's ASCII model.
         [Fact]
         public void HardwareVersionQuery()
         {
@@ -197,7 +197,7 @@ namespace PortalTests
             });
         }
 
-        // Job 53: Query opens the band panel with the module's band; band, hop mode and checked channel rows
+        // Query opens the band panel with the module's band; band, hop mode and checked channel rows
         // (row positions) of module 2 are set, then queried back; module 1 keeps its own.
         [Fact]
         public void FrequencyBandAndChannelsPerModule()
@@ -240,7 +240,7 @@ namespace PortalTests
             });
         }
 
-        // Job 56: ticked ports pack into two bytes per row (item i = bit i, low byte first) with the dwell
+        // Ticked ports pack into two bytes per row (item i = bit i, low byte first) with the dwell
         // time; the query (also run on opening) ticks them back.
         [Fact]
         public void PortScanTableAndDwellTime()

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // Jobs 57-60: the device's alarm list and whitelist through FormDeviceTagInfo (MI_GetDeivceTaginfo)
+    // The device's alarm list and whitelist through FormDeviceTagInfo (MI_GetDeivceTaginfo)
     public class DeviceTagTests
     {
         static string Text(string key) { return ResourceManagerProvider.ResourceManager.GetString(key); }
@@ -56,7 +56,6 @@ namespace PortalTests
 
         static string Row(int i, string status) { return Device.Epcs[i] + "=" + Text(status); }
 
-        // Job 57
         [Fact]
         public void FetchesAllAlarmAndWhitelistTags()
         {
@@ -96,7 +95,6 @@ namespace PortalTests
             finally { Common.Gate.OnDeviceTagInfoReceived -= h; Close(f); }
         }
 
-        // Job 58
         [Fact]
         public void LooksOneTagUpOnTheDeviceAndLocally()
         {
@@ -124,7 +122,6 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 59
         [Fact]
         public void AddsToAlarmListAndWhitelistDeletesAndClears()
         {
@@ -149,7 +146,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 60: export the fetched list; import a CSV written by hand, each row added to the device
+        // Export the fetched list; import a CSV written by hand, each row added to the device
         [Fact]
         public void ExportsToCsvAndImportsACsvToTheDevice()
         {

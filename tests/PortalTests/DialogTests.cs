@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // The four dialogs of issue 5 through their callers (jobs 2/3 by the menu, 17, 32 and the EAS Bin editor).
+    // The four dialogs through their callers (connection by the menu, scan config, alarm info and the EAS Bin editor).
     public class DialogTests
     {
         // Runs act on the dialog T once its caller has shown it modally (a form timer ticks in the modal loop).
@@ -71,7 +71,7 @@ namespace PortalTests
             }
         }
 
-        // Job 17: FormScanConfig saves the reader's scan parameters that the multi-gate TID scan reads.
+        // FormScanConfig saves the reader's scan parameters that the multi-gate TID scan reads.
         [Fact]
         public void ScanConfigSavesTheReadersScanParameters()
         {
@@ -97,7 +97,7 @@ namespace PortalTests
             finally { TagAccessTests.Done(f); }
         }
 
-        // Job 32: FormAlarmInfoConfig sets the gate's alarm output, and a query shows it back.
+        // FormAlarmInfoConfig sets the gate's alarm output, and a query shows it back.
         [Fact]
         public void AlarmInfoSetThenQueryShowsIt()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // Jobs 61-65: PortalAPI as a caller uses it, against the gate stand-in and the bare reader stand-ins
+    // PortalAPI as a caller uses it, against the gate stand-in and the bare reader stand-ins
     public class LibraryTests
     {
         static byte[] B(string hex) { return Util.ConvertHexStringToByteArray(hex); }
@@ -31,7 +31,7 @@ namespace PortalTests
             return g;
         }
 
-        // Job 61: every frame the gate sends on its own reaches its event
+        // Every frame the gate sends on its own reaches its event
         [Fact]
         public void GateFramesReachTheirEvents()
         {
@@ -73,7 +73,7 @@ namespace PortalTests
             finally { g.Disconnect(); }
         }
 
-        // Job 62: the commands no screen reaches, each answering with an empty errStr
+        // The commands no screen reaches, each answering with an empty errStr
         [Fact]
         public void GateCommandsNoScreenReaches()
         {
@@ -140,7 +140,7 @@ namespace PortalTests
             }
         }
 
-        // Job 64: a bare CRP reader and a bare LRP reader, named in the config file with their protocol
+        // A bare CRP reader and a bare LRP reader, named in the config file with their protocol
         [Theory]
         [InlineData("CrpReader")]
         [InlineData("LrpReader")]
@@ -225,7 +225,7 @@ namespace PortalTests
             }
         }
 
-        // Job 65 and its escaping rule: names with XML's special characters are stored escaped and found as given;
+        // The config file and its escaping rule: names with XML's special characters are stored escaped and found as given;
         // the tool's DemoConfigFile keeps its settings and scan parameters in the same file
         [Fact]
         public void ConfigFileAddsFindsModifiesAndRemovesEscapedNames()

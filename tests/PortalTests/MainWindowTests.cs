@@ -11,7 +11,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // Main-window jobs 2-16 of shared/jobs.md, run through FormMain against the gate stand-in.
+    // The main window's work, run through FormMain against the gate stand-in.
     public class MainWindowTests
     {
         static string Res(string key) { return ResourceManagerProvider.ResourceManager.GetString(key); }
@@ -73,7 +73,7 @@ namespace PortalTests
             f.Hide();
         }
 
-        // Job 2: connecting reads the work readers, module type, power list and trigger frames.
+        // Connecting reads the work readers, module type, power list and trigger frames.
         [Theory]
         [InlineData(ProtocolVersion.CRP)]
         [InlineData(ProtocolVersion.GRP)]
@@ -91,7 +91,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 3: disconnect through tBtnDisconn (closing the window calls Environment.Exit and is not run here).
+        // Disconnect through tBtnDisconn (closing the window calls Environment.Exit and is not run here).
         [Fact]
         public void DisconnectReturnsToDisconnectedState()
         {
@@ -106,7 +106,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Jobs 4 and 6: Scan starts the inventory for the module protocol, Space stops it.
+        // Scan starts the inventory for the module protocol, Space stops it.
         [Theory]
         [InlineData(ProtocolVersion.CRP)]
         [InlineData(ProtocolVersion.GRP)]
@@ -126,7 +126,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 5: one row per reader+EPC; the antenna counts add up to the total; statistics labels.
+        // One row per reader+EPC; the antenna counts add up to the total; statistics labels.
         [Fact]
         public void TagReportsCountPerReaderEpcAndAntenna()
         {
@@ -151,7 +151,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 7: trigger-state frames from the device start and stop the scan.
+        // Trigger-state frames from the device start and stop the scan.
         [Fact]
         public void DeviceTriggerStartsAndStopsScan()
         {
@@ -166,7 +166,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 8: IR sensor frames light pic1..pic8 and grey them again about 3 s later.
+        // IR sensor frames light pic1..pic8 and grey them again about 3 s later.
         [Fact]
         public void IrFramesLightSensorPictures()
         {
@@ -183,7 +183,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 9: in/out frames update the traffic, in and out counters.
+        // In/out frames update the traffic, in and out counters.
         [Fact]
         public void InOutFramesUpdateCounters()
         {
@@ -202,7 +202,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 10: alarm notices go to the gate's syslog file, once each, also after a reconnect.
+        // Alarm notices go to the gate's syslog file, once each, also after a reconnect.
         [Fact]
         public void AlarmNoticeIsWrittenToSyslogOnce()
         {
@@ -219,7 +219,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 11: buffered records pushed by the device appear in the grid with their TID and time.
+        // Buffered records pushed by the device appear in the grid with their TID and time.
         [Fact]
         public void BufferedRecordsShowInGrid()
         {
@@ -236,7 +236,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 12: antenna boxes set the trigger frame's antenna mask (bit n = box n+1); scans then use those antennas.
+        // Antenna boxes set the trigger frame's antenna mask (bit n = box n+1); scans then use those antennas.
         [Theory]
         [InlineData(ProtocolVersion.CRP)]
         [InlineData(ProtocolVersion.GRP)]
@@ -273,7 +273,7 @@ namespace PortalTests
             }
         }
 
-        // Job 13: button1 scans in a loop of txtScanTime on / txtSuspTime off until Stop (the loop needs
+        // Button1 scans in a loop of txtScanTime on / txtSuspTime off until Stop (the loop needs
         // inventory mode 1, session 2, target 0, which only a GRP or LRP module reports).
         [Fact]
         public void TimedScanLoopRunsUntilStop()
@@ -300,7 +300,7 @@ namespace PortalTests
             }
         }
 
-        // Job 15: restart the controller.
+        // Restart the controller.
         [Fact]
         public void RestartReportsSuccess()
         {
@@ -313,7 +313,7 @@ namespace PortalTests
             finally { Close(f); }
         }
 
-        // Job 16: clear empties the grid, the column menu hides columns, the header drags the window.
+        // Clear empties the grid, the column menu hides columns, the header drags the window.
         [Fact]
         public void ClearColumnMenuAndHeaderDrag()
         {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // Gate settings jobs 41-52, 54, 55 of shared/jobs.md: FormGateBusiness (MI_GateBusiness) and
+    // Gate settings: FormGateBusiness (MI_GateBusiness) and
     // FormParametersConfig (MI_DeviceParameters), opened over a connected FormMain, against the gate stand-in.
     public class SettingsTests
     {
@@ -118,7 +118,7 @@ namespace PortalTests
             With(m => new FormParametersConfig(), (p, m) => body(p), module);
         }
 
-        // Job 41: EAS mode (index 2 -> 0x13) and time; mode 1 takes hex only; a match group's data and mask
+        // EAS mode (index 2 -> 0x13) and time; mode 1 takes hex only; a match group's data and mask
         // (of unequal length refused; FormBin is DialogTests') in 16-byte slots, and its enable flag.
         [Fact]
         public void EasModeTimeAndMatchGroups()
@@ -160,7 +160,7 @@ namespace PortalTests
             });
         }
 
-        // Job 42 (gate settings screen): IR delay, IR enable, in/out direction of the four channels.
+        // Gate settings screen: IR delay, IR enable, in/out direction of the four channels.
         [Fact]
         public void IrDelayEnableAndDirections()
         {
@@ -175,7 +175,7 @@ namespace PortalTests
             });
         }
 
-        // Job 42 (device parameters screen): IR enable with the alarm direction, trigger levels, head count.
+        // Device parameters screen: IR enable with the alarm direction, trigger levels, head count.
         [Fact]
         public void IrAlarmDirectionTriggerLevelsAndHeadCount()
         {
@@ -189,7 +189,7 @@ namespace PortalTests
             });
         }
 
-        // Job 43: the ticked counters and display mode (index + 1) are preset, the unticked one is left.
+        // The ticked counters and display mode (index + 1) are preset, the unticked one is left.
         [Fact]
         public void PeopleCounterPresetAndQuery()
         {
@@ -203,14 +203,14 @@ namespace PortalTests
             });
         }
 
-        // Job 44: reader-client mode on, with the server's IP and port.
+        // Reader-client mode on, with the server's IP and port.
         [Fact]
         public void ReaderClientMode()
         {
             Business(g => Trip(g, "btnClientNodeConfig", "btnClientNodeQuery", "rbClientModeEnable", true, "txtClientModeIP", "127.0.0.1", "numClientModePort", 6001));
         }
 
-        // Job 45: the ticked outputs are set (the message lists them), the inputs read back their levels.
+        // The ticked outputs are set (the message lists them), the inputs read back their levels.
         [Fact]
         public void GpoSetAndGpiRead()
         {
@@ -222,7 +222,7 @@ namespace PortalTests
             });
         }
 
-        // Job 46 (gate settings screen, LRP modules): inventory mode, session, target, repeat of reader 2; RF link profile.
+        // Gate settings screen, LRP modules: inventory mode, session, target, repeat of reader 2; RF link profile.
         [Fact]
         public void InventoryModeAndRfLinkProfile()
         {
@@ -237,7 +237,7 @@ namespace PortalTests
             }, ProtocolVersion.LRP);
         }
 
-        // Job 46 (device parameters screen, LRP modules): target AB is sent as 3 and shown as AB; the baseband
+        // Device parameters screen, LRP modules: target AB is sent as 3 and shown as AB; the baseband
         // group (Q, speed; reader 1 shows Q, not mode), shown for V420 readers only, through its handlers.
         [Fact]
         public void InventoryModeTargetAbAndBasebandQSpeed()
@@ -280,7 +280,7 @@ namespace PortalTests
             }, ProtocolVersion.LRP);
         }
 
-        // Job 47: buffer mode on, offline records kept.
+        // Buffer mode on, offline records kept.
         [Fact]
         public void BufferMode()
         {
@@ -292,7 +292,7 @@ namespace PortalTests
             });
         }
 
-        // Job 48: device code (gate settings screen, at least 4 characters) and serial number (device parameters).
+        // Device code (gate settings screen, at least 4 characters) and serial number (device parameters).
         [Fact]
         public void DeviceCodeAndSerialNumber()
         {
@@ -310,7 +310,7 @@ namespace PortalTests
             });
         }
 
-        // Job 49: MQTT server address, port, user and password, on both screens (they fill the parameter differently).
+        // MQTT server address, port, user and password, on both screens (they fill the parameter differently).
         [Fact]
         public void MqttServer()
         {
@@ -320,7 +320,7 @@ namespace PortalTests
             Params(p => trip(p, "127.0.0.2"));
         }
 
-        // Job 50: HTTP upload URL.
+        // HTTP upload URL.
         [Fact]
         public void HttpUrl()
         {
@@ -331,7 +331,7 @@ namespace PortalTests
             });
         }
 
-        // Job 51: beep volume (gate settings screen); light mode, action delay and mode, cascade mode (device parameters).
+        // Beep volume (gate settings screen); light mode, action delay and mode, cascade mode (device parameters).
         [Fact]
         public void VolumeLightActionDelayAndCascade()
         {
@@ -352,8 +352,7 @@ namespace PortalTests
             });
         }
 
-        // Job 54: system mode (the button captioned Set is btnSystemModeConfig, the one captioned Query is
-        // btnSystemModeQuery), angle direction, and the module port count (V420 group, through its handler).
+        // System mode, angle direction, and the module port count (V420 group, through its handler).
         [Fact]
         public void SystemModeAngleDirectionAndPortCount()
         {
@@ -373,7 +372,7 @@ namespace PortalTests
             });
         }
 
-        // Job 55: the port test fills SWR and return loss of the ticked ports only.
+        // The port test fills SWR and return loss of the ticked ports only.
         [Fact]
         public void PortTestFillsSwrAndReturnLoss()
         {

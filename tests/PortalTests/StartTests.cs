@@ -6,7 +6,7 @@ namespace PortalTests
 {
     public class StartTests
     {
-        // Job 1: the tool starts with its config loaded, in English and disconnected; job 30: Chinese.
+        // The tool starts with its config loaded, in English and disconnected; then in Chinese.
         [Fact]
         public void MainWindowOpensDisconnectedInEnglishAndSwitchesToChinese()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PortalTests
 {
-    // Jobs 18-31 of the main window's tag-access panel and menus, run against the gate stand-in.
+    // The main window's tag-access panel and menus, run against the gate stand-in.
     public class TagAccessTests
     {
         internal static string R(string key) { return ResourceManagerProvider.ResourceManager.GetString(key); }
@@ -70,7 +70,7 @@ namespace PortalTests
             return Ui.LastMessage;
         }
 
-        // Job 18 and the rules it rests on: the select block comes from the row's TID (CRP module) or
+        // The select block comes from the row's TID (CRP module) or
         // else its EPC, and the antenna from the row's busiest ANT column (ANT22 = reader 2, antenna 2).
         [Fact]
         public void WriteEpcSelectsTheRowsTagByTidOrEpc()
@@ -100,7 +100,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Jobs 19, 20: user data written through a CRP module, read back through an LRP one.
+        // User data written through a CRP module, read back through an LRP one.
         [Fact]
         public void WriteUserDataThenReadItBack()
         {
@@ -128,7 +128,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Job 21: a locked user bank refuses the next write without the access password.
+        // A locked user bank refuses the next write without the access password.
         [Fact]
         public void LockUserMemoryRefusesLaterWrites()
         {
@@ -146,7 +146,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Jobs 22, 23 and two mistakes: a kill password that isn't 8 characters is refused before the
+        // Kill password and kill, and two mistakes: a kill password that isn't 8 characters is refused before the
         // gate, a wrong one is reported as failed; a changed kill password then kills the tag, which leaves the field.
         [Fact]
         public void ChangeKillPasswordThenKillTheTag()
@@ -173,7 +173,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Job 24: every grid EPC ends up on the device's tag list.
+        // Every grid EPC ends up on the device's tag list.
         [Fact]
         public void RegisterPutsEveryGridEpcOnTheDevice()
         {
@@ -189,7 +189,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Job 27: IR is switched off for the scan, each new EPC goes to the device, Stop restores IR.
+        // IR is switched off for the scan, each new EPC goes to the device, Stop restores IR.
         [Fact]
         public void MisreportScanListsNewTagsAndRestoresIr()
         {
@@ -210,7 +210,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Job 28: the grid goes to the CSV file the save dialog names.
+        // The grid goes to the CSV file the save dialog names.
         [Fact]
         public void ExportWritesTheGridToCsv()
         {
@@ -230,7 +230,7 @@ namespace PortalTests
             finally { Done(f); }
         }
 
-        // Job 29: the beep setting is kept in the config file, and a scan with it on still fills the grid.
+        // The beep setting is kept in the config file, and a scan with it on still fills the grid.
         [Fact]
         public void BeepIsSavedAndScanStillRuns()
         {
@@ -251,7 +251,7 @@ namespace PortalTests
             }
         }
 
-        // Job 31: About shows the version.
+        // About shows the version.
         [Fact]
         public void AboutShowsTheVersion()
         {
