@@ -725,7 +725,7 @@ namespace PortalAPI.Protocol.GRP
                         parameter.TidParameter = new byte[2];
                         parameter.TidParameter[1] = maxLenght;
                         PortalAPI.Protocol.CRP.MsgTagInventory message = new PortalAPI.Protocol.CRP.MsgTagInventory(parameter);
-                        Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, (byte) 1, (IMessage) message);
+                        Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, 1, message);
                         if (!this.Send(messages2))
                         {
                             try
@@ -771,7 +771,7 @@ namespace PortalAPI.Protocol.GRP
                         parameter2.TidParameter = new byte[2];
                         parameter2.TidParameter[1] = maxLenght;
                         PortalAPI.Protocol.GXP.MsgTagInventory inventory2 = new PortalAPI.Protocol.GXP.MsgTagInventory(parameter2);
-                        Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, (byte) 1, (IMessage) inventory2);
+                        Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, 1, inventory2);
                         if (!this.Send(messages3))
                         {
                             try
@@ -839,7 +839,7 @@ namespace PortalAPI.Protocol.GRP
                         break;
                     }
                     WorkAntennaConfig message = new WorkAntennaConfig(antenna);
-                    Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.LRP, (byte) 1, (IMessage) message);
+                    Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.LRP, 1, message);
                     if (this.Send(messages2))
                     {
                         ReadTagParameter param = new ReadTagParameter();
@@ -849,7 +849,7 @@ namespace PortalAPI.Protocol.GRP
                         if (this.readerProtocolVer == ProtocolVersion.LRP)
                         {
                             PortalAPI.Protocol.LRP.ReadTag tag = new PortalAPI.Protocol.LRP.ReadTag(param);
-                            Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.LRP, (byte) 1, (IMessage) tag);
+                            Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.LRP, 1, tag);
                             if (this.Send(messages3) && (messages3.ReceivedMessage.SubMessage is PortalAPI.Protocol.LRP.ReadTag))
                             {
                                 try
@@ -891,7 +891,7 @@ namespace PortalAPI.Protocol.GRP
                 paramList.Add(EpcBasebandParam.Session, param.Session);
                 paramList.Add(EpcBasebandParam.Flag, param.Target);
                 PortalAPI.Protocol.CRP.MsgEpcBasebandParameterConfig message = new PortalAPI.Protocol.CRP.MsgEpcBasebandParameterConfig(paramList);
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, param.Address, (IMessage) message);
+                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, param.Address, message);
                 if (this.Send(messages2))
                 {
                     if (messages2.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
@@ -911,7 +911,7 @@ namespace PortalAPI.Protocol.GRP
                 dictionary2.Add(EpcBasebandParam.Session, param.Session);
                 dictionary2.Add(EpcBasebandParam.Flag, param.Target);
                 PortalAPI.Protocol.GXP.MsgEpcBasebandParameterConfig config2 = new PortalAPI.Protocol.GXP.MsgEpcBasebandParameterConfig(dictionary2);
-                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, param.Address, (IMessage) config2);
+                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, param.Address, config2);
                 if (this.Send(messages3))
                 {
                     if (messages3.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
@@ -960,7 +960,7 @@ namespace PortalAPI.Protocol.GRP
             else if (this.readerProtocolVer == ProtocolVersion.CRP)
             {
                 PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery query2 = new PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery();
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, address, (IMessage) query2);
+                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, address, query2);
                 if (this.Send(messages2))
                 {
                     if (messages2.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
@@ -975,7 +975,7 @@ namespace PortalAPI.Protocol.GRP
             else if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
                 PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery query3 = new PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery();
-                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, address, (IMessage) query3);
+                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, address, query3);
                 if (this.Send(messages3))
                 {
                     if (messages3.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
@@ -1582,7 +1582,7 @@ namespace PortalAPI.Protocol.GRP
                             power = new Dictionary<byte, byte>();
                             foreach (byte num17 in dictionary10.Keys)
                             {
-                                power.Add(num17, (byte) (dictionary10[num17].ReadPower / ((ushort) 100)));
+                                power.Add(num17, (byte) (dictionary10[num17].ReadPower / 100));
                             }
                             dictionary.Add(1, power);
                         }
@@ -1608,7 +1608,7 @@ namespace PortalAPI.Protocol.GRP
                             power = new Dictionary<byte, byte>();
                             foreach (byte num19 in dictionary12.Keys)
                             {
-                                power.Add(num19, (byte) (dictionary12[num19].ReadPower / ((ushort) 100)));
+                                power.Add(num19, (byte) (dictionary12[num19].ReadPower / 100));
                             }
                             dictionary.Add(2, power);
                         }
@@ -1797,7 +1797,7 @@ namespace PortalAPI.Protocol.GRP
         {
             bool flag = true;
             errStr = "";
-            byte enable2 = enable ? ((byte)1) : ((byte)0);
+            byte enable2 = enable ? (byte)1 : (byte)0;
             Gate_IrEnableConfig message = new Gate_IrEnableConfig(enable2);
             if (!this.Send(message))
             {
@@ -1858,7 +1858,7 @@ namespace PortalAPI.Protocol.GRP
         {
             bool flag = true;
             errStr = "";
-            byte enable2 = enable ? ((byte)1) : ((byte)0);
+            byte enable2 = enable ? (byte)1 : (byte)0;
             Gate_HeadcountEnableConfig message = new Gate_HeadcountEnableConfig(enable2);
             if (!this.Send(message))
             {
@@ -3000,7 +3000,7 @@ namespace PortalAPI.Protocol.GRP
             errStr = "";
             if (this.readerProtocolVer == ProtocolVersion.CRP)
             {
-                PortalAPI.Protocol.CRP.MsgCarrierWave msg = new PortalAPI.Protocol.CRP.MsgCarrierWave((uint)(((int)1) << ant), freq);
+                PortalAPI.Protocol.CRP.MsgCarrierWave msg = new PortalAPI.Protocol.CRP.MsgCarrierWave((uint)(1 << ant), freq);
                 Gate_PassingMessages messages = new Gate_PassingMessages(ProtocolVersion.CRP, address, msg);
                 if (this.Send(messages))
                 {
@@ -3050,7 +3050,7 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
-                PortalAPI.Protocol.GXP.MsgCarrierWave msg = new PortalAPI.Protocol.GXP.MsgCarrierWave((uint)(((int)1) << ant), freq);
+                PortalAPI.Protocol.GXP.MsgCarrierWave msg = new PortalAPI.Protocol.GXP.MsgCarrierWave((uint)(1 << ant), freq);
                 Gate_PassingMessages messages = new Gate_PassingMessages(ProtocolVersion.GXP, address, msg);
                 if (this.Send(messages))
                 {
@@ -3122,7 +3122,7 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
-                MsgSWRQuery message3 = new MsgSWRQuery(address, (uint)(((int)1) << ant), freq) {
+                MsgSWRQuery message3 = new MsgSWRQuery(address, (uint)(1 << ant), freq) {
                     Timeout = 0x7d0
                 };
                 if (this.Send(message3) && (message3.StatusCode == MsgStatusCode.Success))
