@@ -60,33 +60,33 @@ namespace PortalDemo
         }
         static Color change(Color color, float correctionFactor)
         {
-            Color color1 = Color.FromArgb(214, 122, 3);
-            float red = (float)color1.R;
-            float green = (float)color1.G;
-            float blue = (float)color1.B;
+            Color target = Color.FromArgb(214, 122, 3);
+            float red = target.R;
+            float green = target.G;
+            float blue = target.B;
 
             if (correctionFactor < 0)
             {
                 // -0.1 becomes 0.9, so each step keeps 90% of the remaining distance to the
                 // target; from white, red is 214+(255-214)*0.9=250.9, green 241.7 and blue 229.8.
                 correctionFactor = 1 + correctionFactor;
-                red = (float)(red + ((float)color.R - red) * correctionFactor);
-                green = (float)(green + ((float)color.G - green) * correctionFactor);
-                blue = (float)(blue + ((float)color.B - blue) * correctionFactor);
+                red = red + (color.R - red) * correctionFactor;
+                green = green + (color.G - green) * correctionFactor;
+                blue = blue + (color.B - blue) * correctionFactor;
             }
             else
             {
-                red = ((float)(255 - color.R) * correctionFactor + color.R);
-                green = ((float)(255 - color.G) * correctionFactor + color.G);
-                blue = ((float)(255 - color.B) * correctionFactor + color.B);
+                red = (255 - color.R) * correctionFactor + color.R;
+                green = (255 - color.G) * correctionFactor + color.G;
+                blue = (255 - color.B) * correctionFactor + color.B;
             }
             // Each component is floored at the target and capped at 255, and the int cast in the
             // return truncates, so 214.9 becomes 214 and the fade ends exactly on the target.
-            if (red < color1.R) red = color1.R;
+            if (red < target.R) red = target.R;
             if (red > 255) red = 255;
-            if (green < color1.G) green = color1.G;
+            if (green < target.G) green = target.G;
             if (green > 255) green = 255;
-            if (blue < color1.B) blue = color1.B;
+            if (blue < target.B) blue = target.B;
             if (blue > 255) blue = 255;
 
             return Color.FromArgb(color.A, (int)red, (int)green, (int)blue);
