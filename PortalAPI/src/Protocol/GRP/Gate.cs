@@ -161,29 +161,29 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (msg is Gate_RxdClientTagData)
             {
-                Gate_RxdClientTagData data2 = msg as Gate_RxdClientTagData;
+                Gate_RxdClientTagData clientTagData = msg as Gate_RxdClientTagData;
                 if (this.OnTagDataReceived != null)
                 {
-                    this.OnTagDataReceived(reader.ReaderName, data2.ReceivedMessage.TagData);
+                    this.OnTagDataReceived(reader.ReaderName, clientTagData.ReceivedMessage.TagData);
                 }
             }
             else if (msg is Gate_RxdBufData)
             {
-                Gate_RxdBufData data3 = msg as Gate_RxdBufData;
-                Gate_RxdBuffData data4 = new Gate_RxdBuffData();
-                data4.Antenna = data3.ReceivedMessage.Antenna;
-                data4.EPC = data3.ReceivedMessage.EPC;
-                data4.RSSI = data3.ReceivedMessage.RSSI;
-                data4.Chanel = data3.ReceivedMessage.Chanel;
-                data4.PC = data3.ReceivedMessage.PC;
-                data4.TID = data3.ReceivedMessage.TID;
-                data4.Time = data3.ReceivedMessage.Time;
-                data4.InOutState = data3.ReceivedMessage.InOutState;
-                data4.TagNUM = data3.ReceivedMessage.TagNUM;
+                Gate_RxdBufData rxdBufData = msg as Gate_RxdBufData;
+                Gate_RxdBuffData buffTagData = new Gate_RxdBuffData();
+                buffTagData.Antenna = rxdBufData.ReceivedMessage.Antenna;
+                buffTagData.EPC = rxdBufData.ReceivedMessage.EPC;
+                buffTagData.RSSI = rxdBufData.ReceivedMessage.RSSI;
+                buffTagData.Chanel = rxdBufData.ReceivedMessage.Chanel;
+                buffTagData.PC = rxdBufData.ReceivedMessage.PC;
+                buffTagData.TID = rxdBufData.ReceivedMessage.TID;
+                buffTagData.Time = rxdBufData.ReceivedMessage.Time;
+                buffTagData.InOutState = rxdBufData.ReceivedMessage.InOutState;
+                buffTagData.TagNUM = rxdBufData.ReceivedMessage.TagNUM;
                 if (this.OnGateBuffTagDataReceived != null)
                 {
-                    this.OnGateBuffTagDataReceived(reader.ReaderName, data4);
-                    this.Send(data3);
+                    this.OnGateBuffTagDataReceived(reader.ReaderName, buffTagData);
+                    this.Send(rxdBufData);
                 }
             }
             else if (msg is Gate_RxdTagData_SmartContainer)
@@ -203,18 +203,18 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (msg is Gate_RxdGpiTriggerState)
             {
-                Gate_RxdGpiTriggerState state7 = msg as Gate_RxdGpiTriggerState;
+                Gate_RxdGpiTriggerState gpiTriggerState = msg as Gate_RxdGpiTriggerState;
                 if (this.OnRxdGpiTriggerState != null)
                 {
-                    this.OnRxdGpiTriggerState(reader.ReaderName, state7.ReceivedMessage.GpiState);
+                    this.OnRxdGpiTriggerState(reader.ReaderName, gpiTriggerState.ReceivedMessage.GpiState);
                 }
             }
             else if (msg is Gate_RxdIrTriggerState)
             {
-                Gate_RxdIrTriggerState state8 = msg as Gate_RxdIrTriggerState;
+                Gate_RxdIrTriggerState irTriggerState = msg as Gate_RxdIrTriggerState;
                 if (this.OnRxdIrTriggerState != null)
                 {
-                    this.OnRxdIrTriggerState(reader.ReaderName, state8.ReceivedMessage.IrState);
+                    this.OnRxdIrTriggerState(reader.ReaderName, irTriggerState.ReceivedMessage.IrState);
                 }
             }
             else if (msg is Gate_RxdInOutResult)
@@ -227,59 +227,59 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (msg is Gate_PassingMessages)
             {
-                Gate_PassingMessages messages = msg as Gate_PassingMessages;
-                IMessageNotification notification = Decode.ParseSubMessageNotification(messages.ReceivedMessage.MessageFrame, messages.ReceivedMessage.MType);
+                Gate_PassingMessages passing = msg as Gate_PassingMessages;
+                IMessageNotification notification = Decode.ParseSubMessageNotification(passing.ReceivedMessage.MessageFrame, passing.ReceivedMessage.MType);
                 if (notification is PortalAPI.Protocol.CRP.MsgRxdTagData)
                 {
-                    PortalAPI.EntityClass.RxdTagData data5 = new PortalAPI.EntityClass.RxdTagData();
-                    PortalAPI.Protocol.CRP.MsgRxdTagData data6 = notification as PortalAPI.Protocol.CRP.MsgRxdTagData;
-                    data5.Antenna = data6.ReceivedMessage.Antenna;
-                    data5.EPC = data6.ReceivedMessage.EPC;
-                    data5.RSSI = data6.ReceivedMessage.RSSI;
-                    data5.TID = data6.ReceivedMessage.TID;
-                    data5.UserData = data6.ReceivedMessage.UserData;
+                    PortalAPI.EntityClass.RxdTagData tagData = new PortalAPI.EntityClass.RxdTagData();
+                    PortalAPI.Protocol.CRP.MsgRxdTagData crpTagData = notification as PortalAPI.Protocol.CRP.MsgRxdTagData;
+                    tagData.Antenna = crpTagData.ReceivedMessage.Antenna;
+                    tagData.EPC = crpTagData.ReceivedMessage.EPC;
+                    tagData.RSSI = crpTagData.ReceivedMessage.RSSI;
+                    tagData.TID = crpTagData.ReceivedMessage.TID;
+                    tagData.UserData = crpTagData.ReceivedMessage.UserData;
                     if (this.OnTagDataReceived != null)
                     {
-                        this.OnTagDataReceived(reader.ReaderName, data5);
+                        this.OnTagDataReceived(reader.ReaderName, tagData);
                     }
                 }
                 else if (notification is PortalAPI.Protocol.GXP.MsgRxdTagData)
                 {
-                    PortalAPI.EntityClass.RxdTagData data7 = new PortalAPI.EntityClass.RxdTagData();
-                    PortalAPI.Protocol.GXP.MsgRxdTagData data8 = notification as PortalAPI.Protocol.GXP.MsgRxdTagData;
-                    data7.Antenna = data8.ReceivedMessage.Antenna;
-                    data7.EPC = data8.ReceivedMessage.EPC;
-                    data7.RSSI = data8.ReceivedMessage.RSSI;
-                    data7.TID = data8.ReceivedMessage.TID;
-                    data7.UserData = data8.ReceivedMessage.UserData;
+                    PortalAPI.EntityClass.RxdTagData tagData = new PortalAPI.EntityClass.RxdTagData();
+                    PortalAPI.Protocol.GXP.MsgRxdTagData gxpTagData = notification as PortalAPI.Protocol.GXP.MsgRxdTagData;
+                    tagData.Antenna = gxpTagData.ReceivedMessage.Antenna;
+                    tagData.EPC = gxpTagData.ReceivedMessage.EPC;
+                    tagData.RSSI = gxpTagData.ReceivedMessage.RSSI;
+                    tagData.TID = gxpTagData.ReceivedMessage.TID;
+                    tagData.UserData = gxpTagData.ReceivedMessage.UserData;
                     if (this.OnTagDataReceived != null)
                     {
-                        this.OnTagDataReceived(reader.ReaderName, data7);
+                        this.OnTagDataReceived(reader.ReaderName, tagData);
                     }
                 }
                 else if (notification is PortalAPI.Protocol.LRP.RxdRealTimeInventory)
                 {
-                    PortalAPI.EntityClass.RxdTagData data9 = new PortalAPI.EntityClass.RxdTagData();
+                    PortalAPI.EntityClass.RxdTagData tagData = new PortalAPI.EntityClass.RxdTagData();
                     PortalAPI.Protocol.LRP.RxdRealTimeInventory inventory = notification as PortalAPI.Protocol.LRP.RxdRealTimeInventory;
-                    data9.Antenna = (byte) (inventory.ReceivedMessage.Antenna + 1);
-                    data9.EPC = inventory.ReceivedMessage.EPC;
-                    data9.RSSI = inventory.ReceivedMessage.RSSI;
+                    tagData.Antenna = (byte) (inventory.ReceivedMessage.Antenna + 1);
+                    tagData.EPC = inventory.ReceivedMessage.EPC;
+                    tagData.RSSI = inventory.ReceivedMessage.RSSI;
                     if (this.OnTagDataReceived != null)
                     {
-                        this.OnTagDataReceived(reader.ReaderName, data9);
+                        this.OnTagDataReceived(reader.ReaderName, tagData);
                     }
                 }
                 else if ((notification is PortalAPI.Protocol.RRP.MsgTagInventory) && (notification.ReceivedData.Length > 8))
                 {
-                    PortalAPI.EntityClass.RxdTagData data10 = new PortalAPI.EntityClass.RxdTagData();
-                    PortalAPI.Protocol.RRP.MsgTagInventory inventory2 = notification as PortalAPI.Protocol.RRP.MsgTagInventory;
-                    data10.Antenna = inventory2.ReceivedMessage.Antenna;
-                    data10.EPC = inventory2.ReceivedMessage.EPC;
-                    data10.RSSI = inventory2.ReceivedMessage.RSSI;
-                    data10.TID = inventory2.ReceivedMessage.TID;
+                    PortalAPI.EntityClass.RxdTagData tagData = new PortalAPI.EntityClass.RxdTagData();
+                    PortalAPI.Protocol.RRP.MsgTagInventory rrpInventory = notification as PortalAPI.Protocol.RRP.MsgTagInventory;
+                    tagData.Antenna = rrpInventory.ReceivedMessage.Antenna;
+                    tagData.EPC = rrpInventory.ReceivedMessage.EPC;
+                    tagData.RSSI = rrpInventory.ReceivedMessage.RSSI;
+                    tagData.TID = rrpInventory.ReceivedMessage.TID;
                     if (this.OnTagDataReceived != null)
                     {
-                        this.OnTagDataReceived(reader.ReaderName, data10);
+                        this.OnTagDataReceived(reader.ReaderName, tagData);
                     }
                 }
             }
@@ -362,17 +362,17 @@ namespace PortalAPI.Protocol.GRP
         public DateTime Gate_Ctrb_GetUtcTime(out string errStr)
         {
             errStr = "";
-            DateTime minValue = DateTime.MinValue;
+            DateTime utc = DateTime.MinValue;
             Gate_CtrbUtcTimeQuery message = new Gate_CtrbUtcTimeQuery();
             if (this.Send(message))
             {
-                minValue = message.ReceivedMessage.UTC;
+                utc = message.ReceivedMessage.UTC;
             }
             else
             {
                 errStr = message.ErrInfo;
             }
-            return minValue;
+            return utc;
         }
 
         public bool Gate_Ctrb_LinkConfirm(out string errStr)
@@ -411,17 +411,17 @@ namespace PortalAPI.Protocol.GRP
         public byte[] Gate_Ctrb_GetMac(out string errStr)
         {
             errStr = "";
-            byte[] mAC = null;
+            byte[] mac = null;
             Gate_CtrbMacQuery message = new Gate_CtrbMacQuery();
             if (this.Send(message))
             {
-                mAC = message.ReceivedMessage.MAC;
+                mac = message.ReceivedMessage.MAC;
             }
             else
             {
                 errStr = message.ErrInfo;
             }
-            return mAC;
+            return mac;
         }
 
         public bool Gate_Ctrb_SetIP(Gate_IpParameter ipParam, out string errStr)
@@ -440,17 +440,17 @@ namespace PortalAPI.Protocol.GRP
         public Gate_IpParameter Gate_Ctrb_GetIP(out string errStr)
         {
             errStr = "";
-            Gate_IpParameter iPParam = null;
+            Gate_IpParameter ipParam = null;
             Gate_CtrbIPQuery message = new Gate_CtrbIPQuery();
             if (this.Send(message))
             {
-                iPParam = message.ReceivedMessage.IPParam;
+                ipParam = message.ReceivedMessage.IPParam;
             }
             else
             {
                 errStr = message.ErrInfo;
             }
-            return iPParam;
+            return ipParam;
         }
 
         public bool Gate_Ctrb_DefaultParam(out string errStr)
@@ -482,13 +482,13 @@ namespace PortalAPI.Protocol.GRP
         public ProtocolVersion Gate_Ctrb_GetModuleType(out string errStr)
         {
             errStr = "";
-            ProtocolVersion unknown = ProtocolVersion.Unknown;
+            ProtocolVersion protocol = ProtocolVersion.Unknown;
             try
             {
                 Gate_CtrbModuleTypeQuery message = new Gate_CtrbModuleTypeQuery();
                 if (this.Send(message))
                 {
-                    unknown = message.ReceivedMessage.Protocol;
+                    protocol = message.ReceivedMessage.Protocol;
                 }
                 else
                 {
@@ -498,7 +498,7 @@ namespace PortalAPI.Protocol.GRP
             catch (Exception)
             {
             }
-            return unknown;
+            return protocol;
         }
 
         public bool Gate_Ctrb_UpdataApp(Gate_CtrbUpdataAppPackage package, out string errStr)
@@ -697,25 +697,25 @@ namespace PortalAPI.Protocol.GRP
             }
             else
             {
-                List<byte> list;
+                List<byte> antennas;
                 if (this.readerProtocolVer == ProtocolVersion.CRP)
                 {
-                    list = new List<byte>();
+                    antennas = new List<byte>();
                     if ((antenna & 1) > 0)
                     {
-                        list.Add(0);
+                        antennas.Add(0);
                     }
                     if ((antenna & 2) > 0)
                     {
-                        list.Add(1);
+                        antennas.Add(1);
                     }
                     if ((antenna & 4) > 0)
                     {
-                        list.Add(2);
+                        antennas.Add(2);
                     }
                     if ((antenna & 8) > 0)
                     {
-                        list.Add(3);
+                        antennas.Add(3);
                     }
                     if (flag)
                     {
@@ -725,20 +725,20 @@ namespace PortalAPI.Protocol.GRP
                         parameter.TidParameter = new byte[2];
                         parameter.TidParameter[1] = maxLenght;
                         PortalAPI.Protocol.CRP.MsgTagInventory message = new PortalAPI.Protocol.CRP.MsgTagInventory(parameter);
-                        Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, 1, message);
-                        if (!this.Send(messages2))
+                        Gate_PassingMessages crpPassing = new Gate_PassingMessages(ProtocolVersion.CRP, 1, message);
+                        if (!this.Send(crpPassing))
                         {
                             try
                             {
-                                if (messages2.ReceivedMessage.SubMessage != null)
+                                if (crpPassing.ReceivedMessage.SubMessage != null)
                                 {
-                                    (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgTagInventory).getErrInfo((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgTagInventory).ReceivedMessage.ConfigResult.ToString("X2"));
+                                    (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgTagInventory).getErrInfo((crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgTagInventory).ReceivedMessage.ConfigResult.ToString("X2"));
                                 }
-                                errStr = messages2.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = crpPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                             catch (Exception)
                             {
-                                errStr = messages2.ErrInfo;
+                                errStr = crpPassing.ErrInfo;
                             }
                             flag = false;
                         }
@@ -746,45 +746,45 @@ namespace PortalAPI.Protocol.GRP
                 }
                 else if (this.readerProtocolVer == ProtocolVersion.GXP)
                 {
-                    list = new List<byte>();
+                    antennas = new List<byte>();
                     if ((antenna & 1) > 0)
                     {
-                        list.Add(0);
+                        antennas.Add(0);
                     }
                     if ((antenna & 2) > 0)
                     {
-                        list.Add(1);
+                        antennas.Add(1);
                     }
                     if ((antenna & 4) > 0)
                     {
-                        list.Add(2);
+                        antennas.Add(2);
                     }
                     if ((antenna & 8) > 0)
                     {
-                        list.Add(3);
+                        antennas.Add(3);
                     }
                     if (flag)
                     {
-                        ScanTagParameter parameter2 = new ScanTagParameter();
-                        parameter2.Antenna = (byte) antenna;
-                        parameter2.IsLoop = isLoop;
-                        parameter2.TidParameter = new byte[2];
-                        parameter2.TidParameter[1] = maxLenght;
-                        PortalAPI.Protocol.GXP.MsgTagInventory inventory2 = new PortalAPI.Protocol.GXP.MsgTagInventory(parameter2);
-                        Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, 1, inventory2);
-                        if (!this.Send(messages3))
+                        ScanTagParameter parameter = new ScanTagParameter();
+                        parameter.Antenna = (byte) antenna;
+                        parameter.IsLoop = isLoop;
+                        parameter.TidParameter = new byte[2];
+                        parameter.TidParameter[1] = maxLenght;
+                        PortalAPI.Protocol.GXP.MsgTagInventory gxpInventory = new PortalAPI.Protocol.GXP.MsgTagInventory(parameter);
+                        Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, 1, gxpInventory);
+                        if (!this.Send(gxpPassing))
                         {
                             try
                             {
-                                if (messages3.ReceivedMessage.SubMessage != null)
+                                if (gxpPassing.ReceivedMessage.SubMessage != null)
                                 {
-                                    (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgTagInventory).getErrInfo((messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgTagInventory).ReceivedMessage.ConfigResult.ToString("X2"));
+                                    (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgTagInventory).getErrInfo((gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgTagInventory).ReceivedMessage.ConfigResult.ToString("X2"));
                                 }
-                                errStr = messages3.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = gxpPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                             catch (Exception)
                             {
-                                errStr = messages3.ErrInfo;
+                                errStr = gxpPassing.ErrInfo;
                             }
                             flag = false;
                         }
@@ -796,51 +796,51 @@ namespace PortalAPI.Protocol.GRP
 
         private void scanTid(object obj)
         {
-            byte num = Convert.ToByte(obj);
-            List<byte> list = new List<byte>();
-            if ((num & 1) > 0)
+            byte antennaMask = Convert.ToByte(obj);
+            List<byte> antennas = new List<byte>();
+            if ((antennaMask & 1) > 0)
             {
-                list.Add(0);
+                antennas.Add(0);
             }
-            if ((num & 2) > 0)
+            if ((antennaMask & 2) > 0)
             {
-                list.Add(1);
+                antennas.Add(1);
             }
-            if ((num & 4) > 0)
+            if ((antennaMask & 4) > 0)
             {
-                list.Add(2);
+                antennas.Add(2);
             }
-            if ((num & 8) > 0)
+            if ((antennaMask & 8) > 0)
             {
-                list.Add(3);
+                antennas.Add(3);
             }
-            if ((num & 0x10) > 0)
+            if ((antennaMask & 0x10) > 0)
             {
-                list.Add(4);
+                antennas.Add(4);
             }
-            if ((num & 0x20) > 0)
+            if ((antennaMask & 0x20) > 0)
             {
-                list.Add(5);
+                antennas.Add(5);
             }
-            if ((num & 0x40) > 0)
+            if ((antennaMask & 0x40) > 0)
             {
-                list.Add(6);
+                antennas.Add(6);
             }
-            if ((num & 0x80) > 0)
+            if ((antennaMask & 0x80) > 0)
             {
-                list.Add(7);
+                antennas.Add(7);
             }
             while (this.scanTag)
             {
-                foreach (byte antenna in list)
+                foreach (byte antenna in antennas)
                 {
                     if (!this.scanTag)
                     {
                         break;
                     }
                     WorkAntennaConfig message = new WorkAntennaConfig(antenna);
-                    Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.LRP, 1, message);
-                    if (this.Send(messages2))
+                    Gate_PassingMessages workAntennaPassing = new Gate_PassingMessages(ProtocolVersion.LRP, 1, message);
+                    if (this.Send(workAntennaPassing))
                     {
                         ReadTagParameter param = new ReadTagParameter();
                         param.MemoryBank = MemoryBank.TIDMemory;
@@ -849,16 +849,16 @@ namespace PortalAPI.Protocol.GRP
                         if (this.readerProtocolVer == ProtocolVersion.LRP)
                         {
                             PortalAPI.Protocol.LRP.ReadTag tag = new PortalAPI.Protocol.LRP.ReadTag(param);
-                            Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.LRP, 1, tag);
-                            if (this.Send(messages3) && (messages3.ReceivedMessage.SubMessage is PortalAPI.Protocol.LRP.ReadTag))
+                            Gate_PassingMessages readTagPassing = new Gate_PassingMessages(ProtocolVersion.LRP, 1, tag);
+                            if (this.Send(readTagPassing) && (readTagPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.LRP.ReadTag))
                             {
                                 try
                                 {
-                                    int num2 = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.ReadTag).ReceivedMessage.TagData.TID.Length;
-                                    Console.WriteLine(num2);
+                                    int tidLength = (readTagPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.ReadTag).ReceivedMessage.TagData.TID.Length;
+                                    Console.WriteLine(tidLength);
                                     if (this.scanTag && (this.OnTagDataReceived != null))
                                     {
-                                        this.OnTagDataReceived(this.ReaderName, (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.ReadTag).ReceivedMessage.TagData);
+                                        this.OnTagDataReceived(this.ReaderName, (readTagPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.ReadTag).ReceivedMessage.TagData);
                                     }
                                 }
                                 catch
@@ -891,50 +891,50 @@ namespace PortalAPI.Protocol.GRP
                 paramList.Add(EpcBasebandParam.Session, param.Session);
                 paramList.Add(EpcBasebandParam.Flag, param.Target);
                 PortalAPI.Protocol.CRP.MsgEpcBasebandParameterConfig message = new PortalAPI.Protocol.CRP.MsgEpcBasebandParameterConfig(paramList);
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, param.Address, message);
-                if (this.Send(messages2))
+                Gate_PassingMessages crpPassing = new Gate_PassingMessages(ProtocolVersion.CRP, param.Address, message);
+                if (this.Send(crpPassing))
                 {
-                    if (messages2.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
+                    if (crpPassing.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
                     {
                         flag = false;
                     }
                 }
                 else
                 {
-                    Log.Info(messages2.ErrInfo);
+                    Log.Info(crpPassing.ErrInfo);
                     flag = false;
                 }
             }
             else if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
-                Dictionary<EpcBasebandParam, byte> dictionary2 = new Dictionary<EpcBasebandParam, byte>();
-                dictionary2.Add(EpcBasebandParam.Session, param.Session);
-                dictionary2.Add(EpcBasebandParam.Flag, param.Target);
-                PortalAPI.Protocol.GXP.MsgEpcBasebandParameterConfig config2 = new PortalAPI.Protocol.GXP.MsgEpcBasebandParameterConfig(dictionary2);
-                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, param.Address, config2);
-                if (this.Send(messages3))
+                Dictionary<EpcBasebandParam, byte> paramList = new Dictionary<EpcBasebandParam, byte>();
+                paramList.Add(EpcBasebandParam.Session, param.Session);
+                paramList.Add(EpcBasebandParam.Flag, param.Target);
+                PortalAPI.Protocol.GXP.MsgEpcBasebandParameterConfig gxpConfig = new PortalAPI.Protocol.GXP.MsgEpcBasebandParameterConfig(paramList);
+                Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, param.Address, gxpConfig);
+                if (this.Send(gxpPassing))
                 {
-                    if (messages3.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
+                    if (gxpPassing.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
                     {
                         flag = false;
                     }
                 }
                 else
                 {
-                    Log.Info(messages3.ErrInfo);
+                    Log.Info(gxpPassing.ErrInfo);
                     flag = false;
                 }
             }
             else if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
-                Gate_InventoryModeConfig config3 = new Gate_InventoryModeConfig(param);
-                if (this.Send(config3))
+                Gate_InventoryModeConfig message = new Gate_InventoryModeConfig(param);
+                if (this.Send(message))
                 {
                     flag = true;
                 }
                 else
                 {
-                    errStr = config3.ErrInfo;
+                    errStr = message.ErrInfo;
                     flag = false;
                 }
             }
@@ -959,14 +959,14 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (this.readerProtocolVer == ProtocolVersion.CRP)
             {
-                PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery query2 = new PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery();
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, address, query2);
-                if (this.Send(messages2))
+                PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery crpQuery = new PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery();
+                Gate_PassingMessages crpPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, crpQuery);
+                if (this.Send(crpPassing))
                 {
-                    if (messages2.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                    if (crpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                     {
                         parameter = new GateInventoryModeParameter();
-                        Dictionary<EpcBasebandParam, byte> paramList = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery).ReceivedMessage.ParamList;
+                        Dictionary<EpcBasebandParam, byte> paramList = (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgEpcBasebandParameterQuery).ReceivedMessage.ParamList;
                         parameter.Session = paramList[EpcBasebandParam.Session];
                         parameter.Target = paramList[EpcBasebandParam.Flag];
                     }
@@ -974,14 +974,14 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
-                PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery query3 = new PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery();
-                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, address, query3);
-                if (this.Send(messages3))
+                PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery gxpQuery = new PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery();
+                Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, gxpQuery);
+                if (this.Send(gxpPassing))
                 {
-                    if (messages3.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                    if (gxpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                     {
                         parameter = new GateInventoryModeParameter();
-                        Dictionary<EpcBasebandParam, byte> paramList = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery).ReceivedMessage.ParamList;
+                        Dictionary<EpcBasebandParam, byte> paramList = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgEpcBasebandParameterQuery).ReceivedMessage.ParamList;
                         parameter.Session = paramList[EpcBasebandParam.Session];
                         parameter.Target = paramList[EpcBasebandParam.Flag];
                     }
@@ -989,17 +989,17 @@ namespace PortalAPI.Protocol.GRP
             }
             else if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
-                Gate_InventoryModeQuery query4 = new Gate_InventoryModeQuery(address);
-                if (this.Send(query4))
+                Gate_InventoryModeQuery query = new Gate_InventoryModeQuery(address);
+                if (this.Send(query))
                 {
-                    if (query4.StatusCode == MsgStatusCode.Success)
+                    if (query.StatusCode == MsgStatusCode.Success)
                     {
-                        parameter = query4.ReceivedMessage.GateInventoryModeParam;
+                        parameter = query.ReceivedMessage.GateInventoryModeParam;
                     }
                 }
                 else
                 {
-                    errStr = query4.ErrInfo;
+                    errStr = query.ErrInfo;
                 }
             }
             return parameter;
@@ -1021,17 +1021,17 @@ namespace PortalAPI.Protocol.GRP
         public Gate_PeopleCountQueryParameter Gate_GetPeopleCount(out string errStr)
         {
             errStr = "";
-            Gate_PeopleCountQueryParameter gate_PeopleCountParam = null;
+            Gate_PeopleCountQueryParameter peopleCountParam = null;
             Gate_PeopleCountQuery message = new Gate_PeopleCountQuery();
             if (this.Send(message))
             {
-                gate_PeopleCountParam = message.ReceivedMessage.Gate_PeopleCountParam;
+                peopleCountParam = message.ReceivedMessage.Gate_PeopleCountParam;
             }
             else
             {
                 errStr = message.ErrInfo;
             }
-            return gate_PeopleCountParam;
+            return peopleCountParam;
         }
 
         public bool Gate_SetBufMode(Gate_BufModeInfo bufMode, out string errStr)
@@ -1108,18 +1108,18 @@ namespace PortalAPI.Protocol.GRP
         public Dictionary<byte, byte> Gate_GetGpi(byte port, out string errStr)
         {
             errStr = "";
-            Dictionary<byte, byte> dictionary = null;
+            Dictionary<byte, byte> gpiLevels = null;
             Gate_GpiQuery message = new Gate_GpiQuery(port);
             if (this.Send(message))
             {
-                dictionary = new Dictionary<byte, byte>();
-                dictionary.Add(message.ReceivedMessage.Port, message.ReceivedMessage.Level);
+                gpiLevels = new Dictionary<byte, byte>();
+                gpiLevels.Add(message.ReceivedMessage.Port, message.ReceivedMessage.Level);
             }
             else
             {
                 errStr = message.ErrInfo;
             }
-            return dictionary;
+            return gpiLevels;
         }
 
         public bool Gate_SetGpiTrigger(Gate_GpiTriggerParameter param, out string errStr)
@@ -1138,17 +1138,17 @@ namespace PortalAPI.Protocol.GRP
         public Gate_GpiTriggerParameter Gate_GetGpiTrigger(byte port, out string errStr)
         {
             errStr = "";
-            Gate_GpiTriggerParameter gate_GpoTriggerParam = null;
+            Gate_GpiTriggerParameter gpiTriggerParam = null;
             Gate_GpiTriggerQuery message = new Gate_GpiTriggerQuery(port);
             if (this.Send(message))
             {
-                gate_GpoTriggerParam = message.ReceivedMessage.Gate_GpoTriggerParam;
+                gpiTriggerParam = message.ReceivedMessage.Gate_GpoTriggerParam;
             }
             else
             {
                 errStr = message.ErrInfo;
             }
-            return gate_GpoTriggerParam;
+            return gpiTriggerParam;
         }
 
         public bool Gate_SetTriggerFrame(Gate_TriggerFrameParameter param, out string errStr)
@@ -1305,183 +1305,183 @@ namespace PortalAPI.Protocol.GRP
             ProtocolVersion readerProtocolVer = this.ReaderProtocolVer;
             if (readerProtocolVer == ProtocolVersion.CRP)
             {
-                Gate_PassingMessages messages2;
+                Gate_PassingMessages crpPassing;
                 if (this.reader1Enable)
                 {
                     PortalAPI.Protocol.CRP.MsgPowerQuery query = new PortalAPI.Protocol.CRP.MsgPowerQuery();
-                    messages2 = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query) {
+                    crpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query) {
                         IsReturn = true
                     };
-                    if (this.Send(messages2))
+                    if (this.Send(crpPassing))
                     {
-                        if (messages2.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                        if (crpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                         {
-                            Dictionary<byte, byte> powerList = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgPowerQuery).ReceivedMessage.PowerList;
+                            Dictionary<byte, byte> powerList = (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgPowerQuery).ReceivedMessage.PowerList;
                             dictionary.Add(1, powerList);
                         }
                         else
                         {
-                            errStr = messages2.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = crpPassing.ReceivedMessage.SubMessage.ErrInfo;
                         }
                     }
                     else
                     {
-                        errStr = messages2.ErrInfo;
+                        errStr = crpPassing.ErrInfo;
                     }
                 }
                 if (this.reader2Enable)
                 {
-                    PortalAPI.Protocol.CRP.MsgPowerQuery query2 = new PortalAPI.Protocol.CRP.MsgPowerQuery();
-                    messages2 = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query2);
-                    if (this.Send(messages2))
+                    PortalAPI.Protocol.CRP.MsgPowerQuery query = new PortalAPI.Protocol.CRP.MsgPowerQuery();
+                    crpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query);
+                    if (this.Send(crpPassing))
                     {
-                        if (messages2.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                        if (crpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                         {
-                            Dictionary<byte, byte> dictionary2 = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgPowerQuery).ReceivedMessage.PowerList;
-                            dictionary.Add(2, dictionary2);
+                            Dictionary<byte, byte> powerList = (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgPowerQuery).ReceivedMessage.PowerList;
+                            dictionary.Add(2, powerList);
                         }
                         else
                         {
-                            errStr = messages2.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = crpPassing.ReceivedMessage.SubMessage.ErrInfo;
                         }
                     }
                     else
                     {
-                        errStr = messages2.ErrInfo;
+                        errStr = crpPassing.ErrInfo;
                     }
                 }
                 return dictionary;
             }
             if (readerProtocolVer == ProtocolVersion.GXP)
             {
-                Gate_PassingMessages messages3;
+                Gate_PassingMessages gxpPassing;
                 if (this.reader1Enable)
                 {
-                    PortalAPI.Protocol.GXP.MsgPowerQuery query3 = new PortalAPI.Protocol.GXP.MsgPowerQuery();
-                    messages3 = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query3) {
+                    PortalAPI.Protocol.GXP.MsgPowerQuery query = new PortalAPI.Protocol.GXP.MsgPowerQuery();
+                    gxpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query) {
                         IsReturn = true
                     };
-                    if (this.Send(messages3))
+                    if (this.Send(gxpPassing))
                     {
-                        if (messages3.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                        if (gxpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                         {
-                            Dictionary<byte, byte> dictionary4 = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgPowerQuery).ReceivedMessage.PowerList;
-                            dictionary.Add(1, dictionary4);
+                            Dictionary<byte, byte> powerList = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgPowerQuery).ReceivedMessage.PowerList;
+                            dictionary.Add(1, powerList);
                         }
                         else
                         {
-                            errStr = messages3.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = gxpPassing.ReceivedMessage.SubMessage.ErrInfo;
                         }
                     }
                     else
                     {
-                        errStr = messages3.ErrInfo;
+                        errStr = gxpPassing.ErrInfo;
                     }
                 }
                 if (this.reader2Enable)
                 {
-                    PortalAPI.Protocol.GXP.MsgPowerQuery query4 = new PortalAPI.Protocol.GXP.MsgPowerQuery();
-                    messages3 = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query4);
-                    if (this.Send(messages3))
+                    PortalAPI.Protocol.GXP.MsgPowerQuery query = new PortalAPI.Protocol.GXP.MsgPowerQuery();
+                    gxpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query);
+                    if (this.Send(gxpPassing))
                     {
-                        if (messages3.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                        if (gxpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                         {
-                            Dictionary<byte, byte> dictionary5 = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgPowerQuery).ReceivedMessage.PowerList;
-                            dictionary.Add(2, dictionary5);
+                            Dictionary<byte, byte> powerList = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgPowerQuery).ReceivedMessage.PowerList;
+                            dictionary.Add(2, powerList);
                         }
                         else
                         {
-                            errStr = messages3.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = gxpPassing.ReceivedMessage.SubMessage.ErrInfo;
                         }
                     }
                     else
                     {
-                        errStr = messages3.ErrInfo;
+                        errStr = gxpPassing.ErrInfo;
                     }
                 }
                 return dictionary;
             }
             if (readerProtocolVer == ProtocolVersion.LRP)
             {
-                Gate_PassingMessages messages4;
+                Gate_PassingMessages lrpPassing;
                 if (this.reader1Enable)
                 {
                     if (this.isLrp8)
                     {
-                        PortalAPI.Protocol.LRP.PowerQuery8Ant ant = new PortalAPI.Protocol.LRP.PowerQuery8Ant();
-                        messages4 = new Gate_PassingMessages(this.ReaderProtocolVer, 1, ant);
-                        if (this.Send(messages4))
+                        PortalAPI.Protocol.LRP.PowerQuery8Ant query = new PortalAPI.Protocol.LRP.PowerQuery8Ant();
+                        lrpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query);
+                        if (this.Send(lrpPassing))
                         {
-                            if (messages4.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                            if (lrpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                             {
-                                Dictionary<byte, byte> dictionary6 = new Dictionary<byte, byte>();
-                                if ((messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power.Length == 1)
+                                Dictionary<byte, byte> powerList = new Dictionary<byte, byte>();
+                                if ((lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power.Length == 1)
                                 {
-                                    int num = 8;
-                                    for (int i = 1; i <= num; i++)
+                                    int antCount = 8;
+                                    for (int i = 1; i <= antCount; i++)
                                     {
-                                        dictionary6.Add((byte) i, (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power[0]);
+                                        powerList.Add((byte) i, (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power[0]);
                                     }
                                 }
                                 else
                                 {
-                                    byte num2 = 1;
-                                    byte[] powers = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power;
-                                    foreach (byte num5 in powers)
+                                    byte ant = 1;
+                                    byte[] powers = (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power;
+                                    foreach (byte antPower in powers)
                                     {
-                                        dictionary6.Add(num2, num5);
-                                        num2 = (byte) (num2 + 1);
+                                        powerList.Add(ant, antPower);
+                                        ant = (byte) (ant + 1);
                                     }
                                 }
-                                dictionary.Add(1, dictionary6);
+                                dictionary.Add(1, powerList);
                             }
                             else
                             {
-                                errStr = messages4.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = lrpPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                         }
                         else
                         {
-                            errStr = messages4.ErrInfo;
+                            errStr = lrpPassing.ErrInfo;
                         }
                     }
                     else
                     {
-                        PortalAPI.Protocol.LRP.PowerQuery query5 = new PortalAPI.Protocol.LRP.PowerQuery();
-                        messages4 = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query5);
-                        if (this.Send(messages4))
+                        PortalAPI.Protocol.LRP.PowerQuery query = new PortalAPI.Protocol.LRP.PowerQuery();
+                        lrpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query);
+                        if (this.Send(lrpPassing))
                         {
-                            if (messages4.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                            if (lrpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                             {
-                                Dictionary<byte, byte> dictionary7 = new Dictionary<byte, byte>();
-                                if ((messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power.Length == 1)
+                                Dictionary<byte, byte> powerList = new Dictionary<byte, byte>();
+                                if ((lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power.Length == 1)
                                 {
-                                    int num4 = 4;
-                                    for (int j = 1; j <= num4; j++)
+                                    int antCount = 4;
+                                    for (int j = 1; j <= antCount; j++)
                                     {
-                                        dictionary7.Add((byte) j, (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power[0]);
+                                        powerList.Add((byte) j, (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power[0]);
                                     }
                                 }
                                 else
                                 {
-                                    byte num7 = 1;
-                                    byte[] buffer3 = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power;
-                                    foreach (byte num10 in buffer3)
+                                    byte ant = 1;
+                                    byte[] powers = (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power;
+                                    foreach (byte antPower in powers)
                                     {
-                                        dictionary7.Add(num7, num10);
-                                        num7 = (byte) (num7 + 1);
+                                        powerList.Add(ant, antPower);
+                                        ant = (byte) (ant + 1);
                                     }
                                 }
-                                dictionary.Add(1, dictionary7);
+                                dictionary.Add(1, powerList);
                             }
                             else
                             {
-                                errStr = messages4.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = lrpPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                         }
                         else
                         {
-                            errStr = messages4.ErrInfo;
+                            errStr = lrpPassing.ErrInfo;
                         }
                     }
                 }
@@ -1489,80 +1489,80 @@ namespace PortalAPI.Protocol.GRP
                 {
                     if (this.isLrp8)
                     {
-                        PortalAPI.Protocol.LRP.PowerQuery8Ant ant2 = new PortalAPI.Protocol.LRP.PowerQuery8Ant();
-                        messages4 = new Gate_PassingMessages(this.ReaderProtocolVer, 2, ant2);
-                        if (this.Send(messages4))
+                        PortalAPI.Protocol.LRP.PowerQuery8Ant query = new PortalAPI.Protocol.LRP.PowerQuery8Ant();
+                        lrpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query);
+                        if (this.Send(lrpPassing))
                         {
-                            if (messages4.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                            if (lrpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                             {
-                                Dictionary<byte, byte> dictionary8 = new Dictionary<byte, byte>();
-                                if ((messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power.Length == 1)
+                                Dictionary<byte, byte> powerList = new Dictionary<byte, byte>();
+                                if ((lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power.Length == 1)
                                 {
-                                    int num12 = 8;
-                                    for (int k = 1; k <= num12; k++)
+                                    int antCount = 8;
+                                    for (int k = 1; k <= antCount; k++)
                                     {
-                                        dictionary8.Add((byte) k, (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power[0]);
+                                        powerList.Add((byte) k, (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power[0]);
                                     }
                                 }
                                 else
                                 {
-                                    byte num13 = 1;
-                                    byte[] buffer5 = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power;
-                                    foreach (byte num16 in buffer5)
+                                    byte ant = 1;
+                                    byte[] powers = (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery8Ant).ReceivedMessage.Power;
+                                    foreach (byte antPower in powers)
                                     {
-                                        dictionary8.Add(num13, num16);
-                                        num13 = (byte) (num13 + 1);
+                                        powerList.Add(ant, antPower);
+                                        ant = (byte) (ant + 1);
                                     }
                                 }
-                                dictionary.Add(2, dictionary8);
+                                dictionary.Add(2, powerList);
                             }
                             else
                             {
-                                errStr = messages4.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = lrpPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                         }
                         else
                         {
-                            errStr = messages4.ErrInfo;
+                            errStr = lrpPassing.ErrInfo;
                         }
                     }
                     else
                     {
-                        PortalAPI.Protocol.LRP.PowerQuery query6 = new PortalAPI.Protocol.LRP.PowerQuery();
-                        messages4 = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query6);
-                        if (this.Send(messages4))
+                        PortalAPI.Protocol.LRP.PowerQuery query = new PortalAPI.Protocol.LRP.PowerQuery();
+                        lrpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query);
+                        if (this.Send(lrpPassing))
                         {
-                            if (messages4.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                            if (lrpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                             {
-                                Dictionary<byte, byte> dictionary9 = new Dictionary<byte, byte>();
-                                if ((messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power.Length == 1)
+                                Dictionary<byte, byte> powerList = new Dictionary<byte, byte>();
+                                if ((lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power.Length == 1)
                                 {
-                                    int num14 = 4;
-                                    for (int m = 1; m <= num14; m++)
+                                    int antCount = 4;
+                                    for (int m = 1; m <= antCount; m++)
                                     {
-                                        dictionary9.Add((byte) m, (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power[0]);
+                                        powerList.Add((byte) m, (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power[0]);
                                     }
                                 }
                                 else
                                 {
-                                    byte num16 = 1;
-                                    byte[] buffer7 = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power;
-                                    foreach (byte num19 in buffer7)
+                                    byte ant = 1;
+                                    byte[] powers = (lrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.PowerQuery).ReceivedMessage.Power;
+                                    foreach (byte antPower in powers)
                                     {
-                                        dictionary9.Add(num16, num19);
-                                        num16 = (byte) (num16 + 1);
+                                        powerList.Add(ant, antPower);
+                                        ant = (byte) (ant + 1);
                                     }
                                 }
-                                dictionary.Add(2, dictionary9);
+                                dictionary.Add(2, powerList);
                             }
                             else
                             {
-                                errStr = messages4.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = lrpPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                         }
                         else
                         {
-                            errStr = messages4.ErrInfo;
+                            errStr = lrpPassing.ErrInfo;
                         }
                     }
                 }
@@ -1572,54 +1572,54 @@ namespace PortalAPI.Protocol.GRP
             {
                 if (this.reader1Enable)
                 {
-                    PortalAPI.Protocol.RRP.MsgPowerQuery query7 = new PortalAPI.Protocol.RRP.MsgPowerQuery();
-                    Gate_PassingMessages messages5 = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query7);
-                    if (this.Send(messages5))
+                    PortalAPI.Protocol.RRP.MsgPowerQuery query = new PortalAPI.Protocol.RRP.MsgPowerQuery();
+                    Gate_PassingMessages rrpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 1, query);
+                    if (this.Send(rrpPassing))
                     {
-                        if (messages5.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                        if (rrpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                         {
-                            Dictionary<byte, PortalAPI.Protocol.RRP.PowerInfo> dictionary10 = (messages5.ReceivedMessage.SubMessage as PortalAPI.Protocol.RRP.MsgPowerQuery).ReceivedMessage.PowerList;
+                            Dictionary<byte, PortalAPI.Protocol.RRP.PowerInfo> powers = (rrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.RRP.MsgPowerQuery).ReceivedMessage.PowerList;
                             power = new Dictionary<byte, byte>();
-                            foreach (byte num17 in dictionary10.Keys)
+                            foreach (byte ant in powers.Keys)
                             {
-                                power.Add(num17, (byte) (dictionary10[num17].ReadPower / 100));
+                                power.Add(ant, (byte) (powers[ant].ReadPower / 100));
                             }
                             dictionary.Add(1, power);
                         }
                         else
                         {
-                            errStr = messages5.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = rrpPassing.ReceivedMessage.SubMessage.ErrInfo;
                         }
                     }
                     else
                     {
-                        errStr = messages5.ErrInfo;
+                        errStr = rrpPassing.ErrInfo;
                     }
                 }
                 if (this.reader2Enable)
                 {
-                    PortalAPI.Protocol.RRP.MsgPowerQuery query8 = new PortalAPI.Protocol.RRP.MsgPowerQuery();
-                    Gate_PassingMessages messages6 = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query8);
-                    if (this.Send(messages6))
+                    PortalAPI.Protocol.RRP.MsgPowerQuery query = new PortalAPI.Protocol.RRP.MsgPowerQuery();
+                    Gate_PassingMessages rrpPassing = new Gate_PassingMessages(this.ReaderProtocolVer, 2, query);
+                    if (this.Send(rrpPassing))
                     {
-                        if (messages6.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
+                        if (rrpPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success)
                         {
-                            Dictionary<byte, PortalAPI.Protocol.RRP.PowerInfo> dictionary12 = (messages6.ReceivedMessage.SubMessage as PortalAPI.Protocol.RRP.MsgPowerQuery).ReceivedMessage.PowerList;
+                            Dictionary<byte, PortalAPI.Protocol.RRP.PowerInfo> powers = (rrpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.RRP.MsgPowerQuery).ReceivedMessage.PowerList;
                             power = new Dictionary<byte, byte>();
-                            foreach (byte num19 in dictionary12.Keys)
+                            foreach (byte ant in powers.Keys)
                             {
-                                power.Add(num19, (byte) (dictionary12[num19].ReadPower / 100));
+                                power.Add(ant, (byte) (powers[ant].ReadPower / 100));
                             }
                             dictionary.Add(2, power);
                         }
                         else
                         {
-                            errStr = messages6.ReceivedMessage.SubMessage.ErrInfo;
+                            errStr = rrpPassing.ReceivedMessage.SubMessage.ErrInfo;
                         }
                     }
                     else
                     {
-                        errStr = messages6.ErrInfo;
+                        errStr = rrpPassing.ErrInfo;
                     }
                 }
                 return dictionary;
@@ -1628,40 +1628,40 @@ namespace PortalAPI.Protocol.GRP
             {
                 if (this.reader1Enable)
                 {
-                    Gate_PowerListQuery query9 = new Gate_PowerListQuery(1);
-                    if (this.Send(query9) && (query9.ReceivedMessage != null))
+                    Gate_PowerListQuery query = new Gate_PowerListQuery(1);
+                    if (this.Send(query) && (query.ReceivedMessage != null))
                     {
-                        Dictionary<byte, byte> dictionary14 = new Dictionary<byte, byte>();
+                        Dictionary<byte, byte> powerList = new Dictionary<byte, byte>();
                         byte key = 1;
-                        foreach (byte num21 in query9.ReceivedMessage.PowerList)
+                        foreach (byte antPower in query.ReceivedMessage.PowerList)
                         {
-                            dictionary14.Add(key, num21);
+                            powerList.Add(key, antPower);
                             key = (byte) ((key + 1));
                         }
-                        dictionary.Add(1, dictionary14);
+                        dictionary.Add(1, powerList);
                     }
                     else
                     {
-                        errStr = query9.ErrInfo;
+                        errStr = query.ErrInfo;
                     }
                 }
                 if (this.reader2Enable)
                 {
-                    Gate_PowerListQuery query10 = new Gate_PowerListQuery(2);
-                    if (this.Send(query10) && (query10.ReceivedMessage != null))
+                    Gate_PowerListQuery query = new Gate_PowerListQuery(2);
+                    if (this.Send(query) && (query.ReceivedMessage != null))
                     {
-                        Dictionary<byte, byte> dictionary15 = new Dictionary<byte, byte>();
+                        Dictionary<byte, byte> powerList = new Dictionary<byte, byte>();
                         byte key = 1;
-                        foreach (byte num22 in query10.ReceivedMessage.PowerList)
+                        foreach (byte antPower in query.ReceivedMessage.PowerList)
                         {
-                            dictionary15.Add(key, num22);
+                            powerList.Add(key, antPower);
                             key = (byte) ((key + 1));
                         }
-                        dictionary.Add(2, dictionary15);
+                        dictionary.Add(2, powerList);
                     }
                     else
                     {
-                        errStr = query10.ErrInfo;
+                        errStr = query.ErrInfo;
                     }
                 }
             }
@@ -1675,10 +1675,10 @@ namespace PortalAPI.Protocol.GRP
             ProtocolVersion readerProtocolVer = this.ReaderProtocolVer;
             if (readerProtocolVer == ProtocolVersion.CRP)
             {
-                foreach (byte num1 in powerList.Keys)
+                foreach (byte address in powerList.Keys)
                 {
-                    PortalAPI.Protocol.CRP.MsgPowerConfig config = new PortalAPI.Protocol.CRP.MsgPowerConfig(powerList[num1]);
-                    Gate_PassingMessages messages = new Gate_PassingMessages(ProtocolVersion.CRP, num1, config);
+                    PortalAPI.Protocol.CRP.MsgPowerConfig config = new PortalAPI.Protocol.CRP.MsgPowerConfig(powerList[address]);
+                    Gate_PassingMessages messages = new Gate_PassingMessages(ProtocolVersion.CRP, address, config);
                     if (this.Send(messages))
                     {
                         if (messages.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
@@ -1696,20 +1696,20 @@ namespace PortalAPI.Protocol.GRP
             }
             if (readerProtocolVer == ProtocolVersion.GXP)
             {
-                foreach (byte num2 in powerList.Keys)
+                foreach (byte address in powerList.Keys)
                 {
-                    PortalAPI.Protocol.GXP.MsgPowerConfig config2 = new PortalAPI.Protocol.GXP.MsgPowerConfig(powerList[num2]);
-                    Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.GXP, num2, config2);
-                    if (this.Send(messages2))
+                    PortalAPI.Protocol.GXP.MsgPowerConfig config = new PortalAPI.Protocol.GXP.MsgPowerConfig(powerList[address]);
+                    Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, config);
+                    if (this.Send(gxpPassing))
                     {
-                        if (messages2.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
+                        if (gxpPassing.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
                         {
                             flag = false;
                         }
                     }
                     else
                     {
-                        Log.Info(messages2.ErrInfo);
+                        Log.Info(gxpPassing.ErrInfo);
                         flag = false;
                     }
                 }
@@ -1717,20 +1717,20 @@ namespace PortalAPI.Protocol.GRP
             }
             if (readerProtocolVer == ProtocolVersion.LRP)
             {
-                foreach (byte num3 in powerList.Keys)
+                foreach (byte address in powerList.Keys)
                 {
-                    byte[] buffer = new byte[powerList[num3].Count];
+                    byte[] powers = new byte[powerList[address].Count];
                     int num = 0;
-                    foreach (byte num5 in powerList[num3].Keys)
+                    foreach (byte ant in powerList[address].Keys)
                     {
-                        buffer[num++] = powerList[num3][num5];
+                        powers[num++] = powerList[address][ant];
                     }
-                    PortalAPI.Protocol.LRP.PowerConfig config3 = new PortalAPI.Protocol.LRP.PowerConfig(buffer);
-                    Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.LRP, num3, config3);
+                    PortalAPI.Protocol.LRP.PowerConfig config = new PortalAPI.Protocol.LRP.PowerConfig(powers);
+                    Gate_PassingMessages lrpPassing = new Gate_PassingMessages(ProtocolVersion.LRP, address, config);
                     Log.Debug("LRP设置功率");
-                    if (this.Send(messages3))
+                    if (this.Send(lrpPassing))
                     {
-                        if (messages3.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
+                        if (lrpPassing.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
                         {
                             flag = false;
                         }
@@ -1741,7 +1741,7 @@ namespace PortalAPI.Protocol.GRP
                     }
                     else
                     {
-                        Log.Info(messages3.ErrInfo);
+                        Log.Info(lrpPassing.ErrInfo);
                         flag = false;
                     }
                 }
@@ -1749,22 +1749,22 @@ namespace PortalAPI.Protocol.GRP
             }
             if (readerProtocolVer == ProtocolVersion.RRP)
             {
-                foreach (byte num6 in powerList.Keys)
+                foreach (byte address in powerList.Keys)
                 {
-                    foreach (byte num7 in powerList[num6].Keys)
+                    foreach (byte ant in powerList[address].Keys)
                     {
-                        PortalAPI.Protocol.RRP.MsgPowerConfig config4 = new PortalAPI.Protocol.RRP.MsgPowerConfig(true, true, num7, (ushort) (powerList[num6][num7] * 100), (ushort) (powerList[num6][num7] * 100));
-                        Gate_PassingMessages messages4 = new Gate_PassingMessages(ProtocolVersion.RRP, num6, config4);
-                        if (this.Send(messages4))
+                        PortalAPI.Protocol.RRP.MsgPowerConfig config = new PortalAPI.Protocol.RRP.MsgPowerConfig(true, true, ant, (ushort) (powerList[address][ant] * 100), (ushort) (powerList[address][ant] * 100));
+                        Gate_PassingMessages rrpPassing = new Gate_PassingMessages(ProtocolVersion.RRP, address, config);
+                        if (this.Send(rrpPassing))
                         {
-                            if (messages4.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
+                            if (rrpPassing.ReceivedMessage.SubMessage.StatusCode > MsgStatusCode.Success)
                             {
                                 flag = false;
                             }
                         }
                         else
                         {
-                            Log.Info(messages4.ErrInfo);
+                            Log.Info(rrpPassing.ErrInfo);
                             flag = false;
                         }
                     }
@@ -1773,15 +1773,15 @@ namespace PortalAPI.Protocol.GRP
             }
             if (readerProtocolVer == ProtocolVersion.GRP)
             {
-                foreach (byte num8 in powerList.Keys)
+                foreach (byte address in powerList.Keys)
                 {
-                    byte[] buffer2 = new byte[powerList[num8].Count];
+                    byte[] powers = new byte[powerList[address].Count];
                     int num = 0;
-                    foreach (byte num10 in powerList[num8].Keys)
+                    foreach (byte ant in powerList[address].Keys)
                     {
-                        buffer2[num++] = powerList[num8][num10];
+                        powers[num++] = powerList[address][ant];
                     }
-                    Gate_PowerListConfig message = new Gate_PowerListConfig(num8, buffer2);
+                    Gate_PowerListConfig message = new Gate_PowerListConfig(address, powers);
                     if (this.Send(message))
                     {
                         continue;
@@ -1797,8 +1797,8 @@ namespace PortalAPI.Protocol.GRP
         {
             bool flag = true;
             errStr = "";
-            byte enable2 = enable ? (byte)1 : (byte)0;
-            Gate_IrEnableConfig message = new Gate_IrEnableConfig(enable2);
+            byte enableValue = enable ? (byte)1 : (byte)0;
+            Gate_IrEnableConfig message = new Gate_IrEnableConfig(enableValue);
             if (!this.Send(message))
             {
                 errStr = message.ErrInfo;
@@ -1858,8 +1858,8 @@ namespace PortalAPI.Protocol.GRP
         {
             bool flag = true;
             errStr = "";
-            byte enable2 = enable ? (byte)1 : (byte)0;
-            Gate_HeadcountEnableConfig message = new Gate_HeadcountEnableConfig(enable2);
+            byte enableValue = enable ? (byte)1 : (byte)0;
+            Gate_HeadcountEnableConfig message = new Gate_HeadcountEnableConfig(enableValue);
             if (!this.Send(message))
             {
                 errStr = message.ErrInfo;
@@ -1900,7 +1900,7 @@ namespace PortalAPI.Protocol.GRP
 
         public bool SetRFLinkProfile(byte address, byte profileid, out string errStr)
         {
-            bool b = false;
+            bool flag = false;
             errStr = "";
             if (this.readerProtocolVer == ProtocolVersion.LRP)
             {
@@ -1913,11 +1913,11 @@ namespace PortalAPI.Protocol.GRP
                         errStr = messages.ReceivedMessage.SubMessage.ErrInfo;
                         return (messages.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success);
                     }
-                    return b;
+                    return flag;
                 }
                 errStr = messages.ErrInfo;
             }
-            return b;
+            return flag;
         }
 
         public byte GetRFLinkProfile(byte address, out string errStr)
@@ -1963,11 +1963,11 @@ namespace PortalAPI.Protocol.GRP
                     case 1:
                         {
                             this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.FCC;
-                            byte num = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.StartFreqIndex - 7);
-                            byte num2 = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.EndFreqIndex - 7);
-                            this.freqParam.FrequencyList = new byte[(num2 - num) + 1];
+                            byte startIndex = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.StartFreqIndex - 7);
+                            byte endIndex = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.EndFreqIndex - 7);
+                            this.freqParam.FrequencyList = new byte[(endIndex - startIndex) + 1];
                             int index = 0;
-                            for (byte i = num; i <= num2; i = (byte)(i + 1))
+                            for (byte i = startIndex; i <= endIndex; i = (byte)(i + 1))
                             {
                                 this.freqParam.FrequencyList[index++] = i;
                             }
@@ -1976,26 +1976,26 @@ namespace PortalAPI.Protocol.GRP
                     case 2:
                         {
                             this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.ETSI;
-                            byte num4 = (messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.StartFreqIndex;
-                            byte num5 = (messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.EndFreqIndex;
-                            this.freqParam.FrequencyList = new byte[(num5 - num4) + 1];
-                            int num6 = 0;
-                            for (byte j = num4; j <= num5; j = (byte)(j + 1))
+                            byte startIndex = (messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.StartFreqIndex;
+                            byte endIndex = (messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.EndFreqIndex;
+                            this.freqParam.FrequencyList = new byte[(endIndex - startIndex) + 1];
+                            int index = 0;
+                            for (byte j = startIndex; j <= endIndex; j = (byte)(j + 1))
                             {
-                                this.freqParam.FrequencyList[num6++] = j;
+                                this.freqParam.FrequencyList[index++] = j;
                             }
                             return this.freqParam;
                         }
                     case 3:
                         {
                             this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.CN1;
-                            byte num8 = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.StartFreqIndex - 0x2b);
-                            byte num9 = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.EndFreqIndex - 0x2b);
-                            this.freqParam.FrequencyList = new byte[(num9 - num8) + 1];
-                            int num10 = 0;
-                            for (byte k = num8; k <= num9; k = (byte)(k + 1))
+                            byte startIndex = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.StartFreqIndex - 0x2b);
+                            byte endIndex = (byte)((messages.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.FrequencyQuery).ReceivedMessage.EndFreqIndex - 0x2b);
+                            this.freqParam.FrequencyList = new byte[(endIndex - startIndex) + 1];
+                            int index = 0;
+                            for (byte k = startIndex; k <= endIndex; k = (byte)(k + 1))
                             {
-                                this.freqParam.FrequencyList[num10++] = k;
+                                this.freqParam.FrequencyList[index++] = k;
                             }
                             return this.freqParam;
                         }
@@ -2011,134 +2011,134 @@ namespace PortalAPI.Protocol.GRP
             {
                 if (this.readerProtocolVer == ProtocolVersion.CRP)
                 {
-                    PortalAPI.EntityClass.FrequencyArea fCC = PortalAPI.EntityClass.FrequencyArea.FCC;
-                    PortalAPI.Protocol.CRP.MsgFrequencyBandQuery query3 = new PortalAPI.Protocol.CRP.MsgFrequencyBandQuery();
-                    Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, address, query3);
-                    if (this.Send(messages2) && (messages2.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgFrequencyBandQuery))
+                    PortalAPI.EntityClass.FrequencyArea band = PortalAPI.EntityClass.FrequencyArea.FCC;
+                    PortalAPI.Protocol.CRP.MsgFrequencyBandQuery bandQuery = new PortalAPI.Protocol.CRP.MsgFrequencyBandQuery();
+                    Gate_PassingMessages bandPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, bandQuery);
+                    if (this.Send(bandPassing) && (bandPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgFrequencyBandQuery))
                     {
-                        fCC = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgFrequencyBandQuery).ReceivedMessage.FrequencyBand;
-                        if (fCC == PortalAPI.EntityClass.FrequencyArea.TEST)
+                        band = (bandPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgFrequencyBandQuery).ReceivedMessage.FrequencyBand;
+                        if (band == PortalAPI.EntityClass.FrequencyArea.TEST)
                         {
-                            this.freqParam = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgFrequencyBandQuery).ReceivedMessage.freqParam;
-                            this.freqParam.FrequencyBand = fCC;
+                            this.freqParam = (bandPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgFrequencyBandQuery).ReceivedMessage.freqParam;
+                            this.freqParam.FrequencyBand = band;
                             return this.freqParam;
                         }
                     }
-                    PortalAPI.Protocol.CRP.MsgFrequencyQuery query4 = new PortalAPI.Protocol.CRP.MsgFrequencyQuery();
-                    Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.CRP, address, query4);
-                    if (this.Send(messages3))
+                    PortalAPI.Protocol.CRP.MsgFrequencyQuery freqQuery = new PortalAPI.Protocol.CRP.MsgFrequencyQuery();
+                    Gate_PassingMessages freqPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, freqQuery);
+                    if (this.Send(freqPassing))
                     {
-                        if (messages3.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgFrequencyQuery)
+                        if (freqPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgFrequencyQuery)
                         {
-                            this.freqParam = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgFrequencyQuery).ReceivedMessage.FrequencyParam;
-                            this.freqParam.FrequencyBand = fCC;
+                            this.freqParam = (freqPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgFrequencyQuery).ReceivedMessage.FrequencyParam;
+                            this.freqParam.FrequencyBand = band;
                         }
                         return this.freqParam;
                     }
-                    errStr = messages3.ErrInfo;
+                    errStr = freqPassing.ErrInfo;
                     return this.freqParam;
                 }
                 if (this.readerProtocolVer == ProtocolVersion.GXP)
                 {
-                    PortalAPI.EntityClass.FrequencyArea area2 = PortalAPI.EntityClass.FrequencyArea.FCC;
-                    PortalAPI.Protocol.GXP.MsgFrequencyBandQuery query5 = new PortalAPI.Protocol.GXP.MsgFrequencyBandQuery();
-                    Gate_PassingMessages messages4 = new Gate_PassingMessages(ProtocolVersion.GXP, address, query5);
-                    if (this.Send(messages4) && (messages4.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgFrequencyBandQuery))
+                    PortalAPI.EntityClass.FrequencyArea band = PortalAPI.EntityClass.FrequencyArea.FCC;
+                    PortalAPI.Protocol.GXP.MsgFrequencyBandQuery bandQuery = new PortalAPI.Protocol.GXP.MsgFrequencyBandQuery();
+                    Gate_PassingMessages bandPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, bandQuery);
+                    if (this.Send(bandPassing) && (bandPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgFrequencyBandQuery))
                     {
-                        area2 = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgFrequencyBandQuery).ReceivedMessage.FrequencyBand;
+                        band = (bandPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgFrequencyBandQuery).ReceivedMessage.FrequencyBand;
                     }
-                    PortalAPI.Protocol.GXP.MsgFrequencyQuery query6 = new PortalAPI.Protocol.GXP.MsgFrequencyQuery();
-                    Gate_PassingMessages messages5 = new Gate_PassingMessages(ProtocolVersion.GXP, address, query6);
-                    if (this.Send(messages5))
+                    PortalAPI.Protocol.GXP.MsgFrequencyQuery freqQuery = new PortalAPI.Protocol.GXP.MsgFrequencyQuery();
+                    Gate_PassingMessages freqPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, freqQuery);
+                    if (this.Send(freqPassing))
                     {
-                        if (messages5.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgFrequencyQuery)
+                        if (freqPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgFrequencyQuery)
                         {
-                            this.freqParam = (messages5.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgFrequencyQuery).ReceivedMessage.FrequencyParam;
-                            this.freqParam.FrequencyBand = area2;
+                            this.freqParam = (freqPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgFrequencyQuery).ReceivedMessage.FrequencyParam;
+                            this.freqParam.FrequencyBand = band;
                         }
                         return this.freqParam;
                     }
-                    errStr = messages5.ErrInfo;
+                    errStr = freqPassing.ErrInfo;
                     return this.freqParam;
                 }
                 if (this.readerProtocolVer == ProtocolVersion.GRP)
                 {
-                    Gate_FrequencyQuery query7 = new Gate_FrequencyQuery(address);
-                    if (this.Send(query7))
+                    Gate_FrequencyQuery query = new Gate_FrequencyQuery(address);
+                    if (this.Send(query))
                     {
                         this.freqParam = new PortalAPI.EntityClass.FrequencyParameter();
-                        this.freqParam.FreqType = query7.ReceivedMessage.FrequencyType;
-                        switch (query7.ReceivedMessage.FrequencyType)
+                        this.freqParam.FreqType = query.ReceivedMessage.FrequencyType;
+                        switch (query.ReceivedMessage.FrequencyType)
                         {
                             case 1:
-                                this.freqParam.FrequencyBand = (PortalAPI.EntityClass.FrequencyArea)query7.ReceivedMessage.FrequencyBand;
+                                this.freqParam.FrequencyBand = (PortalAPI.EntityClass.FrequencyArea)query.ReceivedMessage.FrequencyBand;
                                 if (this.freqParam.FrequencyBand != PortalAPI.EntityClass.FrequencyArea.TEST)
                                 {
-                                    this.freqParam.IsAutoSet = query7.ReceivedMessage.isAuto;
-                                    this.freqParam.FrequencyList = query7.ReceivedMessage.FreqList.ToArray();
+                                    this.freqParam.IsAutoSet = query.ReceivedMessage.isAuto;
+                                    this.freqParam.FrequencyList = query.ReceivedMessage.FreqList.ToArray();
                                 }
                                 else
                                 {
-                                    this.freqParam.FreqCount = query7.ReceivedMessage.FreqQuantity;
-                                    this.freqParam.FreqSpace = query7.ReceivedMessage.FreqSpace;
-                                    this.freqParam.StartFreq = query7.ReceivedMessage.StartFreq;
+                                    this.freqParam.FreqCount = query.ReceivedMessage.FreqQuantity;
+                                    this.freqParam.FreqSpace = query.ReceivedMessage.FreqSpace;
+                                    this.freqParam.StartFreq = query.ReceivedMessage.StartFreq;
                                 }
                                 return this.freqParam;
 
                             case 2:
-                                switch (query7.ReceivedMessage.FrequencyBand)
+                                switch (query.ReceivedMessage.FrequencyBand)
                                 {
                                     case 1:
                                         {
                                             this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.FCC;
-                                            byte num12 = (byte)(query7.ReceivedMessage.StartFreqIndex - 7);
-                                            byte num13 = (byte)(query7.ReceivedMessage.EndFreqIndex - 7);
-                                            this.freqParam.FrequencyList = new byte[(num13 - num12) + 1];
-                                            int num14 = 0;
-                                            for (byte i = num12; i <= num13; i = (byte)(i + 1))
+                                            byte startIndex = (byte)(query.ReceivedMessage.StartFreqIndex - 7);
+                                            byte endIndex = (byte)(query.ReceivedMessage.EndFreqIndex - 7);
+                                            this.freqParam.FrequencyList = new byte[(endIndex - startIndex) + 1];
+                                            int index = 0;
+                                            for (byte i = startIndex; i <= endIndex; i = (byte)(i + 1))
                                             {
-                                                this.freqParam.FrequencyList[num14++] = i;
+                                                this.freqParam.FrequencyList[index++] = i;
                                             }
-                                            this.freqParam.StartFreqIndex = query7.ReceivedMessage.StartFreqIndex;
-                                            this.freqParam.EndFreqIndex = query7.ReceivedMessage.EndFreqIndex;
+                                            this.freqParam.StartFreqIndex = query.ReceivedMessage.StartFreqIndex;
+                                            this.freqParam.EndFreqIndex = query.ReceivedMessage.EndFreqIndex;
                                             return this.freqParam;
                                         }
                                     case 2:
                                         {
                                             this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.ETSI;
-                                            byte num16 = query7.ReceivedMessage.StartFreqIndex;
-                                            byte num17 = (byte)query7.ReceivedMessage.EndFreqIndex;
-                                            this.freqParam.FrequencyList = new byte[(num17 - num16) + 1];
-                                            int num18 = 0;
-                                            for (byte j = num16; j <= num17; j = (byte)(j + 1))
+                                            byte startIndex = query.ReceivedMessage.StartFreqIndex;
+                                            byte endIndex = (byte)query.ReceivedMessage.EndFreqIndex;
+                                            this.freqParam.FrequencyList = new byte[(endIndex - startIndex) + 1];
+                                            int index = 0;
+                                            for (byte j = startIndex; j <= endIndex; j = (byte)(j + 1))
                                             {
-                                                this.freqParam.FrequencyList[num18++] = j;
+                                                this.freqParam.FrequencyList[index++] = j;
                                             }
-                                            this.freqParam.StartFreqIndex = query7.ReceivedMessage.StartFreqIndex;
-                                            this.freqParam.EndFreqIndex = query7.ReceivedMessage.EndFreqIndex;
+                                            this.freqParam.StartFreqIndex = query.ReceivedMessage.StartFreqIndex;
+                                            this.freqParam.EndFreqIndex = query.ReceivedMessage.EndFreqIndex;
                                             return this.freqParam;
                                         }
                                     case 3:
                                         {
                                             this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.CN1;
-                                            byte num20 = (byte)(query7.ReceivedMessage.StartFreqIndex - 0x2b);
-                                            byte num21 = (byte)(query7.ReceivedMessage.EndFreqIndex - 0x2b);
-                                            this.freqParam.FrequencyList = new byte[(num21 - num20) + 1];
-                                            int num22 = 0;
-                                            for (byte k = num20; k <= num21; k = (byte)(k + 1))
+                                            byte startIndex = (byte)(query.ReceivedMessage.StartFreqIndex - 0x2b);
+                                            byte endIndex = (byte)(query.ReceivedMessage.EndFreqIndex - 0x2b);
+                                            this.freqParam.FrequencyList = new byte[(endIndex - startIndex) + 1];
+                                            int index = 0;
+                                            for (byte k = startIndex; k <= endIndex; k = (byte)(k + 1))
                                             {
-                                                this.freqParam.FrequencyList[num22++] = k;
+                                                this.freqParam.FrequencyList[index++] = k;
                                             }
-                                            this.freqParam.StartFreqIndex = query7.ReceivedMessage.StartFreqIndex;
-                                            this.freqParam.EndFreqIndex = query7.ReceivedMessage.EndFreqIndex;
+                                            this.freqParam.StartFreqIndex = query.ReceivedMessage.StartFreqIndex;
+                                            this.freqParam.EndFreqIndex = query.ReceivedMessage.EndFreqIndex;
                                             return this.freqParam;
                                         }
                                     case 4:
                                         this.freqParam.FrequencyBand = PortalAPI.EntityClass.FrequencyArea.CUSTOM;
-                                        this.freqParam.StartFreq = query7.ReceivedMessage.StartFreq;
-                                        this.freqParam.FreqSpace = query7.ReceivedMessage.FreqSpace;
-                                        this.freqParam.FreqCount = query7.ReceivedMessage.FreqQuantity;
-                                        this.freqParam.StartFreq = query7.ReceivedMessage.StartFreq;
+                                        this.freqParam.StartFreq = query.ReceivedMessage.StartFreq;
+                                        this.freqParam.FreqSpace = query.ReceivedMessage.FreqSpace;
+                                        this.freqParam.FreqCount = query.ReceivedMessage.FreqQuantity;
+                                        this.freqParam.StartFreq = query.ReceivedMessage.StartFreq;
                                         return this.freqParam;
                                 }
                                 return this.freqParam;
@@ -2220,20 +2220,20 @@ namespace PortalAPI.Protocol.GRP
                 {
                     msg = new PortalAPI.Protocol.CRP.MsgFrequencyBandConfig(freqparam.FrequencyBand, (uint)freqparam.StartFreq, (ushort)freqparam.FreqSpace, freqparam.FreqCount, freqparam.Interval);
                 }
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, address, msg);
-                if (this.Send(messages2))
+                Gate_PassingMessages bandPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, msg);
+                if (this.Send(bandPassing))
                 {
-                    if (messages2.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgFrequencyBandConfig)
+                    if (bandPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgFrequencyBandConfig)
                     {
                         if (freqparam.FrequencyBand == PortalAPI.EntityClass.FrequencyArea.TEST)
                         {
                             return true;
                         }
                         PortalAPI.Protocol.CRP.MsgFrequencyConfig config = new PortalAPI.Protocol.CRP.MsgFrequencyConfig(freqparam);
-                        Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.CRP, address, config);
-                        if (!this.Send(messages3))
+                        Gate_PassingMessages freqPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, config);
+                        if (!this.Send(freqPassing))
                         {
-                            errStr = messages3.ErrInfo;
+                            errStr = freqPassing.ErrInfo;
                             return flag;
                         }
                         return true;
@@ -2241,23 +2241,23 @@ namespace PortalAPI.Protocol.GRP
                 }
                 else
                 {
-                    errStr = messages2.ErrInfo;
+                    errStr = bandPassing.ErrInfo;
                     return flag;
                 }
             }
             else if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
                 PortalAPI.Protocol.GXP.MsgFrequencyBandConfig msg = new PortalAPI.Protocol.GXP.MsgFrequencyBandConfig(freqparam.FrequencyBand);
-                Gate_PassingMessages messages4 = new Gate_PassingMessages(ProtocolVersion.GXP, address, msg);
-                if (this.Send(messages4))
+                Gate_PassingMessages bandPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, msg);
+                if (this.Send(bandPassing))
                 {
-                    if (messages4.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgFrequencyBandConfig)
+                    if (bandPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgFrequencyBandConfig)
                     {
-                        PortalAPI.Protocol.GXP.MsgFrequencyConfig config2 = new PortalAPI.Protocol.GXP.MsgFrequencyConfig(freqparam);
-                        Gate_PassingMessages messages5 = new Gate_PassingMessages(ProtocolVersion.GXP, address, config2);
-                        if (!this.Send(messages5))
+                        PortalAPI.Protocol.GXP.MsgFrequencyConfig config = new PortalAPI.Protocol.GXP.MsgFrequencyConfig(freqparam);
+                        Gate_PassingMessages freqPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, config);
+                        if (!this.Send(freqPassing))
                         {
-                            errStr = messages5.ErrInfo;
+                            errStr = freqPassing.ErrInfo;
                             return flag;
                         }
                         return true;
@@ -2265,7 +2265,7 @@ namespace PortalAPI.Protocol.GRP
                 }
                 else
                 {
-                    errStr = messages4.ErrInfo;
+                    errStr = bandPassing.ErrInfo;
                     return flag;
                 }
             }
@@ -2306,16 +2306,16 @@ namespace PortalAPI.Protocol.GRP
                     default:
                         return flag;
                 }
-                Gate_FrequencyConfig message2 = new Gate_FrequencyConfig(address, freqparam.StartFreq, (byte)freqparam.FreqSpace, freqparam.FreqCount);
-                if (!this.Send(message2))
+                Gate_FrequencyConfig customConfig = new Gate_FrequencyConfig(address, freqparam.StartFreq, (byte)freqparam.FreqSpace, freqparam.FreqCount);
+                if (!this.Send(customConfig))
                 {
                     return flag;
                 }
-                if (message2.ReceivedMessage.ConfigResult == 0)
+                if (customConfig.ReceivedMessage.ConfigResult == 0)
                 {
                     return true;
                 }
-                errStr = message2.ErrInfo;
+                errStr = customConfig.ErrInfo;
                 return flag;
             }
             return flag;
@@ -2348,20 +2348,20 @@ namespace PortalAPI.Protocol.GRP
             }
             if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
-                PortalAPI.Protocol.GXP.MsgBasebandUpgrade message2 = new PortalAPI.Protocol.GXP.MsgBasebandUpgrade(package);
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.GXP, module, message2);
-                if (this.Send(messages2))
+                PortalAPI.Protocol.GXP.MsgBasebandUpgrade gxpUpgrade = new PortalAPI.Protocol.GXP.MsgBasebandUpgrade(package);
+                Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, module, gxpUpgrade);
+                if (this.Send(gxpPassing))
                 {
-                    if (!(messages2.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgBasebandUpgrade) || ((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).StatusCode != MsgStatusCode.Success))
+                    if (!(gxpPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgBasebandUpgrade) || ((gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).StatusCode != MsgStatusCode.Success))
                     {
-                        (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).getErrInfo((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).ReceivedMessage.ConfigResult.ToString("X2"));
-                        errStr = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).ErrInfo;
+                        (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).getErrInfo((gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).ReceivedMessage.ConfigResult.ToString("X2"));
+                        errStr = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgBasebandUpgrade).ErrInfo;
                         flag = false;
                     }
                 }
                 else
                 {
-                    errStr = messages2.ErrInfo;
+                    errStr = gxpPassing.ErrInfo;
                     flag = false;
                 }
             }
@@ -2403,34 +2403,34 @@ namespace PortalAPI.Protocol.GRP
 
         public bool TagDelete(byte[] tag, byte flag, out string errStr)
         {
-            bool flag2 = true;
+            bool ok = true;
             errStr = "";
             Gate_TagDelete message = new Gate_TagDelete(tag, flag);
             if (this.Send(message))
             {
                 errStr = message.ErrInfo;
-                flag2 = message.StatusCode == MsgStatusCode.Success;
-                return flag2;
+                ok = message.StatusCode == MsgStatusCode.Success;
+                return ok;
             }
             errStr = message.ErrInfo;
-            flag2 = false;
-            return flag2;
+            ok = false;
+            return ok;
         }
 
         public bool TagUpdate(byte[] tag, byte flag, byte status, out string errStr)
         {
-            bool flag2 = true;
+            bool ok = true;
             errStr = "";
             Gate_TagUpdate message = new Gate_TagUpdate(tag, flag, status);
             if (this.Send(message))
             {
                 errStr = message.ErrInfo;
-                flag2 = message.StatusCode == MsgStatusCode.Success;
-                return flag2;
+                ok = message.StatusCode == MsgStatusCode.Success;
+                return ok;
             }
             errStr = message.ErrInfo;
-            flag2 = false;
-            return flag2;
+            ok = false;
+            return ok;
         }
 
         public bool TagClean(out string errStr)
@@ -2465,12 +2465,12 @@ namespace PortalAPI.Protocol.GRP
         public byte[] GetDeviceID(out string errStr)
         {
             errStr = "";
-            CMD_GetDeviceID jid2 = new CMD_GetDeviceID();
-            if (this.Send(jid2))
+            CMD_GetDeviceID query = new CMD_GetDeviceID();
+            if (this.Send(query))
             {
-                return jid2.ReceivedMessage.DeviceID;
+                return query.ReceivedMessage.DeviceID;
             }
-            errStr = jid2.ErrInfo;
+            errStr = query.ErrInfo;
             return null;
         }
 
@@ -2641,28 +2641,28 @@ namespace PortalAPI.Protocol.GRP
 
         public bool SwitchAngle(byte angle, out string errStr)
         {
-            bool b = true;
+            bool flag = true;
             errStr = "";
             CMD_SwitchAngle message = new CMD_SwitchAngle(angle);
             if (!this.Send(message))
             {
-                b = false;
+                flag = false;
                 errStr = message.ErrInfo;
             }
-            return b;
+            return flag;
         }
 
         public bool SetAngleDirection(byte angle, out string errStr)
         {
-            bool b = true;
+            bool flag = true;
             errStr = "";
             CMD_SetAngleDirection message = new CMD_SetAngleDirection(angle);
             if (!this.Send(message))
             {
-                b = false;
+                flag = false;
                 errStr = message.ErrInfo;
             }
-            return b;
+            return flag;
         }
 
         public byte GetAngleDirection(out string errStr)
@@ -2689,15 +2689,15 @@ namespace PortalAPI.Protocol.GRP
 
         public bool SetBeepLevel(byte level, out string errStr)
         {
-            bool b = true;
+            bool flag = true;
             errStr = "";
             CMD_SetBeepLevel message = new CMD_SetBeepLevel(level);
             if (!this.Send(message))
             {
-                b = false;
+                flag = false;
                 errStr = message.ErrInfo;
             }
-            return b;
+            return flag;
         }
 
         public byte GetBeepLevel(out string errStr)
@@ -2724,15 +2724,15 @@ namespace PortalAPI.Protocol.GRP
 
         public bool SetCascadeMode(byte mode, out string errStr)
         {
-            bool b = true;
+            bool flag = true;
             errStr = "";
             CMD_CascadeConfig message = new CMD_CascadeConfig(mode);
             if (!this.Send(message))
             {
-                b = false;
+                flag = false;
                 errStr = message.ErrInfo;
             }
-            return b;
+            return flag;
         }
 
         public byte GetCascadeMode(out string errStr)
@@ -3008,38 +3008,38 @@ namespace PortalAPI.Protocol.GRP
                     {
                         Thread.Sleep(100);
                         PortalAPI.Protocol.CRP.MsgSWRQuery query = new PortalAPI.Protocol.CRP.MsgSWRQuery();
-                        Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, address, query);
-                        if (this.Send(messages2))
+                        Gate_PassingMessages queryPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, query);
+                        if (this.Send(queryPassing))
                         {
-                            if ((messages2.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgSWRQuery) && (messages2.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success))
+                            if ((queryPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgSWRQuery) && (queryPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success))
                             {
-                                parameter.Forward = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgSWRQuery).ReceivedMessage.Forward;
-                                parameter.Backward = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgSWRQuery).ReceivedMessage.BackWord;
+                                parameter.Forward = (queryPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgSWRQuery).ReceivedMessage.Forward;
+                                parameter.Backward = (queryPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgSWRQuery).ReceivedMessage.BackWord;
                                 parameter.ReturnLoss = (parameter.Forward - parameter.Backward) / 4.4;
-                                double num = Math.Pow(10.0, parameter.ReturnLoss / -20.0);
-                                parameter.SWR = (1.0 + num) / (1.0 - num);
+                                double reflection = Math.Pow(10.0, parameter.ReturnLoss / -20.0);
+                                parameter.SWR = (1.0 + reflection) / (1.0 - reflection);
                             }
                             else
                             {
-                                errStr = messages2.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = queryPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                         }
                         else
                         {
-                            errStr = messages2.ErrInfo;
+                            errStr = queryPassing.ErrInfo;
                         }
                         PortalAPI.Protocol.CRP.MsgStop message = new PortalAPI.Protocol.CRP.MsgStop();
-                        Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.CRP, address, message);
-                        if (this.Send(messages3))
+                        Gate_PassingMessages stopPassing = new Gate_PassingMessages(ProtocolVersion.CRP, address, message);
+                        if (this.Send(stopPassing))
                         {
-                            if (!(messages3.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgStop) || (messages3.ReceivedMessage.SubMessage.StatusCode != MsgStatusCode.Success))
+                            if (!(stopPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgStop) || (stopPassing.ReceivedMessage.SubMessage.StatusCode != MsgStatusCode.Success))
                             {
-                                this.Send(messages3);
+                                this.Send(stopPassing);
                             }
                         }
                         else
                         {
-                            this.Send(messages3);
+                            this.Send(stopPassing);
                         }
                     }
                 }
@@ -3058,38 +3058,38 @@ namespace PortalAPI.Protocol.GRP
                     {
                         Thread.Sleep(100);
                         PortalAPI.Protocol.GXP.MsgSWRQuery query = new PortalAPI.Protocol.GXP.MsgSWRQuery();
-                        Gate_PassingMessages messages4 = new Gate_PassingMessages(ProtocolVersion.GXP, address, query);
-                        if (this.Send(messages4))
+                        Gate_PassingMessages queryPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, query);
+                        if (this.Send(queryPassing))
                         {
-                            if ((messages4.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgSWRQuery) && (messages4.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success))
+                            if ((queryPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgSWRQuery) && (queryPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success))
                             {
-                                parameter.Forward = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgSWRQuery).ReceivedMessage.Forward;
-                                parameter.Backward = (messages4.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgSWRQuery).ReceivedMessage.BackWord;
-                                double num2 = Math.Pow(10.0, 0.8 + (0.01183 * (parameter.Backward - (1.26923 * parameter.Forward))));
-                                parameter.SWR = (1.0 + num2) / (1.0 - num2);
+                                parameter.Forward = (queryPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgSWRQuery).ReceivedMessage.Forward;
+                                parameter.Backward = (queryPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgSWRQuery).ReceivedMessage.BackWord;
+                                double reflection = Math.Pow(10.0, 0.8 + (0.01183 * (parameter.Backward - (1.26923 * parameter.Forward))));
+                                parameter.SWR = (1.0 + reflection) / (1.0 - reflection);
                                 parameter.ReturnLoss = 20.0 * Math.Log10((parameter.SWR + 1.0) / (parameter.SWR - 1.0));
                             }
                             else
                             {
-                                errStr = messages4.ReceivedMessage.SubMessage.ErrInfo;
+                                errStr = queryPassing.ReceivedMessage.SubMessage.ErrInfo;
                             }
                         }
                         else
                         {
-                            errStr = messages4.ErrInfo;
+                            errStr = queryPassing.ErrInfo;
                         }
-                        PortalAPI.Protocol.GXP.MsgStop stop2 = new PortalAPI.Protocol.GXP.MsgStop();
-                        Gate_PassingMessages messages5 = new Gate_PassingMessages(ProtocolVersion.GXP, address, stop2);
-                        if (this.Send(messages5))
+                        PortalAPI.Protocol.GXP.MsgStop stopMessage = new PortalAPI.Protocol.GXP.MsgStop();
+                        Gate_PassingMessages stopPassing = new Gate_PassingMessages(ProtocolVersion.GXP, address, stopMessage);
+                        if (this.Send(stopPassing))
                         {
-                            if (!(messages5.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgStop) || (messages5.ReceivedMessage.SubMessage.StatusCode != MsgStatusCode.Success))
+                            if (!(stopPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgStop) || (stopPassing.ReceivedMessage.SubMessage.StatusCode != MsgStatusCode.Success))
                             {
-                                this.Send(messages5);
+                                this.Send(stopPassing);
                             }
                         }
                         else
                         {
-                            this.Send(messages5);
+                            this.Send(stopPassing);
                         }
                     }
                 }
@@ -3101,55 +3101,55 @@ namespace PortalAPI.Protocol.GRP
             else if (this.readerProtocolVer == ProtocolVersion.LRP)
             {
                 PortalAPI.Protocol.LRP.WorkAntennaConfig config = new PortalAPI.Protocol.LRP.WorkAntennaConfig((byte)ant);
-                Gate_PassingMessages messages6 = new Gate_PassingMessages(ProtocolVersion.LRP, address, config);
-                this.Send(messages6);
+                Gate_PassingMessages antennaPassing = new Gate_PassingMessages(ProtocolVersion.LRP, address, config);
+                this.Send(antennaPassing);
                 Thread.Sleep(100);
                 PortalAPI.Protocol.LRP.GetPortReturnLoss loss = new PortalAPI.Protocol.LRP.GetPortReturnLoss(freq);
-                Gate_PassingMessages messages7 = new Gate_PassingMessages(ProtocolVersion.LRP, address, loss);
-                if (this.Send(messages7))
+                Gate_PassingMessages lossPassing = new Gate_PassingMessages(ProtocolVersion.LRP, address, loss);
+                if (this.Send(lossPassing))
                 {
-                    if ((messages7.ReceivedMessage.SubMessage is PortalAPI.Protocol.LRP.GetPortReturnLoss) && (messages7.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success))
+                    if ((lossPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.LRP.GetPortReturnLoss) && (lossPassing.ReceivedMessage.SubMessage.StatusCode == MsgStatusCode.Success))
                     {
-                        parameter.ReturnLoss = (messages7.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.GetPortReturnLoss).ReceivedMessage.ReturnLoss;
-                        double num3 = Math.Pow(10.0, parameter.ReturnLoss / 20.0);
-                        parameter.SWR = (num3 + 1.0) / (num3 - 1.0);
+                        parameter.ReturnLoss = (lossPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.LRP.GetPortReturnLoss).ReceivedMessage.ReturnLoss;
+                        double inverseReflection = Math.Pow(10.0, parameter.ReturnLoss / 20.0);
+                        parameter.SWR = (inverseReflection + 1.0) / (inverseReflection - 1.0);
                         return parameter;
                     }
-                    errStr = messages7.ReceivedMessage.SubMessage.ErrInfo;
+                    errStr = lossPassing.ReceivedMessage.SubMessage.ErrInfo;
                     return parameter;
                 }
-                errStr = messages7.ErrInfo;
+                errStr = lossPassing.ErrInfo;
             }
             else if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
-                MsgSWRQuery message3 = new MsgSWRQuery(address, (uint)(1 << ant), freq) {
+                MsgSWRQuery swrQuery = new MsgSWRQuery(address, (uint)(1 << ant), freq) {
                     Timeout = 0x7d0
                 };
-                if (this.Send(message3) && (message3.StatusCode == MsgStatusCode.Success))
+                if (this.Send(swrQuery) && (swrQuery.StatusCode == MsgStatusCode.Success))
                 {
-                    parameter.Forward = message3.ReceivedMessage.Forward;
-                    parameter.Backward = message3.ReceivedMessage.BackWord;
-                    parameter.CalcType = message3.ReceivedMessage.CalcType;
+                    parameter.Forward = swrQuery.ReceivedMessage.Forward;
+                    parameter.Backward = swrQuery.ReceivedMessage.BackWord;
+                    parameter.CalcType = swrQuery.ReceivedMessage.CalcType;
                     switch (parameter.CalcType)
                     {
                         case 1:
                             {
                                 parameter.ReturnLoss = (parameter.Forward - parameter.Backward) / 4.4;
-                                double num4 = Math.Pow(10.0, parameter.ReturnLoss / -20.0);
-                                parameter.SWR = (1.0 + num4) / (1.0 - num4);
+                                double reflection = Math.Pow(10.0, parameter.ReturnLoss / -20.0);
+                                parameter.SWR = (1.0 + reflection) / (1.0 - reflection);
                                 return parameter;
                             }
                         case 2:
                             {
-                                double num5 = Math.Pow(10.0, 0.8 + (0.01183 * (parameter.Backward - (1.26923 * parameter.Forward))));
-                                parameter.SWR = (1.0 + num5) / (1.0 - num5);
+                                double reflection = Math.Pow(10.0, 0.8 + (0.01183 * (parameter.Backward - (1.26923 * parameter.Forward))));
+                                parameter.SWR = (1.0 + reflection) / (1.0 - reflection);
                                 parameter.ReturnLoss = 20.0 * Math.Log10((parameter.SWR + 1.0) / (parameter.SWR - 1.0));
                                 return parameter;
                             }
                         case 3:
                             {
-                                double num6 = Math.Pow(10.0, parameter.Forward / 20.0);
-                                parameter.SWR = (num6 + 1.0) / (num6 - 1.0);
+                                double inverseReflection = Math.Pow(10.0, parameter.Forward / 20.0);
+                                parameter.SWR = (inverseReflection + 1.0) / (inverseReflection - 1.0);
                                 parameter.ReturnLoss = parameter.Forward;
                                 return parameter;
                             }
@@ -3312,14 +3312,14 @@ namespace PortalAPI.Protocol.GRP
                     parameter.AccessPassword = param.AccessPassword;
                     parameter.BlockWriteParameter = param.BlockWriteParameter;
                     PortalAPI.Protocol.CRP.MsgWriteTag message = new PortalAPI.Protocol.CRP.MsgWriteTag(parameter);
-                    Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, mAddr, message);
-                    if (this.Send(messages2))
+                    Gate_PassingMessages crpPassing = new Gate_PassingMessages(ProtocolVersion.CRP, mAddr, message);
+                    if (this.Send(crpPassing))
                     {
-                        if (messages2.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgWriteTag)
+                        if (crpPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.CRP.MsgWriteTag)
                         {
-                            if ((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgWriteTag).ReceivedMessage.WriteResult != 0)
+                            if ((crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgWriteTag).ReceivedMessage.WriteResult != 0)
                             {
-                                errStr = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgWriteTag).ErrInfo;
+                                errStr = (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgWriteTag).ErrInfo;
                                 return flag;
                             }
                             return true;
@@ -3327,14 +3327,14 @@ namespace PortalAPI.Protocol.GRP
                     }
                     else
                     {
-                        errStr = messages2.ErrInfo;
+                        errStr = crpPassing.ErrInfo;
                         return flag;
                     }
                 }
                 else
                 {
-                    PortalAPI.Protocol.GXP.MsgWriteTag tag3;
-                    Gate_PassingMessages messages3;
+                    PortalAPI.Protocol.GXP.MsgWriteTag gxpWrite;
+                    Gate_PassingMessages gxpPassing;
                     if (this.readerProtocolVer == ProtocolVersion.GXP)
                     {
                         parameter = new PortalAPI.EntityClass.WriteTagParameter();
@@ -3345,15 +3345,15 @@ namespace PortalAPI.Protocol.GRP
                         parameter.SelectTagParameter = param.SelectTagParameter;
                         parameter.AccessPassword = param.AccessPassword;
                         parameter.BlockWriteParameter = param.BlockWriteParameter;
-                        tag3 = new PortalAPI.Protocol.GXP.MsgWriteTag(parameter);
-                        messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, mAddr, tag3);
-                        if (this.Send(messages3))
+                        gxpWrite = new PortalAPI.Protocol.GXP.MsgWriteTag(parameter);
+                        gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, mAddr, gxpWrite);
+                        if (this.Send(gxpPassing))
                         {
-                            if (messages3.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgWriteTag)
+                            if (gxpPassing.ReceivedMessage.SubMessage is PortalAPI.Protocol.GXP.MsgWriteTag)
                             {
-                                if ((messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgWriteTag).ReceivedMessage.WriteResult != 0)
+                                if ((gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgWriteTag).ReceivedMessage.WriteResult != 0)
                                 {
-                                    errStr = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgWriteTag).ErrInfo;
+                                    errStr = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgWriteTag).ErrInfo;
                                     return flag;
                                 }
                                 return true;
@@ -3361,7 +3361,7 @@ namespace PortalAPI.Protocol.GRP
                         }
                         else
                         {
-                            errStr = messages3.ErrInfo;
+                            errStr = gxpPassing.ErrInfo;
                             return flag;
                         }
                     }
@@ -3375,17 +3375,17 @@ namespace PortalAPI.Protocol.GRP
                         parameter.SelectTagParameter = param.SelectTagParameter;
                         parameter.AccessPassword = param.AccessPassword;
                         parameter.BlockWriteParameter = param.BlockWriteParameter;
-                        MsgWriteTag tag5 = new MsgWriteTag(parameter);
-                        if (this.Send(tag5))
+                        MsgWriteTag grpWrite = new MsgWriteTag(parameter);
+                        if (this.Send(grpWrite))
                         {
-                            if (tag5.ReceivedMessage.WriteResult != 0)
+                            if (grpWrite.ReceivedMessage.WriteResult != 0)
                             {
-                                errStr = tag5.ErrInfo;
+                                errStr = grpWrite.ErrInfo;
                                 return flag;
                             }
                             return true;
                         }
-                        errStr = tag5.ErrInfo;
+                        errStr = grpWrite.ErrInfo;
                     }
                 }
             }
@@ -3415,46 +3415,46 @@ namespace PortalAPI.Protocol.GRP
             if (this.readerProtocolVer == ProtocolVersion.CRP)
             {
                 PortalAPI.Protocol.CRP.MsgKillTag message = new PortalAPI.Protocol.CRP.MsgKillTag(param);
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, mAddr, message);
-                if (!this.Send(messages2))
+                Gate_PassingMessages crpPassing = new Gate_PassingMessages(ProtocolVersion.CRP, mAddr, message);
+                if (!this.Send(crpPassing))
                 {
-                    errStr = messages2.ErrInfo;
+                    errStr = crpPassing.ErrInfo;
                     flag = false;
                 }
-                else if ((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgKillTag).ReceivedMessage.KillResult != 0)
+                else if ((crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgKillTag).ReceivedMessage.KillResult != 0)
                 {
-                    errStr = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgKillTag).ErrInfo;
+                    errStr = (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgKillTag).ErrInfo;
                     flag = false;
                 }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
-                PortalAPI.Protocol.GXP.MsgKillTag tag3 = new PortalAPI.Protocol.GXP.MsgKillTag(param);
-                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, mAddr, tag3);
-                if (!this.Send(messages3))
+                PortalAPI.Protocol.GXP.MsgKillTag gxpKill = new PortalAPI.Protocol.GXP.MsgKillTag(param);
+                Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, mAddr, gxpKill);
+                if (!this.Send(gxpPassing))
                 {
-                    errStr = messages3.ErrInfo;
+                    errStr = gxpPassing.ErrInfo;
                     flag = false;
                 }
-                else if ((messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgKillTag).ReceivedMessage.KillResult != 0)
+                else if ((gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgKillTag).ReceivedMessage.KillResult != 0)
                 {
-                    errStr = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgKillTag).ErrInfo;
+                    errStr = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgKillTag).ErrInfo;
                     flag = false;
                 }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
-                MsgKillTag tag5 = new MsgKillTag(param);
-                if (!this.Send(tag5))
+                MsgKillTag grpKill = new MsgKillTag(param);
+                if (!this.Send(grpKill))
                 {
-                    errStr = tag5.ErrInfo;
+                    errStr = grpKill.ErrInfo;
                     flag = false;
                 }
-                else if (tag5.ReceivedMessage.KillResult != 0)
+                else if (grpKill.ReceivedMessage.KillResult != 0)
                 {
-                    errStr = tag5.ErrInfo;
+                    errStr = grpKill.ErrInfo;
                     flag = false;
                 }
                 return flag;
@@ -3485,46 +3485,46 @@ namespace PortalAPI.Protocol.GRP
             if (this.readerProtocolVer == ProtocolVersion.CRP)
             {
                 PortalAPI.Protocol.CRP.MsgLockTag message = new PortalAPI.Protocol.CRP.MsgLockTag(param);
-                Gate_PassingMessages messages2 = new Gate_PassingMessages(ProtocolVersion.CRP, mAddr, message);
-                if (!this.Send(messages2))
+                Gate_PassingMessages crpPassing = new Gate_PassingMessages(ProtocolVersion.CRP, mAddr, message);
+                if (!this.Send(crpPassing))
                 {
-                    errStr = messages2.ErrInfo;
+                    errStr = crpPassing.ErrInfo;
                     flag = false;
                 }
-                else if ((messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgLockTag).ReceivedMessage.WriteResult != 0)
+                else if ((crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgLockTag).ReceivedMessage.WriteResult != 0)
                 {
-                    errStr = (messages2.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgLockTag).ErrInfo;
+                    errStr = (crpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.CRP.MsgLockTag).ErrInfo;
                     flag = false;
                 }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.GXP)
             {
-                PortalAPI.Protocol.GXP.MsgLockTag tag3 = new PortalAPI.Protocol.GXP.MsgLockTag(param);
-                Gate_PassingMessages messages3 = new Gate_PassingMessages(ProtocolVersion.GXP, mAddr, tag3);
-                if (!this.Send(messages3))
+                PortalAPI.Protocol.GXP.MsgLockTag gxpLock = new PortalAPI.Protocol.GXP.MsgLockTag(param);
+                Gate_PassingMessages gxpPassing = new Gate_PassingMessages(ProtocolVersion.GXP, mAddr, gxpLock);
+                if (!this.Send(gxpPassing))
                 {
-                    errStr = messages3.ErrInfo;
+                    errStr = gxpPassing.ErrInfo;
                     flag = false;
                 }
-                else if ((messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgLockTag).ReceivedMessage.WriteResult != 0)
+                else if ((gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgLockTag).ReceivedMessage.WriteResult != 0)
                 {
-                    errStr = (messages3.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgLockTag).ErrInfo;
+                    errStr = (gxpPassing.ReceivedMessage.SubMessage as PortalAPI.Protocol.GXP.MsgLockTag).ErrInfo;
                     flag = false;
                 }
                 return flag;
             }
             if (this.readerProtocolVer == ProtocolVersion.GRP)
             {
-                MsgLockTag tag5 = new MsgLockTag(param);
-                if (!this.Send(tag5))
+                MsgLockTag grpLock = new MsgLockTag(param);
+                if (!this.Send(grpLock))
                 {
-                    errStr = tag5.ErrInfo;
+                    errStr = grpLock.ErrInfo;
                     flag = false;
                 }
-                else if (tag5.ReceivedMessage.LockResult != 0)
+                else if (grpLock.ReceivedMessage.LockResult != 0)
                 {
-                    errStr = tag5.ErrInfo;
+                    errStr = grpLock.ErrInfo;
                     flag = false;
                 }
                 return flag;
