@@ -596,14 +596,14 @@ namespace PortalAPI
                         case ProtocolVersion.CRP:
                             if (gate.Reader1Enable)
                             {
-                                Protocol.CRP.MsgStop msgStop1 = new Protocol.CRP.MsgStop();
-                                if (!gate.Gate_PassingMessages(ProtocolVersion.CRP, 1, msgStop1, out errStr))
+                                Protocol.CRP.MsgStop reader1Stop = new Protocol.CRP.MsgStop();
+                                if (!gate.Gate_PassingMessages(ProtocolVersion.CRP, 1, reader1Stop, out errStr))
                                     return false;
                             }
                             if (gate.Reader2Enable)
                             {
-                                Protocol.CRP.MsgStop msgStop2 = new Protocol.CRP.MsgStop();
-                                if (!gate.Gate_PassingMessages(ProtocolVersion.CRP, 2, msgStop2, out errStr))
+                                Protocol.CRP.MsgStop reader2Stop = new Protocol.CRP.MsgStop();
+                                if (!gate.Gate_PassingMessages(ProtocolVersion.CRP, 2, reader2Stop, out errStr))
                                     return false;
                             }
                             break;
@@ -611,15 +611,15 @@ namespace PortalAPI
                             if (gate.Reader1Enable)
                             {
                                 //读写器1
-                                Protocol.GXP.MsgStop msgStop1 = new Protocol.GXP.MsgStop();
-                                if (!gate.Gate_PassingMessages(ProtocolVersion.GXP, 1, msgStop1, out errStr))
+                                Protocol.GXP.MsgStop reader1Stop = new Protocol.GXP.MsgStop();
+                                if (!gate.Gate_PassingMessages(ProtocolVersion.GXP, 1, reader1Stop, out errStr))
                                     return false;
                             }
                             if (gate.Reader2Enable)
                             {
                                 //读写器2
-                                Protocol.GXP.MsgStop msgStop2 = new Protocol.GXP.MsgStop();
-                                if (!gate.Gate_PassingMessages(ProtocolVersion.GXP, 2, msgStop2, out errStr))
+                                Protocol.GXP.MsgStop reader2Stop = new Protocol.GXP.MsgStop();
+                                if (!gate.Gate_PassingMessages(ProtocolVersion.GXP, 2, reader2Stop, out errStr))
                                     return false;
                             }
                             break;
@@ -632,14 +632,14 @@ namespace PortalAPI
                         case ProtocolVersion.RRP:
                             if (gate.Reader1Enable)
                             {
-                                Protocol.RRP.MsgStop msgStop1 = new Protocol.RRP.MsgStop();
-                                if (!gate.Gate_PassingMessages(ProtocolVersion.RRP, 1, msgStop1, out errStr))
+                                Protocol.RRP.MsgStop reader1Stop = new Protocol.RRP.MsgStop();
+                                if (!gate.Gate_PassingMessages(ProtocolVersion.RRP, 1, reader1Stop, out errStr))
                                     return false;
                             }
                             if (gate.Reader2Enable)
                             {
-                                Protocol.RRP.MsgStop msgStop2 = new Protocol.RRP.MsgStop();
-                                if (!gate.Gate_PassingMessages(ProtocolVersion.RRP, 2, msgStop2, out errStr))
+                                Protocol.RRP.MsgStop reader2Stop = new Protocol.RRP.MsgStop();
+                                if (!gate.Gate_PassingMessages(ProtocolVersion.RRP, 2, reader2Stop, out errStr))
                                     return false;
                             }
                             break;
@@ -806,10 +806,10 @@ namespace PortalAPI
                             UserDataParameter = param.ScanParam.UserDataParameter,
                             SelectTagParameter = param.ScanParam.SelectTagParameter
                         });
-                    byte v = 1;
+                    byte crpProtocolNum = 1;
                     if (param.Address == 2)
-                        v = 2;
-                    gateParam.Protocol = v;
+                        crpProtocolNum = 2;
+                    gateParam.Protocol = crpProtocolNum;
                     gateParam.ConfigData = msgCrp.TransmitterData;
                     break;
                 case ProtocolVersion.GXP:
@@ -822,17 +822,17 @@ namespace PortalAPI
                             UserDataParameter = param.ScanParam.UserDataParameter,
                             SelectTagParameter = param.ScanParam.SelectTagParameter
                         });
-                    byte v1 = 7;
+                    byte gxpProtocolNum = 7;
                     if (param.Address == 2)
-                        v1 = 8;
-                    gateParam.Protocol = v1;
+                        gxpProtocolNum = 8;
+                    gateParam.Protocol = gxpProtocolNum;
                     gateParam.ConfigData = msgGxp.TransmitterData;
                     break;
                 case ProtocolVersion.LRP:
-                    byte v2 = 3;
+                    byte lrpProtocolNum = 3;
                     if (param.Address == 2)
-                        v2 = 4;
-                    gateParam.Protocol = v2;
+                        lrpProtocolNum = 4;
+                    gateParam.Protocol = lrpProtocolNum;
                     //读写器触发射频工作
                     byte[] wkreader = Gate_GetWorkReader(out errStr);
                     if (wkreader != null)
@@ -901,10 +901,10 @@ namespace PortalAPI
                    }
                     break;
                 case ProtocolVersion.RRP:
-                    byte v3 = 5;
+                    byte rrpProtocolNum = 5;
                     if (param.Address == 2)
-                        v3 = 6;
-                    gateParam.Protocol = v3;
+                        rrpProtocolNum = 6;
+                    gateParam.Protocol = rrpProtocolNum;
                     Protocol.RRP.MsgAntennaConfig msgAnntennaConfig = new Protocol.RRP.MsgAntennaConfig((ushort)param.ScanParam.Antenna, false);
                     ret = gate.Gate_PassingMessages(ProtocolVersion.RRP, param.Address, msgAnntennaConfig, out errStr);
                     if (!ret)
@@ -930,9 +930,9 @@ namespace PortalAPI
                     }
                     break;
                 case ProtocolVersion.GRP:
-                    byte v4 = 11;
+                    byte grpProtocolNum = 11;
                     if (param.Address == 2)
-                        v4 = 12;
+                        grpProtocolNum = 12;
                     Protocol.GRP.Gate_ManualInventory msgGRPInventory = new Protocol.GRP.Gate_ManualInventory(true,
                         new EntityClass.ScanTagParameter
                         {
@@ -943,7 +943,7 @@ namespace PortalAPI
                             SelectTagParameter = param.ScanParam.SelectTagParameter,
                             ReserveParameter = param.ScanParam.ReserveParameter
                         });
-                    gateParam.Protocol = v4;
+                    gateParam.Protocol = grpProtocolNum;
                     gateParam.ConfigData = msgGRPInventory.TransmitterData;
                     break;
                 
@@ -1030,43 +1030,43 @@ namespace PortalAPI
                         }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
-                        byte[] allData1 = new byte[gateParam.ConfigData.Length - 7];
-                        Array.Copy(gateParam.ConfigData, 5, allData1, 0, allData1.Length);
-                        getFrame.ScanParam.Antenna = allData1[0];
-                        getFrame.ScanParam.IsLoop = (allData1[1] == 0x01);
-                        if (allData1.Length > 2)
+                        byte[] crpReader2Data = new byte[gateParam.ConfigData.Length - 7];
+                        Array.Copy(gateParam.ConfigData, 5, crpReader2Data, 0, crpReader2Data.Length);
+                        getFrame.ScanParam.Antenna = crpReader2Data[0];
+                        getFrame.ScanParam.IsLoop = (crpReader2Data[1] == 0x01);
+                        if (crpReader2Data.Length > 2)
                         {
                             j = 2;
                             do
                             {
-                                switch (allData1[j])
+                                switch (crpReader2Data[j])
                                 {
                                     case 0x01:
-                                        getFrame.ScanParam.SelectTagParameter = new byte[(allData1[j + 1] << 8) + allData1[j + 2]];
+                                        getFrame.ScanParam.SelectTagParameter = new byte[(crpReader2Data[j + 1] << 8) + crpReader2Data[j + 2]];
                                         j += 3;
-                                        Array.Copy(allData1, j,
+                                        Array.Copy(crpReader2Data, j,
                                             getFrame.ScanParam.SelectTagParameter, 0,
                                             getFrame.ScanParam.SelectTagParameter.Length);
                                         j += getFrame.ScanParam.SelectTagParameter.Length;
                                         break;
                                     case 0x02:
-                                        getFrame.ScanParam.TidParameter = new byte[] { allData1[j + 1], allData1[j + 2] };
+                                        getFrame.ScanParam.TidParameter = new byte[] { crpReader2Data[j + 1], crpReader2Data[j + 2] };
                                         j += 3;
                                         break;
                                     case 0x03:
-                                        getFrame.ScanParam.UserDataParameter = new byte[] { allData1[j + 1], allData1[j + 2], allData1[j + 3] };
+                                        getFrame.ScanParam.UserDataParameter = new byte[] { crpReader2Data[j + 1], crpReader2Data[j + 2], crpReader2Data[j + 3] };
                                         j += 4;
                                         break;
                                     case 0x04:
-                                        getFrame.ScanParam.ReserveParameter = new byte[] { allData1[j + 1], allData1[j + 2], allData1[j + 3] };
+                                        getFrame.ScanParam.ReserveParameter = new byte[] { crpReader2Data[j + 1], crpReader2Data[j + 2], crpReader2Data[j + 3] };
                                         j += 4;
                                         break;
                                     default:
-                                        j += allData1.Length;
+                                        j += crpReader2Data.Length;
                                         break;
 
                                 }
-                            } while (j < allData1.Length);
+                            } while (j < crpReader2Data.Length);
                         }
                         break;
                     case 0x03:
@@ -1077,20 +1077,20 @@ namespace PortalAPI
                         byte[] hex = Gate_GetWorkReader(out errStr);
                         if (hex != null)
                         {
-                            byte[] hex1 = hex;
+                            byte[] workReader = hex;
                             if (getFrame.Address == 1)
                             {
                                 for (int i = 3; i <= 6; i++)
                                 {
-                                    if (hex1[i] < 8)
-                                        getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                    if (workReader[i] < 8)
+                                        getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                 }
-                                if (hex1.Length > 11)
+                                if (workReader.Length > 11)
                                 {
                                     for (int i = 11; i <= 14; i++)
                                     {
-                                        if (hex1[i] < 8)
-                                            getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                        if (workReader[i] < 8)
+                                            getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                     }
                                 }
                             }
@@ -1098,15 +1098,15 @@ namespace PortalAPI
                             {
                                 for (int i = 7; i <= 10; i++)
                                 {
-                                    if (hex1[i] < 8)
-                                        getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                    if (workReader[i] < 8)
+                                        getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                 }
-                                if (hex1.Length > 15)
+                                if (workReader.Length > 15)
                                 {
                                     for (int i = 15; i <= 18; i++)
                                     {
-                                        if (hex1[i] < 8)
-                                            getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                        if (workReader[i] < 8)
+                                            getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                     }
                                 }
                             }
@@ -1129,24 +1129,24 @@ namespace PortalAPI
                         getFrame.Address = 2;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         getFrame.ScanParam.Antenna = 0;
-                        byte[] hex2 = Gate_GetWorkReader(out errStr);
-                        if (hex2 != null)
+                        byte[] reader2Hex = Gate_GetWorkReader(out errStr);
+                        if (reader2Hex != null)
                         {
-                            byte[] hex1 = hex2;
+                            byte[] workReader = reader2Hex;
 
                             if (getFrame.Address == 1)
                             {
                                 for (int i = 3; i <= 6; i++)
                                 {
-                                    if (hex1[i] < 8)
-                                        getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                    if (workReader[i] < 8)
+                                        getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                 }
-                                if (hex1.Length > 11)
+                                if (workReader.Length > 11)
                                 {
                                     for (int i = 11; i <= 14; i++)
                                     {
-                                        if (hex1[i] < 8)
-                                            getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                        if (workReader[i] < 8)
+                                            getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                     }
                                 }
                             }
@@ -1154,30 +1154,30 @@ namespace PortalAPI
                             {
                                 for (int i = 7; i <= 10; i++)
                                 {
-                                    if (hex1[i] < 8)
-                                        getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                    if (workReader[i] < 8)
+                                        getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                 }
-                                if (hex1.Length > 15)
+                                if (workReader.Length > 15)
                                 {
                                     for (int i = 15; i <= 18; i++)
                                     {
-                                        if (hex1[i] < 8)
-                                            getFrame.ScanParam.Antenna += (byte)(0x01 << hex1[i]);
+                                        if (workReader[i] < 8)
+                                            getFrame.ScanParam.Antenna += (byte)(0x01 << workReader[i]);
                                     }
                                 }
                             }
 
                         }
-                        Protocol.LRP.FastTidQuery msgFastTidQuery2 = new Protocol.LRP.FastTidQuery();
-                        if (gate.Gate_PassingMessages(ProtocolVersion.LRP, getFrame.Address, msgFastTidQuery2, out errStr))
+                        Protocol.LRP.FastTidQuery reader2FastTidQuery = new Protocol.LRP.FastTidQuery();
+                        if (gate.Gate_PassingMessages(ProtocolVersion.LRP, getFrame.Address, reader2FastTidQuery, out errStr))
                         {
-                            if (msgFastTidQuery2.ReceivedMessage.IsOpen)
+                            if (reader2FastTidQuery.ReceivedMessage.IsOpen)
                             {
                                 getFrame.ScanParam.TidParameter = new byte[] { 0, 6 };
                             }
                         }
-                        Protocol.GRP.Gate_ManualInventory inventoryType2 = new Protocol.GRP.Gate_ManualInventory(true);
-                        gateParam.ConfigData = inventoryType2.TransmitterData;
+                        Protocol.GRP.Gate_ManualInventory reader2InventoryType = new Protocol.GRP.Gate_ManualInventory(true);
+                        gateParam.ConfigData = reader2InventoryType.TransmitterData;
                         break;
                     case 0x05:
                         getFrame.Protocol = ProtocolVersion.RRP;
@@ -1207,18 +1207,18 @@ namespace PortalAPI
                         getFrame.Address = 2;
                         getFrame.ScanParam = new EntityClass.ScanTagParameter();
                         getFrame.ScanParam.IsLoop = (gateParam.ConfigData[4] == 0x82);
-                        Protocol.RRP.MsgAntennaQuery msgAntennaQuery2 = new Protocol.RRP.MsgAntennaQuery();
+                        Protocol.RRP.MsgAntennaQuery reader2AntennaQuery = new Protocol.RRP.MsgAntennaQuery();
                         Log.Debug("查询天线");
-                        if (gate.Gate_PassingMessages(ProtocolVersion.RRP, getFrame.Address, msgAntennaQuery2, out errStr))
+                        if (gate.Gate_PassingMessages(ProtocolVersion.RRP, getFrame.Address, reader2AntennaQuery, out errStr))
                         {
-                            getFrame.ScanParam.Antenna = (byte)(msgAntennaQuery2.ReceivedMessage.Antenna & 0xff);
+                            getFrame.ScanParam.Antenna = (byte)(reader2AntennaQuery.ReceivedMessage.Antenna & 0xff);
                             Log.Debug("天线号：" + getFrame.ScanParam.Antenna.ToString("X2"));
                         }
 
-                        Protocol.RRP.MsgEpcTidInventoryQuery msgEpcTidInventoryQuery2 = new Protocol.RRP.MsgEpcTidInventoryQuery();
-                        if (gate.Gate_PassingMessages(ProtocolVersion.RRP, getFrame.Address, msgEpcTidInventoryQuery2, out errStr))
+                        Protocol.RRP.MsgEpcTidInventoryQuery reader2EpcTidQuery = new Protocol.RRP.MsgEpcTidInventoryQuery();
+                        if (gate.Gate_PassingMessages(ProtocolVersion.RRP, getFrame.Address, reader2EpcTidQuery, out errStr))
                         {
-                            if (msgEpcTidInventoryQuery2.ReceivedMessage.IsEnable)
+                            if (reader2EpcTidQuery.ReceivedMessage.IsEnable)
                             {
                                 getFrame.ScanParam.TidParameter = new byte[] { 0, 6 };
                             }
@@ -1236,43 +1236,43 @@ namespace PortalAPI
                         }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
-                        byte[] allData2 = new byte[gateParam.ConfigData.Length - 9];
-                        Array.Copy(gateParam.ConfigData, 7, allData2, 0, allData2.Length);
-                        getFrame.ScanParam.Antenna = allData2[3];
-                        getFrame.ScanParam.IsLoop = (allData2[4] == 0x01);
-                        if (allData2.Length > 5)
+                        byte[] gxpReader1Data = new byte[gateParam.ConfigData.Length - 9];
+                        Array.Copy(gateParam.ConfigData, 7, gxpReader1Data, 0, gxpReader1Data.Length);
+                        getFrame.ScanParam.Antenna = gxpReader1Data[3];
+                        getFrame.ScanParam.IsLoop = (gxpReader1Data[4] == 0x01);
+                        if (gxpReader1Data.Length > 5)
                         {
                             j = 5;
                             do
                             {
-                                switch (allData2[j])
+                                switch (gxpReader1Data[j])
                                 {
                                     case 0x01:
-                                        getFrame.ScanParam.SelectTagParameter = new byte[(allData2[j + 1] << 8) + allData2[j + 2]];
+                                        getFrame.ScanParam.SelectTagParameter = new byte[(gxpReader1Data[j + 1] << 8) + gxpReader1Data[j + 2]];
                                         j += 3;
 
-                                        Array.Copy(allData2, j,
+                                        Array.Copy(gxpReader1Data, j,
                                             getFrame.ScanParam.SelectTagParameter, 0,
                                             getFrame.ScanParam.SelectTagParameter.Length);
                                         j += getFrame.ScanParam.SelectTagParameter.Length;
                                         break;
                                     case 0x02:
-                                        getFrame.ScanParam.TidParameter = new byte[] { allData2[j + 1], allData2[j + 2] };
+                                        getFrame.ScanParam.TidParameter = new byte[] { gxpReader1Data[j + 1], gxpReader1Data[j + 2] };
                                         j += 3;
                                         break;
                                     case 0x03:
-                                        getFrame.ScanParam.UserDataParameter = new byte[] { allData2[j + 1], allData2[j + 2], allData2[j + 3] };
+                                        getFrame.ScanParam.UserDataParameter = new byte[] { gxpReader1Data[j + 1], gxpReader1Data[j + 2], gxpReader1Data[j + 3] };
                                         j += 4;
                                         break;
                                     case 0x04:
-                                        getFrame.ScanParam.ReserveParameter = new byte[] { allData2[j + 1], allData2[j + 2], allData2[j + 3] };
+                                        getFrame.ScanParam.ReserveParameter = new byte[] { gxpReader1Data[j + 1], gxpReader1Data[j + 2], gxpReader1Data[j + 3] };
                                         j += 4;
                                         break;
                                     default:
-                                        j += allData2.Length;
+                                        j += gxpReader1Data.Length;
                                         break;
                                 }
-                            } while (j < allData2.Length);
+                            } while (j < gxpReader1Data.Length);
                         }
                         break;
                     case 0x08:
@@ -1286,42 +1286,42 @@ namespace PortalAPI
                         }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
-                        byte[] allData3 = new byte[gateParam.ConfigData.Length - 9];
-                        Array.Copy(gateParam.ConfigData, 7, allData3, 0, allData3.Length);
-                        getFrame.ScanParam.Antenna = allData3[3];
-                        getFrame.ScanParam.IsLoop = allData3[4] == 0x01;
-                        if (allData3.Length > 5)
+                        byte[] gxpReader2Data = new byte[gateParam.ConfigData.Length - 9];
+                        Array.Copy(gateParam.ConfigData, 7, gxpReader2Data, 0, gxpReader2Data.Length);
+                        getFrame.ScanParam.Antenna = gxpReader2Data[3];
+                        getFrame.ScanParam.IsLoop = gxpReader2Data[4] == 0x01;
+                        if (gxpReader2Data.Length > 5)
                         {
                             j = 5;
                             do
                             {
-                                switch (allData3[j])
+                                switch (gxpReader2Data[j])
                                 {
                                     case 0x01:
-                                        getFrame.ScanParam.SelectTagParameter = new byte[(allData3[j + 1] << 8) + allData3[j + 2]];
+                                        getFrame.ScanParam.SelectTagParameter = new byte[(gxpReader2Data[j + 1] << 8) + gxpReader2Data[j + 2]];
                                         j += 3;
-                                        Array.Copy(allData3, j,
+                                        Array.Copy(gxpReader2Data, j,
                                             getFrame.ScanParam.SelectTagParameter, 0,
                                             getFrame.ScanParam.SelectTagParameter.Length);
                                         j += getFrame.ScanParam.SelectTagParameter.Length;
                                         break;
                                     case 0x02:
-                                        getFrame.ScanParam.TidParameter = new byte[] { allData3[j + 1], allData3[j + 2] };
+                                        getFrame.ScanParam.TidParameter = new byte[] { gxpReader2Data[j + 1], gxpReader2Data[j + 2] };
                                         j += 3;
                                         break;
                                     case 0x03:
-                                        getFrame.ScanParam.UserDataParameter = new byte[] { allData3[j + 1], allData3[j + 2], allData3[j + 3] };
+                                        getFrame.ScanParam.UserDataParameter = new byte[] { gxpReader2Data[j + 1], gxpReader2Data[j + 2], gxpReader2Data[j + 3] };
                                         j += 4;
                                         break;
                                     case 0x04:
-                                        getFrame.ScanParam.ReserveParameter = new byte[] { allData3[j + 1], allData3[j + 2], allData3[j + 3] };
+                                        getFrame.ScanParam.ReserveParameter = new byte[] { gxpReader2Data[j + 1], gxpReader2Data[j + 2], gxpReader2Data[j + 3] };
                                         j += 4;
                                         break;
                                     default:
-                                        j += allData3.Length;
+                                        j += gxpReader2Data.Length;
                                         break;
                                 }
-                            } while (j < allData3.Length);
+                            } while (j < gxpReader2Data.Length);
                         }
                         break;
                     case 0x0b:
@@ -1335,45 +1335,45 @@ namespace PortalAPI
                         }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
-                        byte[] allData5 = new byte[gateParam.ConfigData.Length - 6];
-                        Array.Copy(gateParam.ConfigData, 5, allData5, 0, allData5.Length);
-                        if (allData5.Length >= 6)
+                        byte[] grpReader1Data = new byte[gateParam.ConfigData.Length - 6];
+                        Array.Copy(gateParam.ConfigData, 5, grpReader1Data, 0, grpReader1Data.Length);
+                        if (grpReader1Data.Length >= 6)
                         {
-                            getFrame.ScanParam.Antenna = allData5[4];
-                            getFrame.ScanParam.IsLoop = (allData5[5] == 0x01);
-                            if (allData5.Length != 6)
+                            getFrame.ScanParam.Antenna = grpReader1Data[4];
+                            getFrame.ScanParam.IsLoop = (grpReader1Data[5] == 0x01);
+                            if (grpReader1Data.Length != 6)
                             {
                                 j = 6;
                                 do
                                 {
-                                    switch (allData5[j])
+                                    switch (grpReader1Data[j])
                                     {
                                         case 0x01:
-                                            getFrame.ScanParam.SelectTagParameter = new byte[(allData5[j + 1] << 8) + allData5[j + 2]];
+                                            getFrame.ScanParam.SelectTagParameter = new byte[(grpReader1Data[j + 1] << 8) + grpReader1Data[j + 2]];
                                             j += 3;
 
-                                            Array.Copy(allData5, j,
+                                            Array.Copy(grpReader1Data, j,
                                                 getFrame.ScanParam.SelectTagParameter, 0,
                                                 getFrame.ScanParam.SelectTagParameter.Length);
                                             j += getFrame.ScanParam.SelectTagParameter.Length;
                                             break;
                                         case 0x02:
-                                            getFrame.ScanParam.TidParameter = new byte[] { allData5[j + 1], allData5[j + 2] };
+                                            getFrame.ScanParam.TidParameter = new byte[] { grpReader1Data[j + 1], grpReader1Data[j + 2] };
                                             j += 3;
                                             break;
                                         case 0x03:
-                                            getFrame.ScanParam.UserDataParameter = new byte[] { allData5[j + 1], allData5[j + 2], allData5[j + 3] };
+                                            getFrame.ScanParam.UserDataParameter = new byte[] { grpReader1Data[j + 1], grpReader1Data[j + 2], grpReader1Data[j + 3] };
                                             j += 4;
                                             break;
                                         case 0x04:
-                                            getFrame.ScanParam.ReserveParameter = new byte[] { allData5[j + 1], allData5[j + 2], allData5[j + 3] };
+                                            getFrame.ScanParam.ReserveParameter = new byte[] { grpReader1Data[j + 1], grpReader1Data[j + 2], grpReader1Data[j + 3] };
                                             j += 4;
                                             break;
                                         default:
-                                            j += allData5.Length;
+                                            j += grpReader1Data.Length;
                                             break;
                                     }
-                                } while (j < allData5.Length);
+                                } while (j < grpReader1Data.Length);
 
                             }
                         }
@@ -1389,44 +1389,44 @@ namespace PortalAPI
                         }
                         else
                             Log.Info("p.ConfigData.Length=" + gateParam.ConfigData.Length.ToString());
-                        byte[] allData4 = new byte[gateParam.ConfigData.Length - 6];
-                        Array.Copy(gateParam.ConfigData, 5, allData4, 0, allData4.Length);
-                        if (allData4.Length >= 6)
+                        byte[] grpReader2Data = new byte[gateParam.ConfigData.Length - 6];
+                        Array.Copy(gateParam.ConfigData, 5, grpReader2Data, 0, grpReader2Data.Length);
+                        if (grpReader2Data.Length >= 6)
                         {
-                            getFrame.ScanParam.Antenna = allData4[4];
-                            getFrame.ScanParam.IsLoop = (allData4[5] == 0x01);
-                            if (allData4.Length > 6)
+                            getFrame.ScanParam.Antenna = grpReader2Data[4];
+                            getFrame.ScanParam.IsLoop = (grpReader2Data[5] == 0x01);
+                            if (grpReader2Data.Length > 6)
                             {
                                 j = 6;
                                 do
                                 {
-                                    switch (allData4[j])
+                                    switch (grpReader2Data[j])
                                     {
                                         case 0x01:
-                                            getFrame.ScanParam.SelectTagParameter = new byte[(allData4[j + 1] << 8) + allData4[j + 2]];
+                                            getFrame.ScanParam.SelectTagParameter = new byte[(grpReader2Data[j + 1] << 8) + grpReader2Data[j + 2]];
                                             j += 3;
-                                            Array.Copy(allData4, j,
+                                            Array.Copy(grpReader2Data, j,
                                                 getFrame.ScanParam.SelectTagParameter, 0,
                                                 getFrame.ScanParam.SelectTagParameter.Length);
                                             j += getFrame.ScanParam.SelectTagParameter.Length;
                                             break;
                                         case 0x02:
-                                            getFrame.ScanParam.TidParameter = new byte[] { allData4[j + 1], allData4[j + 2] };
+                                            getFrame.ScanParam.TidParameter = new byte[] { grpReader2Data[j + 1], grpReader2Data[j + 2] };
                                             j += 3;
                                             break;
                                         case 0x03:
-                                            getFrame.ScanParam.UserDataParameter = new byte[] { allData4[j + 1], allData4[j + 2], allData4[j + 3] };
+                                            getFrame.ScanParam.UserDataParameter = new byte[] { grpReader2Data[j + 1], grpReader2Data[j + 2], grpReader2Data[j + 3] };
                                             j += 4;
                                             break;
                                         case 0x04:
-                                            getFrame.ScanParam.ReserveParameter = new byte[] { allData4[j + 1], allData4[j + 2], allData4[j + 3] };
+                                            getFrame.ScanParam.ReserveParameter = new byte[] { grpReader2Data[j + 1], grpReader2Data[j + 2], grpReader2Data[j + 3] };
                                             j += 4;
                                             break;
                                         default:
-                                            j += allData4.Length;
+                                            j += grpReader2Data.Length;
                                             break;
                                     }
-                                } while (j < allData4.Length);
+                                } while (j < grpReader2Data.Length);
                             }
                         }
                         break;
