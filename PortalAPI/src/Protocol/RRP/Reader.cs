@@ -27,26 +27,26 @@ namespace PortalAPI.Protocol.RRP
             add
             {
                 TagDataReceivedHandle tagDataReceivedHandle = this.tagDataReceived;
-                TagDataReceivedHandle handle2;
+                TagDataReceivedHandle previousHandle;
                 do
                 {
-                    handle2 = tagDataReceivedHandle;
-                    TagDataReceivedHandle handle3 = (TagDataReceivedHandle) Delegate.Combine(handle2, value);
-                    tagDataReceivedHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, handle3, handle2);
+                    previousHandle = tagDataReceivedHandle;
+                    TagDataReceivedHandle combinedHandle = (TagDataReceivedHandle) Delegate.Combine(previousHandle, value);
+                    tagDataReceivedHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, combinedHandle, previousHandle);
                 }
-                while (tagDataReceivedHandle != handle2);
+                while (tagDataReceivedHandle != previousHandle);
             }
             remove
             {
                 TagDataReceivedHandle tagDataReceivedHandle = this.tagDataReceived;
-                TagDataReceivedHandle handle2;
+                TagDataReceivedHandle previousHandle;
                 do
                 {
-                    handle2 = tagDataReceivedHandle;
-                    TagDataReceivedHandle handle3 = (TagDataReceivedHandle) Delegate.Remove(handle2, value);
-                    tagDataReceivedHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, handle3, handle2);
+                    previousHandle = tagDataReceivedHandle;
+                    TagDataReceivedHandle remainingHandle = (TagDataReceivedHandle) Delegate.Remove(previousHandle, value);
+                    tagDataReceivedHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, remainingHandle, previousHandle);
                 }
-                while (tagDataReceivedHandle != handle2);
+                while (tagDataReceivedHandle != previousHandle);
             }
         
         
@@ -60,26 +60,26 @@ namespace PortalAPI.Protocol.RRP
             add
             {
                 BrokenNetworkHandle brokenNetworkHandle = this.brokenNetwork;
-                BrokenNetworkHandle handle2;
+                BrokenNetworkHandle previousHandle;
                 do
                 {
-                    handle2 = brokenNetworkHandle;
-                    BrokenNetworkHandle handle3 = (BrokenNetworkHandle) Delegate.Combine(handle2, value);
-                    brokenNetworkHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, handle3, handle2);
+                    previousHandle = brokenNetworkHandle;
+                    BrokenNetworkHandle combinedHandle = (BrokenNetworkHandle) Delegate.Combine(previousHandle, value);
+                    brokenNetworkHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, combinedHandle, previousHandle);
                 }
-                while (brokenNetworkHandle != handle2);
+                while (brokenNetworkHandle != previousHandle);
             }
             remove
             {
                 BrokenNetworkHandle brokenNetworkHandle = this.brokenNetwork;
-                BrokenNetworkHandle handle2;
+                BrokenNetworkHandle previousHandle;
                 do
                 {
-                    handle2 = brokenNetworkHandle;
-                    BrokenNetworkHandle handle3 = (BrokenNetworkHandle) Delegate.Remove(handle2, value);
-                    brokenNetworkHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, handle3, handle2);
+                    previousHandle = brokenNetworkHandle;
+                    BrokenNetworkHandle remainingHandle = (BrokenNetworkHandle) Delegate.Remove(previousHandle, value);
+                    brokenNetworkHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, remainingHandle, previousHandle);
                 }
-                while (brokenNetworkHandle != handle2);
+                while (brokenNetworkHandle != previousHandle);
             }
         
         }
@@ -92,26 +92,26 @@ namespace PortalAPI.Protocol.RRP
             add
             {
                 RxdGpiTriggerHandle rxdGpiTriggerHandle = this.gpiTriggerStart;
-                RxdGpiTriggerHandle handle2;
+                RxdGpiTriggerHandle previousHandle;
                 do
                 {
-                    handle2 = rxdGpiTriggerHandle;
-                    RxdGpiTriggerHandle handle3 = (RxdGpiTriggerHandle) Delegate.Combine(handle2, value);
-                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, handle3, handle2);
+                    previousHandle = rxdGpiTriggerHandle;
+                    RxdGpiTriggerHandle combinedHandle = (RxdGpiTriggerHandle) Delegate.Combine(previousHandle, value);
+                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, combinedHandle, previousHandle);
                 }
-                while (rxdGpiTriggerHandle != handle2);
+                while (rxdGpiTriggerHandle != previousHandle);
             }
             remove
             {
                 RxdGpiTriggerHandle rxdGpiTriggerHandle = this.gpiTriggerStart;
-                RxdGpiTriggerHandle handle2;
+                RxdGpiTriggerHandle previousHandle;
                 do
                 {
-                    handle2 = rxdGpiTriggerHandle;
-                    RxdGpiTriggerHandle handle3 = (RxdGpiTriggerHandle) Delegate.Remove(handle2, value);
-                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, handle3, handle2);
+                    previousHandle = rxdGpiTriggerHandle;
+                    RxdGpiTriggerHandle remainingHandle = (RxdGpiTriggerHandle) Delegate.Remove(previousHandle, value);
+                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, remainingHandle, previousHandle);
                 }
-                while (rxdGpiTriggerHandle != handle2);
+                while (rxdGpiTriggerHandle != previousHandle);
             }
         
         }
@@ -124,26 +124,26 @@ namespace PortalAPI.Protocol.RRP
             add
             {
                 RxdGpiTriggerHandle rxdGpiTriggerHandle = this.gpiTriggerStop;
-                RxdGpiTriggerHandle handle2;
+                RxdGpiTriggerHandle previousHandle;
                 do
                 {
-                    handle2 = rxdGpiTriggerHandle;
-                    RxdGpiTriggerHandle handle3 = (RxdGpiTriggerHandle) Delegate.Combine(handle2, value);
-                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, handle3, handle2);
+                    previousHandle = rxdGpiTriggerHandle;
+                    RxdGpiTriggerHandle combinedHandle = (RxdGpiTriggerHandle) Delegate.Combine(previousHandle, value);
+                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, combinedHandle, previousHandle);
                 }
-                while (rxdGpiTriggerHandle != handle2);
+                while (rxdGpiTriggerHandle != previousHandle);
             }
             remove
             {
                 RxdGpiTriggerHandle rxdGpiTriggerHandle = this.gpiTriggerStop;
-                RxdGpiTriggerHandle handle2;
+                RxdGpiTriggerHandle previousHandle;
                 do
                 {
-                    handle2 = rxdGpiTriggerHandle;
-                    RxdGpiTriggerHandle handle3 = (RxdGpiTriggerHandle) Delegate.Remove(handle2, value);
-                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, handle3, handle2);
+                    previousHandle = rxdGpiTriggerHandle;
+                    RxdGpiTriggerHandle remainingHandle = (RxdGpiTriggerHandle) Delegate.Remove(previousHandle, value);
+                    rxdGpiTriggerHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, remainingHandle, previousHandle);
                 }
-                while (rxdGpiTriggerHandle != handle2);
+                while (rxdGpiTriggerHandle != previousHandle);
             }
         
         }
