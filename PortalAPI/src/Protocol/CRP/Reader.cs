@@ -38,16 +38,16 @@ namespace PortalAPI.Protocol.CRP
                 TagDataReceivedHandle oldHandle = this.tagDataReceived; 
                 do { 
                     handle = oldHandle; 
-                    TagDataReceivedHandle handle2 = (TagDataReceivedHandle) Delegate.Combine(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, handle2, handle); 
+                    TagDataReceivedHandle combinedHandle = (TagDataReceivedHandle) Delegate.Combine(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, combinedHandle, handle); 
                 } 
                 while (oldHandle != handle); }
             remove { TagDataReceivedHandle handle; 
                 TagDataReceivedHandle oldHandle = this.tagDataReceived; 
                 do { 
                     handle = oldHandle; 
-                    TagDataReceivedHandle handle2 = (TagDataReceivedHandle) Delegate.Remove(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, handle2, handle); 
+                    TagDataReceivedHandle remainingHandle = (TagDataReceivedHandle) Delegate.Remove(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<TagDataReceivedHandle>(ref this.tagDataReceived, remainingHandle, handle); 
                 } 
                 while (oldHandle != handle); 
             }
@@ -63,16 +63,16 @@ namespace PortalAPI.Protocol.CRP
                 BrokenNetworkHandle oldHandle = this.brokenNetwork; 
                 do { 
                     handle = oldHandle; 
-                    BrokenNetworkHandle handle2 = (BrokenNetworkHandle) Delegate.Combine(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, handle2, handle); 
+                    BrokenNetworkHandle combinedHandle = (BrokenNetworkHandle) Delegate.Combine(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, combinedHandle, handle); 
                 } 
                 while (oldHandle != handle); }
             remove { BrokenNetworkHandle handle; 
                 BrokenNetworkHandle oldHandle = this.brokenNetwork; 
                 do { 
                     handle = oldHandle; 
-                    BrokenNetworkHandle handle2 = (BrokenNetworkHandle) Delegate.Remove(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, handle2, handle); 
+                    BrokenNetworkHandle remainingHandle = (BrokenNetworkHandle) Delegate.Remove(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<BrokenNetworkHandle>(ref this.brokenNetwork, remainingHandle, handle); 
                 } 
                 while (oldHandle != handle); } 
         }
@@ -88,16 +88,16 @@ namespace PortalAPI.Protocol.CRP
                 RxdGpiTriggerHandle oldHandle = this.gpiTriggerStart; 
                 do { 
                     handle = oldHandle; 
-                    RxdGpiTriggerHandle handle2 = (RxdGpiTriggerHandle) Delegate.Combine(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, handle2, handle); 
+                    RxdGpiTriggerHandle combinedHandle = (RxdGpiTriggerHandle) Delegate.Combine(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, combinedHandle, handle); 
                 } 
                 while (oldHandle != handle); }
             remove { RxdGpiTriggerHandle handle; 
                 RxdGpiTriggerHandle oldHandle = this.gpiTriggerStart; 
                 do { 
                     handle = oldHandle; 
-                    RxdGpiTriggerHandle handle2 = (RxdGpiTriggerHandle) Delegate.Remove(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, handle2, handle); 
+                    RxdGpiTriggerHandle remainingHandle = (RxdGpiTriggerHandle) Delegate.Remove(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStart, remainingHandle, handle); 
                 } 
                 while (oldHandle != handle); } 
         }
@@ -113,16 +113,16 @@ namespace PortalAPI.Protocol.CRP
                 RxdGpiTriggerHandle oldHandle = this.gpiTriggerStop; 
                 do { 
                     handle = oldHandle; 
-                    RxdGpiTriggerHandle handle2 = (RxdGpiTriggerHandle) Delegate.Combine(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, handle2, handle); 
+                    RxdGpiTriggerHandle combinedHandle = (RxdGpiTriggerHandle) Delegate.Combine(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, combinedHandle, handle); 
                 } 
                 while (oldHandle != handle); }
             remove { RxdGpiTriggerHandle handle; 
                 RxdGpiTriggerHandle oldHandle = this.gpiTriggerStop; 
                 do { 
                     handle = oldHandle; 
-                    RxdGpiTriggerHandle handle2 = (RxdGpiTriggerHandle) Delegate.Remove(handle, value); 
-                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, handle2, handle); 
+                    RxdGpiTriggerHandle remainingHandle = (RxdGpiTriggerHandle) Delegate.Remove(handle, value); 
+                    oldHandle = Interlocked.CompareExchange<RxdGpiTriggerHandle>(ref this.gpiTriggerStop, remainingHandle, handle); 
                 } 
                 while (oldHandle != handle); } 
         }
