@@ -5,7 +5,7 @@ namespace PortalAPI.Protocol.CRP
 {
     public class MsgGpiTriggerQuery : BaseMessage
     {
-        public MsgGpiQuery.ReceivedInfo ReceivedMessage
+        public ReceivedInfo ReceivedMessage
         {
             get
             {
@@ -15,7 +15,7 @@ namespace PortalAPI.Protocol.CRP
                 }
                 else
                 {
-                    return new MsgGpiQuery.ReceivedInfo(msgBody);
+                    return new ReceivedInfo(msgBody);
                 }
             }
         }

@@ -342,14 +342,14 @@ namespace PortalAPI.Protocol.GXP
         /// <summary>
         /// 是否为应答消息
         /// </summary>
-        public MsgGpiQuery.ReceivedInfo ReceivedMessage
+        public ReceivedInfo ReceivedMessage
         {
             get
             {
                 if (msgBody == null)
                     return null;
 
-                return new MsgGpiQuery.ReceivedInfo(msgBody);
+                return new ReceivedInfo(msgBody);
             }
         }
         /// <summary>
