@@ -484,11 +484,15 @@ namespace PortalDemo
                 // The reader-1 frame type is used even when reader 2 is enabled, so only reader
                 // 1's mask is passed to ScanTID.
                 TriggerFrameParameter trfInfo = Common.Gate.Gate_GetTriggerFrame(frameType, out errMessage);
-                uint antenna = trfInfo.ScanParam.Antenna;
-                bool isLoop = trfInfo.ScanParam.IsLoop;
-                //调用设备
-                if (Common.Gate.ScanTID(antenna, isLoop, 6, out errMessage))
-                    OKFlag = true;
+                // Without the frame's scan parameters nothing is started, and errMessage tells why.
+                if (trfInfo != null && trfInfo.ScanParam != null)
+                {
+                    uint antenna = trfInfo.ScanParam.Antenna;
+                    bool isLoop = trfInfo.ScanParam.IsLoop;
+                    //调用设备
+                    if (Common.Gate.ScanTID(antenna, isLoop, 6, out errMessage))
+                        OKFlag = true;
+                }
             }
             else
             {

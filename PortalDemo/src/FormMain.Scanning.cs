@@ -245,10 +245,10 @@ namespace PortalDemo
                     if (gate.ReaderProtocol != ProtocolVersion.SyncProtocol)
                     {
                         TriggerFrameParameter frame = gate.Gate_GetTriggerFrame(TriggerID, out strError);
-                        // If reader 1 has no frame it is skipped and bSuccess stays false. If its
-                        // inventory command fails, the method returns false at once and reader 2
-                        // is never started.
-                        if (frame != null)
+                        // If reader 1 has no frame or no scan parameters in it, it is skipped and
+                        // bSuccess stays false. If its inventory command fails, the method returns
+                        // false at once and reader 2 is never started.
+                        if (frame != null && frame.ScanParam != null)
                         {
                             //异步盘点
                             if (gate.Gate_Inventory(frame.ScanParam, 0x01, out strError))
@@ -289,7 +289,7 @@ namespace PortalDemo
                         TriggerFrameParameter frame = gate.Gate_GetTriggerFrame(TriggerID, out strError);
                         // A failure on reader 2 does not clear a success already recorded for
                         // reader 1, so the result can be true with only one reader running.
-                        if (frame != null && gate.Gate_Inventory(frame.ScanParam, 0x02, out strError))
+                        if (frame != null && frame.ScanParam != null && gate.Gate_Inventory(frame.ScanParam, 0x02, out strError))
                         {
                             bSuccess = true;
                         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -124,6 +125,20 @@ namespace PortalTests
                 Assert.Equal(totals(), totals());
             }
             finally { Close(f); }
+        }
+
+        // A gate that stops answering: its trigger frame can't be read, nothing starts and the failure is shown.
+        [Fact]
+        public void ScanFailsWhenTheTriggerFrameCannotBeRead()
+        {
+            FormMain f = Open();
+            try
+            {
+                Device.Stop("Client1");
+                Ui.Click(f, "tBtnScan");
+                Assert.True(Ui.Pump(() => Text(f, "lblMsg") == Res("lblMsg5") && On(f, "tBtnScan")));
+            }
+            finally { Device.Run("Client1"); Close(f); }
         }
 
         // One row per reader+EPC; the antenna counts add up to the total; statistics labels.
