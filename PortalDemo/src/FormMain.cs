@@ -726,9 +726,8 @@ namespace PortalDemo
                     {
                         if (reader.IsConnected)
                         {
-                            // issucc is overwritten on each pass, so the outcome follows the last
-                            // connected gate scanned, not whether any of them started.
-                            issucc = scan(reader);
+                            // The start counts as successful if any connected gate starts.
+                            if (scan(reader)) issucc = true;
                         }
                     }
                 }

@@ -141,6 +141,28 @@ namespace PortalTests
             finally { Device.Run("Client1"); Close(f); }
         }
 
+        // Several gates: the scan counts as started when any connected gate starts, not only the last one.
+        [Fact]
+        public void MultiGateScanStartsWhenAnyGateStarts()
+        {
+            Device.Start();
+            Dictionary<string, CommonGate> gates = Common.Gates;
+            CommonGate idle = new CommonGate("Client1");
+            Common.Gates = new Dictionary<string, CommonGate> { { "Client1", Common.Gate }, { "Idle", idle } };
+            Common.IsSingleReader = false;
+            FormMain f = Ui.Open(new FormMain());
+            try
+            {
+                Ui.Click(f, "tBtnConn");
+                Assert.True(Common.Gate.IsConnected && idle.IsConnected);
+                idle.Reader1Enable = idle.Reader2Enable = false;    // the last gate has no reader to start
+                Ui.Click(f, "tBtnScan");
+                Assert.True(Ui.Pump(() => Text(f, "lblMsg") == Res("lblMsg4") && !On(f, "tBtnScan")));
+                Assert.True(Ui.Pump(() => AllTags(f)));
+            }
+            finally { Close(f); Common.IsSingleReader = true; Common.Gates = gates; }
+        }
+
         // One row per reader+EPC; the antenna counts add up to the total; statistics labels.
         [Fact]
         public void TagReportsCountPerReaderEpcAndAntenna()
