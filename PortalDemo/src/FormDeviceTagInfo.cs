@@ -295,6 +295,8 @@ namespace PortalDemo
                 }
                 catch (Exception)
                 {
+                    // A row whose EPC is not hex ends the import; the label shows the rows sent.
+                    MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("DeviceInfo_ImportFail"));
                 }
             }
             else

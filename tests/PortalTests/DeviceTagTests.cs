@@ -174,6 +174,12 @@ namespace PortalTests
                 Ui.Get<TextBox>(f, "txtEPC").Text = Device.Epcs[2];
                 Ui.Click(f, "btnSearch");
                 Assert.Equal("", Ui.Get<TextBox>(f, "txtStatus").Text);
+                Ui.FilePath = file;             // an EPC that isn't hex ends the import and the failure is shown
+                File.WriteAllLines(file, new[] { "EPC,Status", Device.Epcs[1] + ",x", "E2ZZ,x" });
+                lock (Ui.Messages) Ui.Messages.Clear();
+                Ui.Click(f, "btnImport");
+                Assert.True(Ui.Pump(() => Ui.LastMessage == Text("DeviceInfo_ImportFail")));
+                Assert.Equal("1", Ui.Get<Label>(f, "labelTagCount").Text);
             }
             finally { Close(f); File.Delete(file); }
         }
