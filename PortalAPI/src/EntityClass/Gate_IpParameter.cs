@@ -51,42 +51,35 @@ namespace PortalAPI.EntityClass
             byte[] data = new byte[14];
             // On a null field or a part that is not a number from 0 to 255, the exception is passed
             // to the caller and no frame is returned.
-            try
+            int j = 0;
+            string[] a = IP.Split('.');
+            if (a.Length != 4)
+                throw new FormatException("IP");
+            foreach (string str in a)
             {
-                int j = 0;
-                string[] a = IP.Split('.');
-                if (a.Length != 4)
-                    throw new FormatException("IP");
-                foreach (string str in a)
-                {
-                    data[j] = byte.Parse(str);
-                    j++;
-                }
-                a = Subnet.Split('.');
-                if (a.Length != 4)
-                    throw new FormatException("Subnet");
-                foreach (string str in a)
-                {
-                    data[j] = byte.Parse(str);
-                    j++;
-                }
-                a = Gateway.Split('.');
-                if (a.Length != 4)
-                    throw new FormatException("Gateway");
-                foreach (string str in a)
-                {
-                    data[j] = byte.Parse(str);
-                    j++;
-                }
-                data[j] = (byte)(Port >> 8);
-                j++;
-                data[j] = (byte)(Port & 0xff);
+                data[j] = byte.Parse(str);
                 j++;
             }
-            catch
+            a = Subnet.Split('.');
+            if (a.Length != 4)
+                throw new FormatException("Subnet");
+            foreach (string str in a)
             {
-                throw;
+                data[j] = byte.Parse(str);
+                j++;
             }
+            a = Gateway.Split('.');
+            if (a.Length != 4)
+                throw new FormatException("Gateway");
+            foreach (string str in a)
+            {
+                data[j] = byte.Parse(str);
+                j++;
+            }
+            data[j] = (byte)(Port >> 8);
+            j++;
+            data[j] = (byte)(Port & 0xff);
+            j++;
             return data;
         }
 
