@@ -979,14 +979,14 @@ namespace PortalDemo
             string str = "";
             // Empty, non-numeric or text outside the byte range 0 to 255 is refused with
             // messagebox9.
-            int level;
-            if (!int.TryParse(this.txtVolume.Text.Trim(), out level) || level < 0 || level > 255)
+            byte level;
+            if (!byte.TryParse(this.txtVolume.Text, out level))
             {
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox9"));
                 return;
             }
 
-            if (Common.Gate.SetBeepLevel((byte)level, out str))
+            if (Common.Gate.SetBeepLevel(level, out str))
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox5"));
             else
                 MessageBox.Show(ResourceManagerProvider.ResourceManager.GetString("messagebox6") + str);
