@@ -62,7 +62,7 @@ namespace PortalTests
             });
         }
 
-        // And 36: MAC query; IP/subnet/gateway/port set then query; an invalid address is refused
+        // MAC query; IP/subnet/gateway/port set then query; an invalid address is refused
         // without a call; factory reset brings back the default address.
         [Fact]
         public void NetworkSettingsSetQueryRefuseBadIpAndFactoryReset()
